@@ -38,17 +38,6 @@ namespace AdminStudio.SCCM.Control
 {
     public partial class ImportWizard : XtraForm, IDisposable
     {
-        #region Private fields
-
-        Icon _defaultIcon;
-        int nImportErrorsCount;
-        int nImportWarningsCount;
-        readonly ImportUIService serv;
-        IEnumerable<UIPluginInfo> _fileImportplugins;
-        List<int> _importedFileIds { get; set; }
-        public string importedFileIds => !_importedFileIds.Any() ? "" : _importedFileIds.Join(",");
-        private ImportOption optionChosen = ImportOption.None;
-        #endregion
 
         private void HandleImportCancelledEvent()
         {
