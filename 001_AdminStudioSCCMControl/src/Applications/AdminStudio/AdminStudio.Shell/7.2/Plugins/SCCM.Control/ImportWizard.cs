@@ -31,8 +31,8 @@ using AdminStudio.UI.Common;
 using AdminStudio.Utilities;
 using AdminStudio.Utilities.Provider;
 using AdminStudio.Utilities.Provider.Reg;
-using TSTreeView = AdminStudio.Utilities.TSTreeView;
-using TSTreeNode = AdminStudio.Utilities.TSTreeNode;
+using TSTreeView = AdminStudio.SCCM.Control.TSTreeView;
+using TSTreeNode = AdminStudio.SCCM.Control.TSTreeNode;
 
 namespace AdminStudio.SCCM.Control
 {
