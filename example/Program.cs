@@ -1,4 +1,9 @@
 using System;
+using System.Linq;
+using System.Threading;
+using AdminStudio;
+using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.Services.Client;
 
 namespace Example
 {
@@ -7,8 +12,86 @@ namespace Example
         [STAThread]
         static int Main(string[] args)
         {
-            Console.Error.WriteLine("usage: Example.exe <catalog.db> <job> [arguments]");
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: Example.exe <catalog.db> <job> [arguments]");
+                return 1;
+            }
+            var catalog = "Data Source=" + args[0];
+            try
+            {
+                return RunJob(catalog, args);
+            }
+            catch (InvalidOperationException e)
+            {
+                Console.Error.WriteLine(e.Message);
+                return 1;
+            }
+        }
+
+        static int RunJob(string catalog, string[] args)
+        {
+            switch (args[1])
+            {
+                case "airwatch-plugins":
+                    return ListDeployPlugins(catalog);
+                case "airwatch-defaults":
+                    return WriteDeploymentDefaults(catalog, args.Skip(2).Select(int.Parse).ToArray());
+                case "airwatch-connect":
+                    return RunCommand(catalog, args[2], (command, connectionName) => command.TestConnection(connectionName));
+                case "airwatch-groups":
+                    return RunCommand(catalog, args[2], (command, connectionName) => command.GetDeployAppTree(connectionName));
+                case "airwatch-publish":
+                    return RunCommand(catalog, args[2], (command, connectionName) => command.DoPublish(0, args[3], connectionName, args.Skip(4).Select(int.Parse).ToList()));
+            }
+            Console.Error.WriteLine("unknown job " + args[1]);
             return 1;
+        }
+
+        static int ListDeployPlugins(string catalog)
+        {
+            foreach (var plugin in new ApplicationFrameworkInterface(catalog).GetDeploymentPluginsSupported())
+            {
+                Console.WriteLine($"{plugin.PluginID} {plugin.PluginName} ({plugin.Description}) {plugin.Version}");
+                Console.WriteLine($"  file types: {plugin.FileExtensions}; icon: {plugin.Icon?.Length ?? 0} bytes");
+                Console.WriteLine($"  interfaces: {string.Join(", ", plugin.SupportedInterfaces)}");
+            }
+            return 0;
+        }
+
+        static int WriteDeploymentDefaults(string catalog, int[] packageIds)
+        {
+            var framework = new ApplicationFrameworkInterface(catalog);
+            foreach (var packageId in packageIds)
+            {
+                framework.GenerateCustomPluginData(packageId);
+                Console.WriteLine($"package {packageId}:");
+                foreach (var table in framework.GetImportData(packageId).Storage.Values)
+                {
+                    foreach (var row in table.Rows)
+                    {
+                        Console.WriteLine($"  {table.Name}: {string.Join(", ", row.Select(c => c.Key + "=" + c.Value))}");
+                    }
+                }
+            }
+            return 0;
+        }
+
+        static int RunCommand(string catalog, string connectionXml, Action<AFAsyncCommand, string> start)
+        {
+            var connectionName = new ApplicationFrameworkInterface(catalog).ImportSysConnection(connectionXml);
+            var command = new AFAsyncCommand(catalog);
+            var finished = new ManualResetEvent(false);
+            Receipt result = null;
+            bool completed = false;
+            command.AFCommandStatusEvent += text => Console.WriteLine(text);
+            command.AFCommandDataEvent += data => Console.WriteLine(data);
+            command.AFCommandCompletedEvent += receipt => { result = receipt; completed = true; finished.Set(); };
+            command.AFCommandErrorEvent += receipt => { result = receipt; finished.Set(); };
+            start(command, connectionName);
+            finished.WaitOne();
+            Console.WriteLine((completed ? "completed: " : "failed: ") + result.Messages.LastOrDefault()?.Text);
+            return completed ? 0 : 1;
         }
     }
 }

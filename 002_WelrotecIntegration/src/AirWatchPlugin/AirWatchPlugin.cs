@@ -73,7 +73,7 @@ namespace AirWatchPlugin
                 using (var ms = new MemoryStream())
                 {
                     assembly.GetManifestResourceStream("AirWatchPlugin.AirWatch.png").CopyTo(ms);
-                    return ms.GetBuffer();
+                    return ms.ToArray();
                 }
             }
             catch
@@ -590,7 +590,7 @@ namespace AirWatchPlugin
                 IEnumerable<LocationGroup> grps = this.GetOrganizationGroups(connectionProperties, targetGrp);
                 if (grps.Any<LocationGroup>())
                 {
-                    groupID = grps.Where(grp => grp.Name.Equals(targetGrp)).FirstOrDefault().ID;
+                    groupID = grps.Where(grp => grp.Name.Equals(targetGrp)).FirstOrDefault()?.ID;
                 }
                 LogInfo(string.Format("Target Group identified as {0}", groupID), false);
             }

@@ -102,7 +102,7 @@ namespace AirWatchPlugin
 
         internal static PublishData GetAirWatchPublishData(AirWatchPublishData applicationProperties)
         {
-            if (Enum.Equals(applicationProperties.PackageType, PackageType.Native))
+            if (Enum.Equals(applicationProperties.PackageType, PackageType.Msi))
             {
                 AirWatchMsiPublishData publishData = (AirWatchMsiPublishData)GetAirWatchCommonPublishData(applicationProperties, new AirWatchMsiPublishData());
 

@@ -1,0 +1,8 @@
+// Stand-in for the host's level a distribution result refers to (AdminStudio Application Framework).
+namespace PluginInfo
+{
+    public enum DistributionLevel
+    {
+        Application
+    }
+}

@@ -1,0 +1,159 @@
+// Stand-in for the host's Application Framework service: loads the deployment plug-ins beside the program and keeps the distribution connections.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using AdminStudio.ApplicationFramework.Shared.Classes;
+using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.Utilities;
+using PluginInfo;
+
+namespace AdminStudio.Services.Client
+{
+    public class ApplicationFrameworkInterface
+    {
+        private static readonly object _locker = new object();
+        private static readonly Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>> _sysConnections = new Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>>();
+        private static readonly HashSet<string> _preparedCatalogs = new HashSet<string>();
+        private static List<BaseDeployPlugin> _deployPlugins;
+
+        private readonly CatalogDatabase _catalog;
+
+        public ApplicationFrameworkInterface(string connection)
+        {
+            _catalog = new CatalogDatabase(connection);
+            lock (_locker)
+            {
+                if (_deployPlugins == null)
+                {
+                    _deployPlugins = LoadDeployPlugins();
+                }
+                if (_preparedCatalogs.Add(connection))
+                {
+                    foreach (var plugin in _deployPlugins)
+                    {
+                        string definitionTable = null;
+                        string values, enumerations;
+                        (plugin as ISupportDynamicUI)?.GetDynamic_UI_ObjectNames(out definitionTable, out values, out enumerations);
+                        _catalog.ExecuteScript(definitionTable != null && _catalog.TableExists(definitionTable) ? plugin.CatalogUpgradeScript() : plugin.CatalogCreationScript());
+                    }
+                }
+            }
+        }
+
+        public IEnumerable<SupportedPlugin> GetDeploymentPluginsSupported()
+        {
+            return _deployPlugins.Select(plugin =>
+            {
+                var registered = plugin.Initialize();
+                return new SupportedPlugin
+                {
+                    PluginID = registered.ID,
+                    PluginName = registered.Name,
+                    Description = registered.Description,
+                    Version = registered.Version,
+                    FileExtensions = registered.FileExtensions,
+                    Icon = registered.Icon,
+                    SupportedInterfaces = plugin.GetType().GetInterfaces().Select(i => i.Name).ToList()
+                };
+            }).ToList();
+        }
+
+        public IEnumerable<string> GetConnectionNamesByPluginId(Guid pluginId)
+        {
+            lock (_locker)
+            {
+                return _sysConnections.Where(c => c.Value.Key == pluginId).Select(c => c.Key).ToList();
+            }
+        }
+
+        public bool IsSysConnectionDefined(Guid pluginId)
+        {
+            return GetConnectionNamesByPluginId(pluginId).Any();
+        }
+
+        /// <summary>
+        /// Adds the distribution connection of a platform XML file through the plug-in that the file names; returns the connection name.
+        /// </summary>
+        public string ImportSysConnection(string xmlPath)
+        {
+            var plugin = _deployPlugins.OfType<ISupportPlatformXmlParsing>().FirstOrDefault(p => p.IsValidPlugin(xmlPath));
+            if (plugin == null)
+            {
+                throw new InvalidOperationException($"No deployment plug-in accepts {xmlPath}.");
+            }
+            var errors = new List<string>();
+            var actionData = new ActionData { MessageReported = (text, type) => errors.Add(text) };
+            var data = plugin.GetXmlParsedData(xmlPath, actionData);
+            var response = string.IsNullOrEmpty(data) ? null : JsonConverter.Deserialize<ResponseModel<SysConnectionInfoModel>>(data);
+            if (response == null || !string.IsNullOrWhiteSpace(response.ErrorMessage))
+            {
+                throw new InvalidOperationException(response?.ErrorMessage ?? string.Join(Environment.NewLine, errors));
+            }
+            var model = response.Data;
+            var credentials = model.DistributionWindowsAuthentication
+                ? new DeploymentCredentials(model.Name, model.Server, string.Empty, string.Empty, model.Object, string.Empty)
+                : new DeploymentCredentials(model.Name, model.Server, model.DistributionUser, model.DistributionPassword, model.Object, string.Empty);
+            lock (_locker)
+            {
+                _sysConnections[model.Name] = new KeyValuePair<Guid, DeploymentCredentials>(new Guid(model.PluginId), credentials);
+            }
+            return model.Name;
+        }
+
+        /// <summary>
+        /// Writes the default deployment data of every plug-in with custom catalog tables for a package, as the host does after an import.
+        /// </summary>
+        public void GenerateCustomPluginData(int packageId)
+        {
+            var importData = GetImportData(packageId);
+            foreach (var plugin in _deployPlugins.OfType<ISupportCustomPluginTables>())
+            {
+                foreach (var statement in plugin.GenerateInsertsForCustomData(packageId, importData))
+                {
+                    _catalog.ExecuteScript(statement);
+                }
+            }
+        }
+
+        internal KeyValuePair<Guid, DeploymentCredentials> GetSysConnection(string connectionName)
+        {
+            lock (_locker)
+            {
+                if (!_sysConnections.TryGetValue(connectionName ?? string.Empty, out var connection))
+                {
+                    throw new InvalidOperationException($"The distribution connection {connectionName} is not defined.");
+                }
+                return connection;
+            }
+        }
+
+        internal BaseDeployPlugin GetPlugin(Guid pluginId)
+        {
+            return _deployPlugins.First(p => p.ID == pluginId);
+        }
+
+        public ImportData GetImportData(int packageId)
+        {
+            return _catalog.GetImportData(packageId, _deployPlugins.SelectMany(p => p.RequiredObjects()).Distinct());
+        }
+
+        internal void SavePublishedPackage(ImportData package)
+        {
+            _catalog.SavePublishedPackage(package);
+        }
+
+        private static List<BaseDeployPlugin> LoadDeployPlugins()
+        {
+            var plugins = new List<BaseDeployPlugin>();
+            foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*Plugin.dll"))
+            {
+                plugins.AddRange(Assembly.LoadFrom(file).GetTypes()
+                    .Where(t => typeof(BaseDeployPlugin).IsAssignableFrom(t) && !t.IsAbstract)
+                    .Select(t => (BaseDeployPlugin)Activator.CreateInstance(t)));
+            }
+            return plugins;
+        }
+    }
+}
