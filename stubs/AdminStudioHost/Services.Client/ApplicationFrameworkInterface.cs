@@ -15,7 +15,6 @@ namespace AdminStudio.Services.Client
     {
         private static readonly object _locker = new object();
         private static readonly Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>> _sysConnections = new Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>>();
-        private static readonly HashSet<string> _preparedCatalogs = new HashSet<string>();
         private static List<BaseDeployPlugin> _deployPlugins;
 
         private readonly CatalogDatabase _catalog;
@@ -29,15 +28,12 @@ namespace AdminStudio.Services.Client
                 {
                     _deployPlugins = LoadDeployPlugins();
                 }
-                if (_preparedCatalogs.Add(connection))
+                foreach (var plugin in _deployPlugins)
                 {
-                    foreach (var plugin in _deployPlugins)
-                    {
-                        string definitionTable = null;
-                        string values, enumerations;
-                        (plugin as ISupportDynamicUI)?.GetDynamic_UI_ObjectNames(out definitionTable, out values, out enumerations);
-                        _catalog.ExecuteScript(definitionTable != null && _catalog.TableExists(definitionTable) ? plugin.CatalogUpgradeScript() : plugin.CatalogCreationScript());
-                    }
+                    string definitionTable = null;
+                    string values, enumerations;
+                    (plugin as ISupportDynamicUI)?.GetDynamic_UI_ObjectNames(out definitionTable, out values, out enumerations);
+                    _catalog.ExecuteScript(definitionTable != null && _catalog.TableExists(definitionTable) ? plugin.CatalogUpgradeScript() : plugin.CatalogCreationScript());
                 }
             }
         }

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using AdminStudio;
+using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.Services.Client;
+using PluginInfo;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class AirWatchTests : IDisposable
+    {
+        private static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "AirWatch");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "airwatch-" + Guid.NewGuid().ToString("N"));
+        private readonly List<string> _received = new List<string>();
+        private readonly Process _server;
+        private readonly string _serverAddress;
+        private readonly string _catalog;
+
+        public AirWatchTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _catalog = "Data Source=" + Path.Combine(_dir, "catalog.db");
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _serverAddress = "http://127.0.0.1:" + port;
+
+            var server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AirWatchServer.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            _server = Process.Start(new ProcessStartInfo(mono ? "mono" : server, $"{(mono ? "\"" + server + "\" " : "")}{port} TENANT admin secret Global Acme")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            var listening = new ManualResetEventSlim();
+            _server.OutputDataReceived += (sender, e) =>
+            {
+                lock (_received)
+                {
+                    _received.Add(e.Data ?? string.Empty);
+                }
+                listening.Set();
+            };
+            _server.BeginOutputReadLine();
+            Assert.True(listening.Wait(TimeSpan.FromSeconds(30)));
+        }
+
+        public void Dispose()
+        {
+            _server.Kill();
+            _server.WaitForExit();
+            Directory.Delete(_dir, true);
+        }
+
+        [Fact]
+        public void HostListsThePluginWithItsFileTypesAndIcon()
+        {
+            var plugin = new ApplicationFrameworkInterface(_catalog).GetDeploymentPluginsSupported().Single();
+
+            Assert.Equal("Workspace ONE Distribution Plugin", plugin.PluginName);
+            Assert.Equal("5.0", plugin.Version);
+            Assert.Equal("ipa,ipadl,apk,apkdl,msi", plugin.FileExtensions);
+            var icon = new MemoryStream();
+            typeof(global::AirWatchPlugin.AirWatchPlugin).Assembly.GetManifestResourceStream("AirWatchPlugin.AirWatch.png").CopyTo(icon);
+            Assert.Equal(icon.ToArray(), plugin.Icon);
+            Assert.Contains(nameof(ISupportPublish), plugin.SupportedInterfaces);
+        }
+
+        [Fact]
+        public void TestConnectionSucceedsAndFailsWithAWrongPassword()
+        {
+            Assert.True(Run(ConnectionXml(), (command, name) => command.TestConnection(name)).Item1);
+
+            var result = Run(ConnectionXml("wrong"), (command, name) => command.TestConnection(name));
+            Assert.False(result.Item1);
+            Assert.Contains(_received, line => line.Contains(" 401 "));
+        }
+
+        [Fact]
+        public void ApplicationTreeListsTheServersGroups()
+        {
+            var result = Run(ConnectionXml(), (command, name) => command.GetDeployAppTree(name));
+
+            Assert.True(result.Item1);
+            Assert.Equal("<root><Group name=\"Global\" id=\"1\" /><Group name=\"Acme\" id=\"2\" /></root>", result.Item3.Replace(Environment.NewLine, "").Replace("  ", ""));
+        }
+
+        [Fact]
+        public void InvalidConnectionXmlIsRefused()
+        {
+            var plugin = (ISupportPlatformXmlParsing)new global::AirWatchPlugin.AirWatchPlugin();
+            var otherPlugin = Path.Combine(_dir, "other.xml");
+            File.WriteAllText(otherPlugin, File.ReadAllText(ConnectionXml()).Replace("F9A0BED5", "F9A0BED6"));
+            var broken = Path.Combine(_dir, "broken.xml");
+            File.WriteAllText(broken, "<DistributionConnection>");
+
+            Assert.True(plugin.IsValidPlugin(ConnectionXml()));
+            Assert.False(plugin.IsValidPlugin(otherPlugin));
+            Assert.False(plugin.IsValidPlugin(broken));
+
+            var noPassword = Path.Combine(_dir, "nopassword.xml");
+            File.WriteAllText(noPassword, File.ReadAllText(ConnectionXml()).Replace("<Password>secret</Password>", ""));
+            var error = Assert.Throws<InvalidOperationException>(() => new ApplicationFrameworkInterface(_catalog).ImportSysConnection(noPassword));
+            Assert.Contains("Please provide a valid Password.", error.Message);
+        }
+
+        private string ConnectionXml(string password = "secret")
+        {
+            var path = Path.Combine(_dir, password + ".xml");
+            File.WriteAllText(path, File.ReadAllText(Path.Combine(DataDir, "connection.xml"))
+                .Replace("SERVER", _serverAddress).Replace("<Password>secret", "<Password>" + password));
+            return path;
+        }
+
+        private Tuple<bool, Receipt, string> Run(string connectionXml, Action<AFAsyncCommand, string> start)
+        {
+            var connectionName = new ApplicationFrameworkInterface(_catalog).ImportSysConnection(connectionXml);
+            var command = new AFAsyncCommand(_catalog);
+            var finished = new ManualResetEventSlim();
+            Tuple<bool, Receipt, string> result = null;
+            string data = null;
+            command.AFCommandDataEvent += text => data = text;
+            command.AFCommandCompletedEvent += receipt => { result = Tuple.Create(true, receipt, data); finished.Set(); };
+            command.AFCommandErrorEvent += receipt => { result = Tuple.Create(false, receipt, data); finished.Set(); };
+            start(command, connectionName);
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(60)));
+            return result;
+        }
+    }
+}
