@@ -1,0 +1,13 @@
+// Stands in for DevExpress XPO: SelectedData, the results of a query.
+namespace DevExpress.Xpo.DB
+{
+    public class SelectedData
+    {
+        public SelectedData(params SelectStatementResult[] resultSet)
+        {
+            ResultSet = resultSet;
+        }
+
+        public SelectStatementResult[] ResultSet { get; private set; }
+    }
+}

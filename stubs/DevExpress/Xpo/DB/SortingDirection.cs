@@ -1,0 +1,9 @@
+// Stands in for DevExpress XPO: the direction of a SortProperty.
+namespace DevExpress.Xpo.DB
+{
+    public enum SortingDirection
+    {
+        Ascending,
+        Descending
+    }
+}

@@ -1,0 +1,53 @@
+// Stands in for DevExpress XPO: UnitOfWork, a session whose changes become permanent only when committed (an SQLite
+// savepoint held from its start, or from its last commit, until it commits or is disposed).
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.Xpo
+{
+    public class UnitOfWork : Session
+    {
+        string _savepoint;
+
+        public UnitOfWork(string connectionString)
+            : base(connectionString)
+        {
+            Begin();
+        }
+
+        void Begin()
+        {
+            _savepoint = Database.NewSavepoint();
+            Database.NonQuery("SAVEPOINT " + _savepoint);
+        }
+
+        // Saves the objects created or changed in the unit of work and makes all its changes permanent.
+        public void CommitChanges()
+        {
+            HashSet<XPBaseObject> saving = new HashSet<XPBaseObject>();
+            foreach (XPBaseObject obj in Changed.ToList())
+            {
+                SaveObject(obj, saving);
+            }
+            Database.NonQuery("RELEASE " + _savepoint);
+            Begin();
+        }
+
+        // Undoes every change made since the start or the last commit.
+        public void RollbackTransaction()
+        {
+            Database.NonQuery("ROLLBACK TO " + _savepoint);
+            Changed.Clear();
+        }
+
+        public override void Dispose()
+        {
+            if (_savepoint != null)
+            {
+                RollbackTransaction();
+                Database.NonQuery("RELEASE " + _savepoint);
+                _savepoint = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stands in for DevExpress XPO: the parameters of an SQL statement built from criteria, with its database.
+using System.Collections.Generic;
+
+namespace DevExpress.Xpo
+{
+    internal sealed class XPQueryParameters : List<object>
+    {
+        public XPQueryParameters(XPDatabase database)
+        {
+            Database = database;
+        }
+
+        public XPDatabase Database { get; private set; }
+    }
+}
