@@ -1,9 +1,9 @@
 // Stand-in for the Application Framework service's access to the application catalog: package data for plug-ins, their SQL scripts.
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Linq;
 using AdminStudio.Utilities;
+using DevExpress.Xpo;
 
 namespace AdminStudio.Services.Client
 {
@@ -19,11 +19,9 @@ namespace AdminStudio.Services.Client
 
         internal void ExecuteScript(string sql)
         {
-            using (var connection = Open())
-            using (var command = connection.CreateCommand())
+            using (var session = new Session(_connectionString))
             {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
+                session.ExecuteNonQuery(sql);
             }
         }
 
@@ -70,32 +68,12 @@ namespace AdminStudio.Services.Client
 
         private List<Dictionary<string, object>> Query(string sql)
         {
-            var rows = new List<Dictionary<string, object>>();
-            using (var connection = Open())
-            using (var command = connection.CreateCommand())
+            using (var session = new Session(_connectionString))
             {
-                command.CommandText = sql;
-                using (var reader = command.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        var row = new Dictionary<string, object>();
-                        for (int i = 0; i < reader.FieldCount; i++)
-                        {
-                            row[reader.GetName(i)] = reader.IsDBNull(i) ? null : reader.GetValue(i);
-                        }
-                        rows.Add(row);
-                    }
-                }
+                var data = session.ExecuteQueryWithMetadata(sql);
+                var columns = data.ResultSet[0].Rows.Select(r => (string)r.Values[0]).ToList();
+                return data.ResultSet[1].Rows.Select(r => columns.Select((c, i) => new { c, v = r.Values[i] }).ToDictionary(x => x.c, x => x.v)).ToList();
             }
-            return rows;
-        }
-
-        private DbConnection Open()
-        {
-            var connection = (DbConnection)Activator.CreateInstance(Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756"), _connectionString);
-            connection.Open();
-            return connection;
         }
     }
 }
