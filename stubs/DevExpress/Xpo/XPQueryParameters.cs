@@ -11,5 +11,8 @@ namespace DevExpress.Xpo
         }
 
         public XPDatabase Database { get; private set; }
+
+        // The member that the values being written are compared with (they take its form: an enum as text for a string).
+        public XPMemberMap Target { get; set; }
     }
 }

@@ -40,23 +40,19 @@ namespace DevExpress.Data.Filtering
                 right = LeftOperand;
             }
             string op = SqlOperators[(int)OperatorType];
-            string value;
             OperandValue constant = right as OperandValue;
             if (constant != null && XPClassMap.ToDbValue(constant.Value) == null)
             {
                 op = OperatorType == BinaryOperatorType.NotEqual ? "IS NOT" : "IS";
-                value = "NULL";
-            }
-            else
-            {
-                value = right.ToSql(map, parameters);
+                right = null;
             }
             OperandProperty property = left as OperandProperty;
             if (property == null)
             {
-                return left.ToSql(map, parameters) + " " + op + " " + value;
+                return left.ToSql(map, parameters) + " " + op + " " + (right == null ? "NULL" : right.ToSql(map, parameters));
             }
-            return OperandProperty.PathSql(map, parameters, property.PropertyName, column => column + " " + op + " " + value);
+            return OperandProperty.PathSql(map, parameters, property.PropertyName,
+                column => column + " " + op + " " + (right == null ? "NULL" : right.ToSql(map, parameters)));
         }
     }
 }

@@ -24,8 +24,8 @@ namespace DevExpress.Data.Filtering
             {
                 return "0";
             }
-            string list = string.Join(", ", Operands.Select(o => o.ToSql(map, parameters)));
-            return OperandProperty.PathSql(map, parameters, ((OperandProperty)LeftOperand).PropertyName, column => column + " IN (" + list + ")");
+            return OperandProperty.PathSql(map, parameters, ((OperandProperty)LeftOperand).PropertyName,
+                column => column + " IN (" + string.Join(", ", Operands.Select(o => o.ToSql(map, parameters))) + ")");
         }
     }
 }

@@ -25,6 +25,7 @@ namespace DevExpress.Data.Filtering
             int dot = path.IndexOf('.');
             if (dot < 0)
             {
+                parameters.Target = map.FindMember(path);
                 return leaf("[" + map.ColumnOf(path) + "]");
             }
             XPMemberMap member = map.FindMember(path.Substring(0, dot));

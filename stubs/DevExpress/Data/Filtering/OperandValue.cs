@@ -25,7 +25,8 @@ namespace DevExpress.Data.Filtering
 
         internal override string ToSql(XPClassMap map, XPQueryParameters parameters)
         {
-            parameters.Add(XPClassMap.ToDbValue(Value));
+            bool asText = Value is System.Enum && parameters.Target != null && parameters.Target.Property.PropertyType == typeof(string);
+            parameters.Add(asText ? Value.ToString() : XPClassMap.ToDbValue(Value));
             return "@c" + (parameters.Count - 1);
         }
     }
