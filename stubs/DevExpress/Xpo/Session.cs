@@ -70,7 +70,15 @@ namespace DevExpress.Xpo
                 throw new InvalidOperationException("No stored procedure " + sprocName);
             }
             SelectedData data = Database.Query(sql, parameters.Select((p, i) => "@p" + i).ToList(), parameters.Select(p => XPClassMap.ToDbValue(p.Value)).ToList());
-            string[] columns = data.ResultSet[0].Rows.Select(r => (string)r.Values[0]).ToArray();
+            List<string> columns = data.ResultSet[0].Rows.Select(r => (string)r.Values[0]).ToList();
+            if (typeof(XPBaseObject).IsAssignableFrom(typeof(T)) && !typeof(T).IsDefined(typeof(NonPersistentAttribute), false))
+            {
+                XPClassMap map = XPClassMap.Get(typeof(T));
+                if (columns.Contains(map.Key.Column))
+                {
+                    return data.ResultSet[1].Rows.Select(r => (T)(object)Materialize(map, columns, r.Values)).ToList();
+                }
+            }
             List<T> result = new List<T>();
             IsObjectsLoading++;
             try
@@ -78,7 +86,7 @@ namespace DevExpress.Xpo
                 foreach (SelectStatementResultRow row in data.ResultSet[1].Rows)
                 {
                     T item = (T)Create(typeof(T));
-                    for (int i = 0; i < columns.Length; i++)
+                    for (int i = 0; i < columns.Count; i++)
                     {
                         PropertyInfo property = typeof(T).GetProperty(columns[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                         if (property != null && property.CanWrite)
@@ -190,7 +198,8 @@ namespace DevExpress.Xpo
             {
                 return obj;
             }
-            XPClassMap concrete = XPClassMap.Get(map.TypeOfRow(values[columns.IndexOf(XPClassMap.ObjectTypeColumn)]));
+            int objectType = columns.IndexOf(XPClassMap.ObjectTypeColumn);
+            XPClassMap concrete = XPClassMap.Get(map.TypeOfRow(objectType < 0 ? null : values[objectType]));
             Database.EnsureSchema(concrete);
             IsObjectsLoading++;
             try
