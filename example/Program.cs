@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using AdminStudio;
-using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.Services.Client;
 
 namespace Example
@@ -82,15 +81,14 @@ namespace Example
             var connectionName = new ApplicationFrameworkInterface(catalog).ImportSysConnection(connectionXml);
             var command = new AFAsyncCommand(catalog);
             var finished = new ManualResetEvent(false);
-            Receipt result = null;
             bool completed = false;
             command.AFCommandStatusEvent += text => Console.WriteLine(text);
             command.AFCommandDataEvent += data => Console.WriteLine(data);
-            command.AFCommandCompletedEvent += receipt => { result = receipt; completed = true; finished.Set(); };
-            command.AFCommandErrorEvent += receipt => { result = receipt; finished.Set(); };
+            command.AFCommandCompletedEvent += receipt => { completed = true; finished.Set(); };
+            command.AFCommandErrorEvent += receipt => finished.Set();
             start(command, connectionName);
             finished.WaitOne();
-            Console.WriteLine((completed ? "completed: " : "failed: ") + result.Messages.LastOrDefault()?.Text);
+            Console.WriteLine(completed ? "completed" : "failed");
             return completed ? 0 : 1;
         }
     }

@@ -40,17 +40,17 @@ namespace AdminStudio
 
         public void GetDeployAppTree(string connectionName)
         {
-            Run(new ActionData(), (plugin, credentials, actionData, receipt) =>
-                !string.IsNullOrEmpty(((ISupportApplicationTree)plugin).ApplicationTree(credentials, actionData)), connectionName);
+            Run(new ActionData(), (plugin, credentials, data, receipt) =>
+                !string.IsNullOrEmpty(((ISupportApplicationTree)plugin).ApplicationTree(credentials, data)), connectionName);
         }
 
         public void TestConnection(string connectionName)
         {
-            Run(new ActionData(), (plugin, credentials, actionData, receipt) =>
+            Run(new ActionData(), (plugin, credentials, data, receipt) =>
             {
-                bool connected = ((ISupportTestConnection)plugin).TestConnection(credentials, actionData, out string message);
-                receipt.Messages.Add(new ReceiptMessage(connected ? "Connection succeeded." : "Connection failed. " + message,
-                    connected ? TransactionMessageType.Information : TransactionMessageType.Error));
+                bool connected = ((ISupportTestConnection)plugin).TestConnection(credentials, data, out string message);
+                data.Report(connected ? "Connection succeeded." : "Connection failed. " + message,
+                    connected ? TransactionMessageType.Information : TransactionMessageType.Error);
                 return connected;
             }, connectionName);
         }
@@ -65,14 +65,13 @@ namespace AdminStudio
                 var result = ((ISupportPublish)plugin).Publish(credentials, data);
                 if (result == null)
                 {
-                    receipt.Messages.Add(new ReceiptMessage("No package was published.", TransactionMessageType.Error));
+                    data.Report("No package was published.", TransactionMessageType.Error);
                     return false;
                 }
-                foreach (ImportData package in actionData.PackageData)
+                foreach (var package in actionData.PackageData.Where(p => !string.IsNullOrEmpty(p.CMApplicationID)))
                 {
-                    _framework.SavePublishedPackage(package);
+                    data.Report($"{package.DisplayedProductName}: application {package.CMApplicationID} in group {package.AirWatchLocationGroupId}", TransactionMessageType.Information);
                 }
-                receipt.Messages.Add(new ReceiptMessage("Published application " + result.ApplicationId, TransactionMessageType.Information));
                 return true;
             }, connectionName);
         }
@@ -111,7 +110,7 @@ namespace AdminStudio
                 }
                 catch (Exception e)
                 {
-                    receipt.Messages.Add(new ReceiptMessage(e.Message, TransactionMessageType.Error));
+                    actionData.Report(e.Message, TransactionMessageType.Error);
                     done = false;
                 }
                 if (done)

@@ -135,11 +135,6 @@ namespace AdminStudio.Services.Client
             return _catalog.GetImportData(packageId, _deployPlugins.SelectMany(p => p.RequiredObjects()).Distinct());
         }
 
-        internal void SavePublishedPackage(ImportData package)
-        {
-            _catalog.SavePublishedPackage(package);
-        }
-
         private static List<BaseDeployPlugin> LoadDeployPlugins()
         {
             var plugins = new List<BaseDeployPlugin>();

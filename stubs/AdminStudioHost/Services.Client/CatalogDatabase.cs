@@ -2,27 +2,23 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AdminStudio.DataLayer;
 using AdminStudio.Utilities;
-using DevExpress.Xpo;
 
 namespace AdminStudio.Services.Client
 {
     internal class CatalogDatabase
     {
-        private const string PACKAGE_TABLE = "ASCMPackage";
-        private readonly string _connectionString;
+        private readonly ClientDataLayer _dataLayer;
 
         internal CatalogDatabase(string connectionString)
         {
-            _connectionString = connectionString;
+            _dataLayer = new ClientDataLayer(connectionString);
         }
 
         internal void ExecuteScript(string sql)
         {
-            using (var session = new Session(_connectionString))
-            {
-                session.ExecuteNonQuery(sql);
-            }
+            _dataLayer.ExecuteInTransaction(unitOfWork => unitOfWork.ExecuteNonQuery(sql));
         }
 
         internal bool TableExists(string table)
@@ -30,50 +26,58 @@ namespace AdminStudio.Services.Client
             return Query($"SELECT name FROM sqlite_master WHERE type = 'table' AND name = '{table}'").Any();
         }
 
+        /// <summary>
+        /// The package as the host hands it to a plug-in: its catalog row, its data (ASCMPackageData key/value rows) with the
+        /// data stores they came from, and its rows of the tables the plug-ins require.
+        /// </summary>
         internal ImportData GetImportData(int packageId, IEnumerable<string> requiredObjects)
         {
-            var package = Query($"SELECT * FROM [{PACKAGE_TABLE}] WHERE [RowID] = {packageId}").FirstOrDefault();
+            var package = TableExists("ASCMPackage") ? Query($"SELECT * FROM [ASCMPackage] WHERE [RowID] = {packageId}").FirstOrDefault() : null;
             if (package == null)
             {
                 throw new InvalidOperationException($"Package {packageId} is not in the catalog.");
             }
+            var packageData = TableExists("ASCMPackageData") ? Query($"SELECT * FROM [ASCMPackageData] WHERE [PkgRowID_] = {packageId}") : new List<Dictionary<string, object>>();
             var data = new ImportData
             {
                 PackageID = packageId,
-                PkgType = Convert.ToInt32(package["PkgType"]),
+                PkgType = Convert.ToInt32(package["Flags"]),
                 DisplayedProductName = package["DisplayedProductName"] as string,
-                ProductCode = package["ProductCode"] as string,
-                PackageCode = package["PackageCode"] as string,
                 Comments = package["Comments"] as string,
                 FileName = package["FileName"] as string
             };
-            var packageSpecification = new StorageSpecification(PACKAGE_TABLE);
-            packageSpecification.Rows.Add(package);
-            data.Catalog = new List<StorageSpecification> { packageSpecification };
+            foreach (var value in packageData)
+            {
+                data.ImportProperties[(string)value["EntityKey"]] = value["EntityValue"] as string;
+            }
+            data.ProductCode = data.GetImportProperty(nameof(ImportData.ProductCode));
+            data.PackageCode = data.GetImportProperty(nameof(ImportData.PackageCode));
+            var catalog = new StorageSpecification("ASCMPackage");
+            catalog.Rows.Add(package);
+            catalog.Rows.Add(data.ImportProperties.ToDictionary(p => p.Key, p => (object)p.Value, StringComparer.OrdinalIgnoreCase));
+            data.Catalog = new List<StorageSpecification> { catalog };
 
-            var customTables = Query("SELECT name FROM sqlite_master WHERE type = 'table' AND name LIKE 'cs%'").Select(r => (string)r["name"]);
-            foreach (var table in requiredObjects.Concat(customTables).Where(TableExists))
+            foreach (var store in packageData.Where(d => d["StorageName"] is string name && name.Length > 0).GroupBy(d => (string)d["StorageName"]))
+            {
+                var specification = new StorageSpecification(store.Key);
+                specification.Rows.Add(store.ToDictionary(d => (string)d["EntityKey"], d => d["EntityValue"], StringComparer.OrdinalIgnoreCase));
+                data.Storage[store.Key] = specification;
+            }
+            foreach (var table in requiredObjects.Where(TableExists))
             {
                 var specification = new StorageSpecification(table);
-                var byPackage = Query($"PRAGMA table_info([{table}])").Any(c => (string)c["name"] == "Package");
+                var byPackage = Query($"PRAGMA table_info([{table}])").Any(c => string.Equals((string)c["name"], "Package", StringComparison.OrdinalIgnoreCase));
                 specification.Rows.AddRange(Query($"SELECT * FROM [{table}]" + (byPackage ? $" WHERE [Package] = {packageId}" : string.Empty)));
                 data.Storage[table] = specification;
             }
             return data;
         }
 
-        internal void SavePublishedPackage(ImportData package)
-        {
-        }
-
         private List<Dictionary<string, object>> Query(string sql)
         {
-            using (var session = new Session(_connectionString))
-            {
-                var data = session.ExecuteQueryWithMetadata(sql);
-                var columns = data.ResultSet[0].Rows.Select(r => (string)r.Values[0]).ToList();
-                return data.ResultSet[1].Rows.Select(r => columns.Select((c, i) => new { c, v = r.Values[i] }).ToDictionary(x => x.c, x => x.v)).ToList();
-            }
+            var data = _dataLayer.Execute(unitOfWork => unitOfWork.ExecuteQueryWithMetadata(sql));
+            var columns = data.ResultSet[0].Rows.Select(r => (string)r.Values[0]).ToList();
+            return data.ResultSet[1].Rows.Select(r => columns.Select((c, i) => new { c, v = r.Values[i] }).ToDictionary(x => x.c, x => x.v, StringComparer.OrdinalIgnoreCase)).ToList();
         }
     }
 }
