@@ -1,6 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
+using AdminStudio.Logger;
 
 namespace AdminStudio.Utilities.Provider.XML
 {
@@ -9,19 +13,30 @@ namespace AdminStudio.Utilities.Provider.XML
     /// </summary>
     public static class XMLHelper
     {
+        /// <summary>
+        /// The XML file as a document; null (logged) when it is missing or not well-formed.
+        /// </summary>
         public static XDocument LoadXML(string xmlPath)
         {
-            return XDocument.Load(xmlPath);
+            try
+            {
+                return XDocument.Load(xmlPath);
+            }
+            catch (Exception e) when (e is IOException || e is XmlException)
+            {
+                Logging.logger.Error($"Cannot load {xmlPath}: {e.Message}");
+                return null;
+            }
         }
 
         /// <summary>
         /// Child elements (local name -> text) of the first element named <paramref name="nodeName"/>;
-        /// empty when there is no such element.
+        /// empty when there is no such element or file.
         /// </summary>
         public static Dictionary<string, string> GetXmlNodeElements(string xmlPath, string nodeName)
         {
             var result = new Dictionary<string, string>();
-            XElement node = LoadXML(xmlPath).Descendants().FirstOrDefault(e => e.Name.LocalName == nodeName);
+            XElement node = LoadXML(xmlPath)?.Descendants().FirstOrDefault(e => e.Name.LocalName == nodeName);
             if (node != null)
             {
                 foreach (XElement child in node.Elements())

@@ -2586,6 +2586,16 @@ namespace AdminStudio.SCCM.Control.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to 
+        ///.
+        /// </summary>
+        internal static string Msg_Stc_DepWzd_SumTxt_newLine {
+            get {
+                return ResourceManager.GetString("Msg_Stc_DepWzd_SumTxt_newLine", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Dependency Added to: {0} - {1} - ADMINSTUDIO SCCM INTEGRATOR.
         /// </summary>
         internal static string Msg_Stc_DepWzd_SumTxt_TarDT {
