@@ -2,7 +2,7 @@
 // shared by them, so that a unit of work's savepoint holds every change made while it is open).
 using System;
 using System.Collections.Generic;
-using System.Data;
+using System.IO;
 using System.Linq;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.DB.Exceptions;
@@ -24,15 +24,18 @@ namespace DevExpress.Xpo
             _connection.Open();
         }
 
+        // One database a file, however the connection string names it.
         public static XPDatabase Get(string connectionString)
         {
+            string file = new SqliteConnectionStringBuilder(connectionString).DataSource;
+            string key = string.IsNullOrEmpty(file) || file.StartsWith(":") ? connectionString : Path.GetFullPath(file);
             lock (Databases)
             {
                 XPDatabase database;
-                if (!Databases.TryGetValue(connectionString, out database))
+                if (!Databases.TryGetValue(key, out database))
                 {
                     database = new XPDatabase(connectionString);
-                    Databases[connectionString] = database;
+                    Databases[key] = database;
                 }
                 return database;
             }
