@@ -8,7 +8,9 @@ using System.Net.Sockets;
 using System.Threading;
 using AdminStudio;
 using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.DataLayer;
 using AdminStudio.Services.Client;
+using AdminStudio.Utilities;
 using PluginInfo;
 using Xunit;
 
@@ -110,6 +112,74 @@ namespace AdminStudio.Tests
             File.WriteAllText(noPassword, File.ReadAllText(ConnectionXml()).Replace("<Password>secret</Password>", ""));
             var error = Assert.Throws<InvalidOperationException>(() => new ApplicationFrameworkInterface(_catalog).ImportSysConnection(noPassword));
             Assert.Contains("Please provide a valid Password.", error.Message);
+        }
+
+        [Fact]
+        public void PublishSendsAnMsiPackageAndADeepLinkFromTheCatalog()
+        {
+            var framework = new ApplicationFrameworkInterface(_catalog);
+            File.Copy(Path.Combine(DataDir, "Setup.msi"), Path.Combine(_dir, "Setup.msi"));
+            File.Copy(Path.Combine(DataDir, "Setup.mst"), Path.Combine(_dir, "Setup.mst"));
+            int msi = AddPackage("Acme Setup", PackageType.Msi, Path.Combine(_dir, "Setup.msi"),
+                "ProductCode={4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}", "InstallCommandLine=msiexec /i \"Setup.msi\" TRANSFORMS=Setup.mst /qn",
+                "UninstallCommandLine=msiexec /x {4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11} /qn", "Architecture=x64");
+            int deepLink = AddPackage("Acme App", PackageType.APKDeepLink, null,
+                "ProductCode=com.acme.app", "csApkDeepLinkExtraInfo:Genres=Business,Games", "csApkDeepLinkExtraInfo:Price=0");
+            framework.GenerateCustomPluginData(msi);
+            framework.GenerateCustomPluginData(deepLink);
+
+            var result = Run(ConnectionXml(), (command, name) => command.DoPublish(1, @"Global\Acme", name, new List<int> { msi, deepLink }));
+
+            Assert.True(result.Item1);
+            Assert.Contains(_received, line => line.StartsWith("POST /api/mam/blobs/uploadblob?filename=Setup.msi&organizationgroupid=2 200"));
+            Assert.Contains(_received, line => line.StartsWith("POST /api/mam/blobs/uploadblob?filename=Setup.mst&organizationgroupid=2 200"));
+            var install = _received.Single(line => line.StartsWith("POST /api/mam/apps/internal/begininstall 200"));
+            Assert.Contains("/qn TRANSFORMS={transform files}", install);
+            Assert.Contains("\"TransformFileName\":\"Setup.mst\"", install);
+            Assert.Contains("\"UninstallCommand\":\"msiexec /x {4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11} /qn\"", install);
+            var deepLinkPost = _received.Single(line => line.StartsWith("POST /api/mam/apps/public 200"));
+            Assert.Contains("<BundleId>com.acme.app</BundleId>", deepLinkPost);
+            Assert.Contains("<Name>Business</Name>", deepLinkPost);
+            Assert.Contains(result.Item2.Messages, m => m.Text.StartsWith("Acme App: application ") && m.Text.EndsWith(" in group 2"));
+        }
+
+        [Fact]
+        public void AppAlreadyOnTheServerIsSkippedAndAnUnknownGroupFails()
+        {
+            var framework = new ApplicationFrameworkInterface(_catalog);
+            int deepLink = AddPackage("Acme App", PackageType.APKDeepLink, null, "ProductCode=com.acme.app");
+            framework.GenerateCustomPluginData(deepLink);
+
+            Assert.True(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
+            Assert.False(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
+            Assert.Single(_received, line => line.StartsWith("POST /api/mam/apps/public"));
+
+            var unknownGroup = Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acm", name, new List<int> { deepLink }));
+            Assert.False(unknownGroup.Item1);
+            Assert.EndsWith("Target Group not found", unknownGroup.Item2.Messages.Last().Text);
+        }
+
+        private int AddPackage(string name, PackageType type, string fileName, params string[] data)
+        {
+            return new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork =>
+            {
+                unitOfWork.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS ASCMPackageData (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, PkgRowID_ INTEGER, EntityKey TEXT, EntityValue TEXT, StorageName TEXT)");
+                unitOfWork.ExecuteNonQuery($"INSERT INTO ASCMPackage (FileName, DisplayedProductName, Flags) VALUES ({Sql(fileName)}, {Sql(name)}, {(long)type})");
+                int packageId = Convert.ToInt32(unitOfWork.ExecuteScalar("SELECT last_insert_rowid()"));
+                unitOfWork.ExecuteNonQuery($"INSERT INTO ASCMDeploymentType (Package) VALUES ({packageId})");
+                foreach (var item in data)
+                {
+                    var store = item.Contains(":") ? item.Substring(0, item.IndexOf(':')) : null;
+                    var pair = item.Substring(item.IndexOf(':') + 1).Split(new[] { '=' }, 2);
+                    unitOfWork.ExecuteNonQuery($"INSERT INTO ASCMPackageData (PkgRowID_, EntityKey, EntityValue, StorageName) VALUES ({packageId}, {Sql(pair[0])}, {Sql(pair[1])}, {Sql(store)})");
+                }
+                return packageId;
+            });
+        }
+
+        private static string Sql(string value)
+        {
+            return value == null ? "NULL" : "'" + value.Replace("'", "''") + "'";
         }
 
         private string ConnectionXml(string password = "secret")

@@ -41,10 +41,10 @@ namespace AdminStudio.Services.Client
             var data = new ImportData
             {
                 PackageID = packageId,
-                PkgType = Convert.ToInt32(package["Flags"]),
-                DisplayedProductName = package["DisplayedProductName"] as string,
-                Comments = package["Comments"] as string,
-                FileName = package["FileName"] as string
+                PkgType = Convert.ToInt32(Column(package, "Flags")),
+                DisplayedProductName = Column(package, "DisplayedProductName") as string,
+                Comments = Column(package, "Comments") as string,
+                FileName = Column(package, "FileName") as string
             };
             foreach (var value in packageData)
             {
@@ -71,6 +71,12 @@ namespace AdminStudio.Services.Client
                 data.Storage[table] = specification;
             }
             return data;
+        }
+
+        private static object Column(Dictionary<string, object> row, string column)
+        {
+            row.TryGetValue(column, out object value);
+            return value;
         }
 
         private List<Dictionary<string, object>> Query(string sql)
