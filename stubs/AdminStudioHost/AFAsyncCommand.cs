@@ -93,10 +93,7 @@ namespace AdminStudio
             actionData.CancellationToken = _cancellation.Token;
             actionData.MessageReported = (text, type) =>
             {
-                lock (receipt)
-                {
-                    receipt.Messages.Add(new ReceiptMessage(text, type));
-                }
+                receipt.Messages.Add(new ReceiptMessage(text, type));
                 AFCommandStatusEvent?.Invoke(text);
             };
             actionData.DataReported = data => AFCommandDataEvent?.Invoke(data);
