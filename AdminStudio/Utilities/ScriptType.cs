@@ -1,0 +1,12 @@
+namespace AdminStudio.Utilities
+{
+    /// <summary>
+    /// Script language of a detection method or requirement script.
+    /// </summary>
+    public enum ScriptType
+    {
+        PowerShell,
+        VBScript,
+        JScript
+    }
+}
