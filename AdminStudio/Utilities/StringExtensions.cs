@@ -1,3 +1,5 @@
+using System;
+
 namespace AdminStudio.Utilities
 {
     /// <summary>
@@ -8,6 +10,19 @@ namespace AdminStudio.Utilities
         public static bool IsNullOrEmpty(this string value)
         {
             return string.IsNullOrEmpty(value);
+        }
+
+        public static bool IsNullOrEmptyOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
+
+        /// <summary>
+        /// Ordinal comparison ignoring case; two nulls are equal, null and a string are not.
+        /// </summary>
+        public static bool EqualsIgnoreCase(this string value, string other)
+        {
+            return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
         }
     }
 }
