@@ -9,5 +9,10 @@ namespace DevExpress.Xpo.DB
         }
 
         public SelectStatementResult[] ResultSet { get; private set; }
+
+        public SelectStatementResultRow[] Rows
+        {
+            get { return ResultSet[0].Rows; }
+        }
     }
 }
