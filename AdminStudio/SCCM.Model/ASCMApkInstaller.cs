@@ -1,0 +1,12 @@
+using System;
+using DevExpress.Xpo;
+
+namespace AdminStudio.SCCM.Model
+{
+    /// <summary>Android app package (APK) installer.</summary>
+    public class ASCMApkInstaller : ASCMInstaller
+    {
+        public ASCMApkInstaller(Session session) : base(session) { }
+
+    }
+}

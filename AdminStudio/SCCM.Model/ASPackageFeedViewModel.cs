@@ -1,0 +1,18 @@
+using System;
+
+namespace AdminStudio.SCCM.Model
+{
+    /// <summary>A package feed search result.</summary>
+    public class ASPackageFeedViewModel
+    {
+        public long PackageFeedId { get; set; }
+
+        public string ProductName { get; set; }
+
+        public string Version { get; set; }
+
+        public string Manufacturer { get; set; }
+
+        public string IconData { get; set; }
+    }
+}

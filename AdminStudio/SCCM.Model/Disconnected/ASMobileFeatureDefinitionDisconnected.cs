@@ -1,0 +1,10 @@
+using System;
+
+namespace AdminStudio.SCCM.Model.Disconnected
+{
+    /// <summary>A feature definition a mobile test tests.</summary>
+    public class ASMobileFeatureDefinitionDisconnected
+    {
+        public int FeatureDefinitionID { get; set; }
+    }
+}
