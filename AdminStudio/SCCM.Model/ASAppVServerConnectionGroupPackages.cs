@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -9,7 +8,8 @@ namespace AdminStudio.SCCM.Model
         public ASAppVServerConnectionGroupPackages(Session session) : base(session) { }
 
         private ASAppVServerConnectionGroup _connectionGroup;
-        [Association("ASAppVServerConnectionGroup-APPVConGroupPkgCollection")] public ASAppVServerConnectionGroup ConnectionGroup { get => _connectionGroup; set => SetPropertyValue(nameof(ConnectionGroup), ref _connectionGroup, value); }
+        [Association("ASAppVServerConnectionGroup-APPVConGroupPkgCollection")]
+        public ASAppVServerConnectionGroup ConnectionGroup { get => _connectionGroup; set => SetPropertyValue(nameof(ConnectionGroup), ref _connectionGroup, value); }
 
         private string _packageName;
         public string PackageName { get => _packageName; set => SetPropertyValue(nameof(PackageName), ref _packageName, value); }

@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -9,7 +8,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMAppVEnvGroupObject(Session session) : base(session) { }
 
         private ASCMAppVEnvGroup _group;
-        [Association("ASCMAppVEnvGroup-GroupDeploymentTypes")] public ASCMAppVEnvGroup Group { get => _group; set => SetPropertyValue(nameof(Group), ref _group, value); }
+        [Association("ASCMAppVEnvGroup-GroupDeploymentTypes")]
+        public ASCMAppVEnvGroup Group { get => _group; set => SetPropertyValue(nameof(Group), ref _group, value); }
 
         private string _packageName;
         public string PackageName { get => _packageName; set => SetPropertyValue(nameof(PackageName), ref _packageName, value); }

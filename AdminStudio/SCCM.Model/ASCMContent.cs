@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -9,7 +8,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMContent(Session session) : base(session) { }
 
         private ASCMDeploymentType _deploymentType;
-        [Association("ASCMDeploymentType-Contents")] public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
+        [Association("ASCMDeploymentType-Contents")]
+        public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
 
         [Association("ASCMContent-Properties")]
         public XPCollection<ASCMPropertyValue> Properties => GetCollection<ASCMPropertyValue>(nameof(Properties));

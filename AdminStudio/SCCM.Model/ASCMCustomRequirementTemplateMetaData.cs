@@ -1,4 +1,3 @@
-using System;
 using AdminStudio.Utilities;
 using DevExpress.Xpo;
 
@@ -28,7 +27,8 @@ namespace AdminStudio.SCCM.Model
         public DataType DataType { get => _dataType; set => SetPropertyValue(nameof(DataType), ref _dataType, value); }
 
         private ASCMCustomRequirementTemplate _customRequirementTemplate;
-        [Association("ASCMCustomRequirementTemplate-CustomRequirementTemplateMetaData")] public ASCMCustomRequirementTemplate CustomRequirementTemplate { get => _customRequirementTemplate; set => SetPropertyValue(nameof(CustomRequirementTemplate), ref _customRequirementTemplate, value); }
+        [Association("ASCMCustomRequirementTemplate-CustomRequirementTemplateMetaData")]
+        public ASCMCustomRequirementTemplate CustomRequirementTemplate { get => _customRequirementTemplate; set => SetPropertyValue(nameof(CustomRequirementTemplate), ref _customRequirementTemplate, value); }
 
         [Association("ASCMCustomRequirementTemplateMetaData-Requirements")]
         public XPCollection<ASCMRequirement> Requirements => GetCollection<ASCMRequirement>(nameof(Requirements));

@@ -1,4 +1,3 @@
-using System;
 using AdminStudio.Utilities;
 using DevExpress.Xpo;
 
@@ -10,10 +9,12 @@ namespace AdminStudio.SCCM.Model
         public ASCMDependency(Session session) : base(session) { }
 
         private ASCMDeploymentType _deploymentType;
-        [Association("ASCMDeploymentType-DependencyList")] public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
+        [Association("ASCMDeploymentType-DependencyList")]
+        public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
 
         private ASCMDependencyGroup _dependencyGroup;
-        [Association("ASCMDependencyGroup-Dependency")] public ASCMDependencyGroup DependencyGroup { get => _dependencyGroup; set => SetPropertyValue(nameof(DependencyGroup), ref _dependencyGroup, value); }
+        [Association("ASCMDependencyGroup-Dependency")]
+        public ASCMDependencyGroup DependencyGroup { get => _dependencyGroup; set => SetPropertyValue(nameof(DependencyGroup), ref _dependencyGroup, value); }
 
         private ASCMDeploymentType _dependentDT;
         public ASCMDeploymentType DependentDT { get => _dependentDT; set => SetPropertyValue(nameof(DependentDT), ref _dependentDT, value); }

@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -16,7 +15,8 @@ namespace AdminStudio.SCCM.Model
         public string GroupName { get => _groupName; set => SetPropertyValue(nameof(GroupName), ref _groupName, value); }
 
         private ASCMDeploymentType _deploymentType;
-        [Association("ASCMDeploymentType-DependencyGroups")] public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
+        [Association("ASCMDeploymentType-DependencyGroups")]
+        public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
 
         [Association("ASCMDependencyGroup-Dependency"), Aggregated]
         public XPCollection<ASCMDependency> Dependency => GetCollection<ASCMDependency>(nameof(Dependency));

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using AdminStudio.Utilities;
@@ -24,7 +23,8 @@ namespace AdminStudio.SCCM.Model
         public PackageType PackageType { get => _packageType; set => SetPropertyValue(nameof(PackageType), ref _packageType, value); }
 
         private ASCMApplication _application;
-        [Association("ASCMApplication-DeploymentTypes")] public ASCMApplication Application { get => _application; set => SetPropertyValue(nameof(Application), ref _application, value); }
+        [Association("ASCMApplication-DeploymentTypes")]
+        public ASCMApplication Application { get => _application; set => SetPropertyValue(nameof(Application), ref _application, value); }
 
         private ASCMPackage _package;
         public ASCMPackage Package { get => _package; set => SetPropertyValue(nameof(Package), ref _package, value); }

@@ -1,4 +1,3 @@
-using System;
 using AdminStudio.Utilities;
 using DevExpress.Xpo;
 
@@ -10,7 +9,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMDetectionMethod(Session session) : base(session) { }
 
         private ASCMDeploymentType _deploymentType;
-        [Association("ASCMDeploymentType-DetectionMethods")] public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
+        [Association("ASCMDeploymentType-DetectionMethods")]
+        public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
 
         private ASCMPackage _package;
         public ASCMPackage Package { get => _package; set => SetPropertyValue(nameof(Package), ref _package, value); }

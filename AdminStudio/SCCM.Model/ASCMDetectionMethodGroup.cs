@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -12,7 +11,8 @@ namespace AdminStudio.SCCM.Model
         public int GroupId { get => _groupId; set => SetPropertyValue(nameof(GroupId), ref _groupId, value); }
 
         private ASCMDetectionMethod _detectionMethod;
-        [Association("ASCMDetectionMethod-DetectionMethodGroups")] public ASCMDetectionMethod DetectionMethod { get => _detectionMethod; set => SetPropertyValue(nameof(DetectionMethod), ref _detectionMethod, value); }
+        [Association("ASCMDetectionMethod-DetectionMethodGroups")]
+        public ASCMDetectionMethod DetectionMethod { get => _detectionMethod; set => SetPropertyValue(nameof(DetectionMethod), ref _detectionMethod, value); }
 
         private ASCMDeploymentType _deploymentType;
         public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }

@@ -1,4 +1,3 @@
-using System;
 using AdminStudio.Utilities;
 using DevExpress.Xpo;
 

@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -9,7 +8,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMFilePermission(Session session) : base(session) { }
 
         private ASCMFilePermissionGroup _filePermissionGroup;
-        [Association("ASCMFilePermissionGroup-FilePermissions")] public ASCMFilePermissionGroup FilePermissionGroup { get => _filePermissionGroup; set => SetPropertyValue(nameof(FilePermissionGroup), ref _filePermissionGroup, value); }
+        [Association("ASCMFilePermissionGroup-FilePermissions")]
+        public ASCMFilePermissionGroup FilePermissionGroup { get => _filePermissionGroup; set => SetPropertyValue(nameof(FilePermissionGroup), ref _filePermissionGroup, value); }
 
         private string _groupName;
         public string GroupName { get => _groupName; set => SetPropertyValue(nameof(GroupName), ref _groupName, value); }

@@ -11,7 +11,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMInstallBehavior(Session session) : base(session) { }
 
         private ASCMDeploymentType _deploymentType;
-        [Association("ASCMDeploymentType-InstallBehaviors")] public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
+        [Association("ASCMDeploymentType-InstallBehaviors")]
+        public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
 
         private string _name;
         public string Name { get => _name; set => SetPropertyValue(nameof(Name), ref _name, value); }

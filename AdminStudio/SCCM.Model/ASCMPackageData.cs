@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -9,7 +8,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMPackageData(Session session) : base(session) { }
 
         private ASCMPackage _pkgRowID_;
-        [Association("ASCMPackage-ASCMPackageDatas")] public ASCMPackage PkgRowID_ { get => _pkgRowID_; set => SetPropertyValue(nameof(PkgRowID_), ref _pkgRowID_, value); }
+        [Association("ASCMPackage-ASCMPackageDatas")]
+        public ASCMPackage PkgRowID_ { get => _pkgRowID_; set => SetPropertyValue(nameof(PkgRowID_), ref _pkgRowID_, value); }
 
         private string _entityKey;
         public string EntityKey { get => _entityKey; set => SetPropertyValue(nameof(EntityKey), ref _entityKey, value); }

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 using AdminStudio.Utilities;
@@ -23,7 +22,6 @@ namespace AdminStudio.SCCM.Model
         private byte[] _imageData;
         public byte[] ImageData { get => _imageData; set => SetPropertyValue(nameof(ImageData), ref _imageData, value); }
 
-        [NonPersistent]
         public Image Image => ImageData == null || ImageData.Length == 0 ? null : Image.FromStream(new MemoryStream(ImageData));
 
         public bool IsPackageType(PackageType type)

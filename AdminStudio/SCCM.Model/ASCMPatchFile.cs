@@ -9,7 +9,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMPatchFile(Session session) : base(session) { }
 
         private ASCMPackage _pkgRowID_;
-        [Association("ASCMPackage-ASCMPatchFiles")] public ASCMPackage PkgRowID_ { get => _pkgRowID_; set => SetPropertyValue(nameof(PkgRowID_), ref _pkgRowID_, value); }
+        [Association("ASCMPackage-ASCMPatchFiles")]
+        public ASCMPackage PkgRowID_ { get => _pkgRowID_; set => SetPropertyValue(nameof(PkgRowID_), ref _pkgRowID_, value); }
 
         private string _patchFile;
         public string PatchFile { get => _patchFile; set => SetPropertyValue(nameof(PatchFile), ref _patchFile, value); }

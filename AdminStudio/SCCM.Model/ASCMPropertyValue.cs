@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -9,13 +8,16 @@ namespace AdminStudio.SCCM.Model
         public ASCMPropertyValue(Session session) : base(session) { }
 
         private ASCMApplication _application;
-        [Association("ASCMApplication-Properties")] public ASCMApplication Application { get => _application; set => SetPropertyValue(nameof(Application), ref _application, value); }
+        [Association("ASCMApplication-Properties")]
+        public ASCMApplication Application { get => _application; set => SetPropertyValue(nameof(Application), ref _application, value); }
 
         private ASCMDeploymentType _deploymentType;
-        [Association("ASCMDeploymentType-Programs")] public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
+        [Association("ASCMDeploymentType-Programs")]
+        public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
 
         private ASCMContent _content;
-        [Association("ASCMContent-Properties")] public ASCMContent Content { get => _content; set => SetPropertyValue(nameof(Content), ref _content, value); }
+        [Association("ASCMContent-Properties")]
+        public ASCMContent Content { get => _content; set => SetPropertyValue(nameof(Content), ref _content, value); }
 
         private ASCMProperty _property;
         public ASCMProperty Property { get => _property; set => SetPropertyValue(nameof(Property), ref _property, value); }
@@ -27,7 +29,6 @@ namespace AdminStudio.SCCM.Model
         [NonPersistent]
         public string FormattedValue { get => Value; set => Value = value; }
 
-        [NonPersistent]
         public string PropertyName => Property?.Name;
     }
 }

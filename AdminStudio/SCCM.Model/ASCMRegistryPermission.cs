@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -9,7 +8,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMRegistryPermission(Session session) : base(session) { }
 
         private ASCMRegistryKeyGroup _registryKeyGroup;
-        [Association("ASCMRegistryKeyGroup-RegistryPermissions")] public ASCMRegistryKeyGroup RegistryKeyGroup { get => _registryKeyGroup; set => SetPropertyValue(nameof(RegistryKeyGroup), ref _registryKeyGroup, value); }
+        [Association("ASCMRegistryKeyGroup-RegistryPermissions")]
+        public ASCMRegistryKeyGroup RegistryKeyGroup { get => _registryKeyGroup; set => SetPropertyValue(nameof(RegistryKeyGroup), ref _registryKeyGroup, value); }
 
         private string _groupName;
         public string GroupName { get => _groupName; set => SetPropertyValue(nameof(GroupName), ref _groupName, value); }

@@ -1,4 +1,3 @@
-using System;
 using AdminStudio.Utilities;
 using DevExpress.Xpo;
 
@@ -10,7 +9,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMRequirement(Session session) : base(session) { }
 
         private ASCMDeploymentType _deploymentType;
-        [Association("ASCMDeploymentType-Requirements")] public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
+        [Association("ASCMDeploymentType-Requirements")]
+        public ASCMDeploymentType DeploymentType { get => _deploymentType; set => SetPropertyValue(nameof(DeploymentType), ref _deploymentType, value); }
 
         private ASCMPackage _package;
         public ASCMPackage Package { get => _package; set => SetPropertyValue(nameof(Package), ref _package, value); }
@@ -22,7 +22,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMRequirementDefinition RequirementDefinition { get => _requirementDefinition; set => SetPropertyValue(nameof(RequirementDefinition), ref _requirementDefinition, value); }
 
         private ASCMCustomRequirementTemplateMetaData _customRequirementTemplate;
-        [Association("ASCMCustomRequirementTemplateMetaData-Requirements")] public ASCMCustomRequirementTemplateMetaData CustomRequirementTemplate { get => _customRequirementTemplate; set => SetPropertyValue(nameof(CustomRequirementTemplate), ref _customRequirementTemplate, value); }
+        [Association("ASCMCustomRequirementTemplateMetaData-Requirements")]
+        public ASCMCustomRequirementTemplateMetaData CustomRequirementTemplate { get => _customRequirementTemplate; set => SetPropertyValue(nameof(CustomRequirementTemplate), ref _customRequirementTemplate, value); }
 
         private CustomRequirementProperty _property;
         public CustomRequirementProperty Property { get => _property; set => SetPropertyValue(nameof(Property), ref _property, value); }

@@ -9,7 +9,8 @@ namespace AdminStudio.SCCM.Model
         public ASCMTransformFile(Session session) : base(session) { }
 
         private ASCMPackage _pkgRowID_;
-        [Association("ASCMPackage-ASCMTransformFiles")] public ASCMPackage PkgRowID_ { get => _pkgRowID_; set => SetPropertyValue(nameof(PkgRowID_), ref _pkgRowID_, value); }
+        [Association("ASCMPackage-ASCMTransformFiles")]
+        public ASCMPackage PkgRowID_ { get => _pkgRowID_; set => SetPropertyValue(nameof(PkgRowID_), ref _pkgRowID_, value); }
 
         private string _transformFile;
         public string TransformFile { get => _transformFile; set => SetPropertyValue(nameof(TransformFile), ref _transformFile, value); }

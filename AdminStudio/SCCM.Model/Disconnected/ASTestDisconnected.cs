@@ -1,4 +1,3 @@
-using System;
 
 namespace AdminStudio.SCCM.Model.Disconnected
 {

@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model.MobileTestingDataModelCode
@@ -21,9 +20,11 @@ namespace AdminStudio.SCCM.Model.MobileTestingDataModelCode
         public string VendorCode { get => _vendorCode; set => SetPropertyValue(nameof(VendorCode), ref _vendorCode, value); }
 
         private ASCMMobileOperatingSystem _operatingSystem;
-        [Association("ASCMMobileOperatingSystem-Features")] public ASCMMobileOperatingSystem OperatingSystem { get => _operatingSystem; set => SetPropertyValue(nameof(OperatingSystem), ref _operatingSystem, value); }
+        [Association("ASCMMobileOperatingSystem-Features")]
+        public ASCMMobileOperatingSystem OperatingSystem { get => _operatingSystem; set => SetPropertyValue(nameof(OperatingSystem), ref _operatingSystem, value); }
 
         private ASCMMobileEnterprisePolicy _enterprisePolicy;
-        [Association("ASCMMobileEnterprisePolicy-Features")] public ASCMMobileEnterprisePolicy EnterprisePolicy { get => _enterprisePolicy; set => SetPropertyValue(nameof(EnterprisePolicy), ref _enterprisePolicy, value); }
+        [Association("ASCMMobileEnterprisePolicy-Features")]
+        public ASCMMobileEnterprisePolicy EnterprisePolicy { get => _enterprisePolicy; set => SetPropertyValue(nameof(EnterprisePolicy), ref _enterprisePolicy, value); }
     }
 }

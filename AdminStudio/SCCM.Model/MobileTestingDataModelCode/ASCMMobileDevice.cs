@@ -11,7 +11,8 @@ namespace AdminStudio.SCCM.Model.MobileTestingDataModelCode
         public ASCMMobileDevice(Session session) : base(session) { }
 
         private ASCMMobileEnterprisePolicy _enterprisePolicy;
-        [Association("ASCMMobileEnterprisePolicy-Devices")] public ASCMMobileEnterprisePolicy EnterprisePolicy { get => _enterprisePolicy; set => SetPropertyValue(nameof(EnterprisePolicy), ref _enterprisePolicy, value); }
+        [Association("ASCMMobileEnterprisePolicy-Devices")]
+        public ASCMMobileEnterprisePolicy EnterprisePolicy { get => _enterprisePolicy; set => SetPropertyValue(nameof(EnterprisePolicy), ref _enterprisePolicy, value); }
 
         [Association("ASCMMobileDevice-OperatingSystems")]
         public XPCollection<ASCMMobileOperatingSystem> OperatingSystems => GetCollection<ASCMMobileOperatingSystem>(nameof(OperatingSystems));

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using DevExpress.Xpo;
 
@@ -15,7 +14,6 @@ namespace AdminStudio.SCCM.Model.MobileTestingDataModelCode
         [Association("ASCMMobileEnterprisePolicy-Features")]
         public XPCollection<ASCMFeature> Features => GetCollection<ASCMFeature>(nameof(Features));
 
-        [NonPersistent]
         public List<ASTestLite> MobileTestsLiteAssociatedWithFeature { get; } = new List<ASTestLite>();
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model.MobileTestingDataModelCode
@@ -9,7 +8,8 @@ namespace AdminStudio.SCCM.Model.MobileTestingDataModelCode
         public ASCMMobileOperatingSystem(Session session) : base(session) { }
 
         private ASCMMobileDevice _device;
-        [Association("ASCMMobileDevice-OperatingSystems")] public ASCMMobileDevice Device { get => _device; set => SetPropertyValue(nameof(Device), ref _device, value); }
+        [Association("ASCMMobileDevice-OperatingSystems")]
+        public ASCMMobileDevice Device { get => _device; set => SetPropertyValue(nameof(Device), ref _device, value); }
 
         private string _vendorCode;
         public string VendorCode { get => _vendorCode; set => SetPropertyValue(nameof(VendorCode), ref _vendorCode, value); }
