@@ -9,6 +9,7 @@ using System.Threading;
 using AdminStudio;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Model;
 using AdminStudio.Services.Client;
 using AdminStudio.Utilities;
 using PluginInfo;
@@ -163,23 +164,16 @@ namespace AdminStudio.Tests
         {
             return new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork =>
             {
-                unitOfWork.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS ASCMPackageData (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, PkgRowID_ INTEGER, EntityKey TEXT, EntityValue TEXT, StorageName TEXT)");
-                unitOfWork.ExecuteNonQuery($"INSERT INTO ASCMPackage (FileName, DisplayedProductName, Flags) VALUES ({Sql(fileName)}, {Sql(name)}, {(long)type})");
-                int packageId = Convert.ToInt32(unitOfWork.ExecuteScalar("SELECT last_insert_rowid()"));
-                unitOfWork.ExecuteNonQuery($"INSERT INTO ASCMDeploymentType (Package) VALUES ({packageId})");
+                var package = new ASCMPackage(unitOfWork) { DisplayedProductName = name, Flags = type, FileName = fileName, Comments = name };
+                new ASCMDeploymentType(unitOfWork) { Name = name, Package = package };
                 foreach (var item in data)
                 {
                     var store = item.Contains(":") ? item.Substring(0, item.IndexOf(':')) : null;
                     var pair = item.Substring(item.IndexOf(':') + 1).Split(new[] { '=' }, 2);
-                    unitOfWork.ExecuteNonQuery($"INSERT INTO ASCMPackageData (PkgRowID_, EntityKey, EntityValue, StorageName) VALUES ({packageId}, {Sql(pair[0])}, {Sql(pair[1])}, {Sql(store)})");
+                    new ASCMPackageData(unitOfWork) { PkgRowID_ = package, EntityKey = pair[0], EntityValue = pair[1], StorageName = store };
                 }
-                return packageId;
-            });
-        }
-
-        private static string Sql(string value)
-        {
-            return value == null ? "NULL" : "'" + value.Replace("'", "''") + "'";
+                return package;
+            }).RowID;
         }
 
         private string ConnectionXml(string password = "secret")

@@ -81,7 +81,7 @@ namespace AdminStudio.Services.Client
 
         private List<Dictionary<string, object>> Query(string sql)
         {
-            var data = _dataLayer.Execute(unitOfWork => unitOfWork.ExecuteQueryWithMetadata(sql));
+            var data = _dataLayer.ExecuteInTransaction(unitOfWork => unitOfWork.ExecuteQueryWithMetadata(sql));
             var columns = data.ResultSet[0].Rows.Select(r => (string)r.Values[0]).ToList();
             return data.ResultSet[1].Rows.Select(r => columns.Select((c, i) => new { c, v = r.Values[i] }).ToDictionary(x => x.c, x => x.v, StringComparer.OrdinalIgnoreCase)).ToList();
         }
