@@ -64,8 +64,9 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void HostListsThePluginWithItsFileTypesAndIcon()
+        public void HostListsThePluginAndPreparesTheCatalogOnEveryOpen()
         {
+            new ApplicationFrameworkInterface(_catalog);
             var plugin = new ApplicationFrameworkInterface(_catalog).GetDeploymentPluginsSupported().Single();
 
             Assert.Equal("Workspace ONE Distribution Plugin", plugin.PluginName);
@@ -75,6 +76,7 @@ namespace AdminStudio.Tests
             typeof(global::AirWatchPlugin.AirWatchPlugin).Assembly.GetManifestResourceStream("AirWatchPlugin.AirWatch.png").CopyTo(icon);
             Assert.Equal(icon.ToArray(), plugin.Icon);
             Assert.Contains(nameof(ISupportPublish), plugin.SupportedInterfaces);
+            Assert.Equal(8L, new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork => unitOfWork.ExecuteScalar("SELECT count(*) FROM Property_F9A0BED51B8F4D1EBF6CC724D083BFC7")));
         }
 
         [Fact]
