@@ -86,7 +86,7 @@ namespace AdminStudio.Tests
 
             var result = Run(ConnectionXml("wrong"), (command, name) => command.TestConnection(name));
             Assert.False(result.Item1);
-            Assert.Contains(_received, line => line.Contains(" 401 "));
+            Assert.NotNull(Received("GET /api/system/groups/search 401"));
         }
 
         [Fact]
@@ -134,13 +134,13 @@ namespace AdminStudio.Tests
             var result = Run(ConnectionXml(), (command, name) => command.DoPublish(1, @"Global\Acme", name, new List<int> { msi, deepLink }));
 
             Assert.True(result.Item1);
-            Assert.Contains(_received, line => line.StartsWith("POST /api/mam/blobs/uploadblob?filename=Setup.msi&organizationgroupid=2 200"));
-            Assert.Contains(_received, line => line.StartsWith("POST /api/mam/blobs/uploadblob?filename=Setup.mst&organizationgroupid=2 200"));
-            var install = _received.Single(line => line.StartsWith("POST /api/mam/apps/internal/begininstall 200"));
+            Assert.NotNull(Received("POST /api/mam/blobs/uploadblob?filename=Setup.msi&organizationgroupid=2 200"));
+            Assert.NotNull(Received("POST /api/mam/blobs/uploadblob?filename=Setup.mst&organizationgroupid=2 200"));
+            var install = Received("POST /api/mam/apps/internal/begininstall 200");
             Assert.Contains("/qn TRANSFORMS={transform files}", install);
             Assert.Contains("\"TransformFileName\":\"Setup.mst\"", install);
             Assert.Contains("\"UninstallCommand\":\"msiexec /x {4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11} /qn\"", install);
-            var deepLinkPost = _received.Single(line => line.StartsWith("POST /api/mam/apps/public 200"));
+            var deepLinkPost = Received("POST /api/mam/apps/public 200");
             Assert.Contains("<BundleId>com.acme.app</BundleId>", deepLinkPost);
             Assert.Contains("<Name>Business</Name>", deepLinkPost);
             Assert.Contains(result.Item2.Messages, m => m.Text.StartsWith("Acme App: application ") && m.Text.EndsWith(" in group 2"));
@@ -155,11 +155,15 @@ namespace AdminStudio.Tests
 
             Assert.True(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
             Assert.False(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
-            Assert.Single(_received, line => line.StartsWith("POST /api/mam/apps/public"));
 
             var unknownGroup = Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acm", name, new List<int> { deepLink }));
             Assert.False(unknownGroup.Item1);
             Assert.EndsWith("Target Group not found", unknownGroup.Item2.Messages.Last().Text);
+            Assert.NotNull(Received("GET /api/system/groups/search?name=Acm 200"));
+            lock (_received)
+            {
+                Assert.Single(_received, line => line.StartsWith("POST /api/mam/apps/public"));
+            }
         }
 
         private int AddPackage(string name, PackageType type, string fileName, params string[] data)
@@ -176,6 +180,22 @@ namespace AdminStudio.Tests
                 }
                 return package;
             }).RowID;
+        }
+
+        private string Received(string start)
+        {
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+            {
+                lock (_received)
+                {
+                    var line = _received.FirstOrDefault(l => l.StartsWith(start));
+                    if (line != null)
+                    {
+                        return line;
+                    }
+                }
+            }
+            return null;
         }
 
         private string ConnectionXml(string password = "secret")
