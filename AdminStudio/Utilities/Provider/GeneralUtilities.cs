@@ -5,11 +5,10 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using AdminStudio.Logger;
+using AdminStudio.Utilities.Helpers;
 using AdminStudio.Utilities.Provider.Reg;
 using AdminStudio.Utilities.Xml;
 using Microsoft.Win32;
@@ -23,9 +22,6 @@ namespace AdminStudio.Utilities.Provider
     {
         private const string HelpFileName = "AdminStudio.chm";
         private const string InstallShieldKey = @"SOFTWARE\InstallShield";
-
-        // Key for the strings this product encrypts before they go into the catalog.
-        private static readonly byte[] CryptKey = Encoding.UTF8.GetBytes("AdminStudio.Catalog.Credentials!");
 
         private readonly string _productKey;
 
@@ -117,21 +113,11 @@ namespace AdminStudio.Utilities.Provider
         }
 
         /// <summary>
-        /// Encrypts a secret (AES, random IV before the cipher text) and returns it as Base64.
+        /// Encrypts a secret for the catalog (see <see cref="CryptoHelper.Encrypt"/>).
         /// </summary>
         public string EncryptString(string plainText)
         {
-            using (Aes aes = Aes.Create())
-            {
-                aes.Key = CryptKey;
-                aes.GenerateIV();
-                using (ICryptoTransform encryptor = aes.CreateEncryptor())
-                {
-                    byte[] plain = Encoding.UTF8.GetBytes(plainText ?? string.Empty);
-                    byte[] cipher = encryptor.TransformFinalBlock(plain, 0, plain.Length);
-                    return Convert.ToBase64String(aes.IV.Concat(cipher).ToArray());
-                }
-            }
+            return CryptoHelper.Encrypt(plainText);
         }
 
         #endregion

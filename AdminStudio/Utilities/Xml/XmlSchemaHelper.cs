@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Schema;
+using AdminStudio.Utilities.Exceptions;
 
 namespace AdminStudio.Utilities.Xml
 {
@@ -23,7 +24,7 @@ namespace AdminStudio.Utilities.Xml
                 .FirstOrDefault(name => name == xsdName || name.EndsWith("." + xsdName));
             if (resourceName == null)
             {
-                throw new FileNotFoundException($"Schema resource {xsdName} not found in {assembly.GetName().Name}");
+                throw new ResourceNotFoundException(xsdName, assembly.GetName().Name);
             }
 
             var schemas = new XmlSchemaSet();
