@@ -1,0 +1,11 @@
+// Stands in for DevExpress: DevExpress.Utils.HorzAlignment enum.
+namespace DevExpress.Utils
+{
+    public enum HorzAlignment
+    {
+        Default,
+        Near,
+        Center,
+        Far
+    }
+}

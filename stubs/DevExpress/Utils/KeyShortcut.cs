@@ -1,0 +1,15 @@
+// Stands in for DevExpress: DevExpress.Utils.KeyShortcut.
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public class KeyShortcut
+    {
+        public KeyShortcut(Keys key)
+        {
+            Key = key;
+        }
+
+        public Keys Key { get; private set; }
+    }
+}

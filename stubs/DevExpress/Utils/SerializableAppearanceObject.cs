@@ -1,0 +1,7 @@
+// Stands in for DevExpress: DevExpress.Utils.SerializableAppearanceObject.
+namespace DevExpress.Utils
+{
+    public class SerializableAppearanceObject : AppearanceObject
+    {
+    }
+}

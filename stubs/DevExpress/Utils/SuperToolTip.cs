@@ -1,0 +1,7 @@
+// Stands in for DevExpress: DevExpress.Utils.SuperToolTip.
+namespace DevExpress.Utils
+{
+    public class SuperToolTip
+    {
+    }
+}

@@ -1,0 +1,5 @@
+// Stands in for DevExpress: DevExpress.XtraEditors.Controls.ChangingEventHandler.
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+}

@@ -1,0 +1,13 @@
+// Stands in for DevExpress: DevExpress.XtraEditors.LineLocation enum.
+namespace DevExpress.XtraEditors
+{
+    public enum LineLocation
+    {
+        Default,
+        Top,
+        Center,
+        Bottom,
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,24 @@
+// Stands in for DevExpress: DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit (LookUpEdit.Properties).
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public RepositoryItemLookUpEdit()
+        {
+            Columns = new LookUpColumnInfoCollection();
+            DropDownRows = 7;
+            ShowHeader = true;
+            ShowFooter = true;
+        }
+
+        public LookUpColumnInfoCollection Columns { get; private set; }
+
+        public int DropDownRows { get; set; }
+
+        public bool ShowHeader { get; set; }
+
+        public bool ShowFooter { get; set; }
+    }
+}
