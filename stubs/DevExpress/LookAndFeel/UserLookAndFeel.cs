@@ -15,5 +15,7 @@ namespace DevExpress.LookAndFeel
         public bool UseWindowsXPTheme { get; set; }
 
         public LookAndFeelStyle Style { get; set; }
+
+        public System.Drawing.Color SkinMaskColor { get; set; }
     }
 }

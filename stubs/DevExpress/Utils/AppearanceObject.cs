@@ -44,6 +44,8 @@ namespace DevExpress.Utils
 
         public Color BorderColor { get; set; }
 
+        public Color ForeColor2 { get; set; }
+
         public LinearGradientMode GradientMode { get; set; }
 
         internal void OnChanged()

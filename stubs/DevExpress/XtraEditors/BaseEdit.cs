@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
@@ -19,6 +20,7 @@ namespace DevExpress.XtraEditors
         {
             _properties = properties;
             properties.OwnerEdit = this;
+            AppearanceHelper.Bind(properties.Appearance, () => _inner);
             // Focus and tabbing go to the hosted control.
             SetStyle(ControlStyles.Selectable, false);
         }

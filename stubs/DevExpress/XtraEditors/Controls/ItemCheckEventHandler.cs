@@ -1,0 +1,5 @@
+// Stands in for DevExpress: DevExpress.XtraEditors.Controls.ItemCheckEventHandler.
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
+}

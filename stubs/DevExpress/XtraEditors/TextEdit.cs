@@ -1,0 +1,104 @@
+// Stands in for DevExpress: DevExpress.XtraEditors.TextEdit (a text editor; hosts a TextBox).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class TextEdit : BaseEdit
+    {
+        private readonly TextBox _textBox = new TextBox();
+
+        public TextEdit()
+            : this(new RepositoryItemTextEdit())
+        {
+        }
+
+        protected TextEdit(RepositoryItemTextEdit properties)
+            : base(properties)
+        {
+            HostInner(_textBox);
+            _textBox.TextChanged += TextBox_TextChanged;
+            Size = new Size(100, 20);
+        }
+
+        public new RepositoryItemTextEdit Properties
+        {
+            get { return (RepositoryItemTextEdit)base.Properties; }
+        }
+
+        /// <summary>The TextBox that does the editing.</summary>
+        protected TextBox TextBox
+        {
+            get { return _textBox; }
+        }
+
+        public override string Text
+        {
+            get { return _textBox.Text; }
+            set { EditValue = value; }
+        }
+
+        public string SelectedText
+        {
+            get { return _textBox.SelectedText; }
+            set { _textBox.SelectedText = value; }
+        }
+
+        public int SelectionStart
+        {
+            get { return _textBox.SelectionStart; }
+            set { _textBox.SelectionStart = value; }
+        }
+
+        public int SelectionLength
+        {
+            get { return _textBox.SelectionLength; }
+            set { _textBox.SelectionLength = value; }
+        }
+
+        public void SelectAll()
+        {
+            _textBox.SelectAll();
+        }
+
+        protected override void ShowEditValue()
+        {
+            string text = EditValue == null ? string.Empty : EditValue.ToString();
+            if (_textBox.Text != text)
+            {
+                int caret = _textBox.SelectionStart;
+                _textBox.Text = text;
+                _textBox.SelectionStart = Math.Min(caret, text.Length);
+            }
+        }
+
+        protected internal override void OnPropertiesChanged()
+        {
+            RepositoryItemTextEdit properties = Properties;
+            _textBox.MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
+            _textBox.UseSystemPasswordChar = properties.UseSystemPasswordChar;
+            _textBox.PasswordChar = properties.PasswordChar;
+            _textBox.ReadOnly = properties.ReadOnly || IsTextReadOnly();
+            _textBox.BorderStyle = properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.Fixed3D;
+        }
+
+        /// <summary>True when the text cannot be typed (read-only editor or a button editor's text box is disabled).</summary>
+        protected virtual bool IsTextReadOnly()
+        {
+            return false;
+        }
+
+        private void TextBox_TextChanged(object sender, EventArgs e)
+        {
+            if (!IsShowingValue)
+            {
+                // Typed text: EditValueChanging may cancel it, then the old text comes back.
+                ChangeEditValue(_textBox.Text);
+            }
+            OnTextChanged(e);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+// Stands in for DevExpress: DevExpress.XtraEditors.XtraFolderBrowserDialog (shows a WinForms FolderBrowserDialog).
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Utils.CommonDialogs;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraFolderBrowserDialog : Component
+    {
+        public XtraFolderBrowserDialog()
+        {
+            SelectedPath = string.Empty;
+            Description = string.Empty;
+            ShowNewFolderButton = true;
+        }
+
+        public XtraFolderBrowserDialog(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
+        public string SelectedPath { get; set; }
+
+        public string Description { get; set; }
+
+        public bool ShowNewFolderButton { get; set; }
+
+        public FolderBrowserDialogStyle DialogStyle { get; set; }
+
+        public DialogResult ShowDialog()
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.SelectedPath = SelectedPath;
+                dialog.Description = Description;
+                dialog.ShowNewFolderButton = ShowNewFolderButton;
+                DialogResult result = dialog.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    SelectedPath = dialog.SelectedPath;
+                }
+                return result;
+            }
+        }
+    }
+}
