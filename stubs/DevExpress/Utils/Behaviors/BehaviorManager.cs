@@ -1,0 +1,13 @@
+// Stands in for DevExpress: DevExpress.Utils.Behaviors.BehaviorManager (attaches behaviours to controls; none are used).
+using System.ComponentModel;
+
+namespace DevExpress.Utils.Behaviors
+{
+    public class BehaviorManager : Component
+    {
+        public BehaviorManager(IContainer container)
+        {
+            container.Add(this);
+        }
+    }
+}

@@ -1,0 +1,5 @@
+// Stands in for DevExpress: DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventHandler.
+namespace DevExpress.Utils
+{
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+}

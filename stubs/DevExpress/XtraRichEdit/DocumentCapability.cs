@@ -1,0 +1,11 @@
+// Stands in for DevExpress: DevExpress.XtraRichEdit.DocumentCapability.
+namespace DevExpress.XtraRichEdit
+{
+    public enum DocumentCapability
+    {
+        Default,
+        Disabled,
+        Enabled,
+        Hidden
+    }
+}

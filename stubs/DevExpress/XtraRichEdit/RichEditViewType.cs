@@ -1,0 +1,10 @@
+// Stands in for DevExpress: DevExpress.XtraRichEdit.RichEditViewType.
+namespace DevExpress.XtraRichEdit
+{
+    public enum RichEditViewType
+    {
+        PrintLayout,
+        Draft,
+        Simple
+    }
+}

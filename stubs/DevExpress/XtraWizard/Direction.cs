@@ -1,0 +1,9 @@
+// Stands in for DevExpress: DevExpress.XtraWizard.Direction.
+namespace DevExpress.XtraWizard
+{
+    public enum Direction
+    {
+        Forward,
+        Backward
+    }
+}

@@ -1,0 +1,351 @@
+// Stands in for DevExpress: DevExpress.XtraWizard.WizardControl (shows one page at a time with Back/Next/Finish/Cancel
+// and Help buttons, and raises the page and button events).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraWizard
+{
+    public class WizardControl : Control, ISupportInitialize
+    {
+        private const int HeaderHeight = 58;
+        private const int ButtonBarHeight = 46;
+
+        private readonly Panel _header = new Panel();
+        private readonly Label _title = new Label();
+        private readonly Label _description = new Label();
+        private readonly Panel _buttonBar = new Panel();
+        private readonly Button _helpButton = new Button();
+        private readonly Button _backButton = new Button();
+        private readonly Button _nextButton = new Button();
+        private readonly Button _cancelButton = new Button();
+        private BaseWizardPage _selectedPage;
+        private WizardPageChangingEventArgs _changing;
+        private bool _helpVisible;
+
+        public WizardControl()
+        {
+            Pages = new WizardPageCollection(this);
+            LookAndFeel = new LookAndFeel.UserLookAndFeel();
+            UseAcceptButton = true;
+            UseCancelButton = true;
+
+            _header.Dock = DockStyle.Top;
+            _header.Height = HeaderHeight;
+            _header.BackColor = SystemColors.Window;
+            _title.Font = new Font(Font.FontFamily, 12F, FontStyle.Bold);
+            _title.SetBounds(16, 8, 500, 24);
+            _title.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+            _description.SetBounds(18, 34, 500, 20);
+            _description.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+            _header.Controls.Add(_title);
+            _header.Controls.Add(_description);
+
+            _buttonBar.Dock = DockStyle.Bottom;
+            _buttonBar.Height = ButtonBarHeight;
+            AddButton(_helpButton, "&Help", AnchorStyles.Left, (sender, e) => OnHelpClick());
+            AddButton(_cancelButton, "Cancel", AnchorStyles.Right, (sender, e) => OnCancelClick());
+            AddButton(_nextButton, "&Next >", AnchorStyles.Right, (sender, e) => OnNextClick());
+            AddButton(_backButton, "< &Back", AnchorStyles.Right, (sender, e) => OnBackClick());
+            _helpButton.Visible = false;
+
+            Controls.Add(_buttonBar);
+            Controls.Add(_header);
+            Size = new Size(550, 400);
+            UpdateView();
+        }
+
+        public event WizardPageChangingEventHandler SelectedPageChanging;
+
+        public event WizardPageChangedEventHandler SelectedPageChanged;
+
+        public event WizardCommandButtonClickEventHandler NextClick;
+
+        public event WizardCommandButtonClickEventHandler PrevClick;
+
+        public event CancelEventHandler FinishClick;
+
+        public event CancelEventHandler CancelClick;
+
+        public event WizardButtonClickEventHandler HelpClick;
+
+        public WizardPageCollection Pages { get; private set; }
+
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
+
+        public WizardStyle WizardStyle { get; set; }
+
+        public int ImageWidth { get; set; }
+
+        public bool UseAcceptButton { get; set; }
+
+        public bool UseCancelButton { get; set; }
+
+        public bool HelpVisible
+        {
+            get { return _helpVisible; }
+            set { _helpVisible = value; UpdateView(); }
+        }
+
+        public int SelectedPageIndex
+        {
+            get { return Pages.IndexOf(_selectedPage); }
+        }
+
+        /// <summary>The shown page; setting it raises SelectedPageChanging (a handler may cancel or redirect) and SelectedPageChanged.</summary>
+        public BaseWizardPage SelectedPage
+        {
+            get { return _selectedPage; }
+            set
+            {
+                if (_changing != null)
+                {
+                    // Set from a SelectedPageChanging handler: go there instead.
+                    _changing.Page = value;
+                    return;
+                }
+                int from = Pages.IndexOf(_selectedPage);
+                int to = Pages.IndexOf(value);
+                ChangePage(value, to < from ? Direction.Backward : Direction.Forward);
+            }
+        }
+
+        /// <summary>Goes to the next page, as the Next button does without raising NextClick.</summary>
+        public void SetNextPage()
+        {
+            BaseWizardPage next = FindPage(1);
+            if (next != null)
+            {
+                ChangePage(next, Direction.Forward);
+            }
+        }
+
+        public void SetPreviousPage()
+        {
+            BaseWizardPage previous = FindPage(-1);
+            if (previous != null)
+            {
+                ChangePage(previous, Direction.Backward);
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            UpdateView();
+        }
+
+        internal void OnPageAdded(BaseWizardPage page)
+        {
+            page.Owner = this;
+            if (!Controls.Contains(page))
+            {
+                Controls.Add(page);
+            }
+            page.SetShown(false);
+            if (_selectedPage == null && page.PageVisible)
+            {
+                _selectedPage = page;
+            }
+            UpdateView();
+        }
+
+        internal void OnPageRemoved(BaseWizardPage page)
+        {
+            page.SetShown(false);
+            page.Owner = null;
+            Controls.Remove(page);
+            if (_selectedPage == page)
+            {
+                _selectedPage = Pages.Count > 0 ? Pages[0] : null;
+            }
+            UpdateView();
+        }
+
+        internal void OnPageStateChanged(BaseWizardPage page)
+        {
+            UpdateView();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (_selectedPage != null)
+            {
+                _selectedPage.Bounds = PageBounds();
+            }
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            _title.Font = new Font(Font.FontFamily, 12F, FontStyle.Bold);
+        }
+
+        /// <summary>Raises SelectedPageChanging; shows the page it settles on unless a handler cancels.</summary>
+        private void ChangePage(BaseWizardPage page, Direction direction)
+        {
+            if (page == null || page == _selectedPage)
+            {
+                return;
+            }
+            BaseWizardPage previous = _selectedPage;
+            WizardPageChangingEventArgs changing = new WizardPageChangingEventArgs(previous, page, direction);
+            _changing = changing;
+            try
+            {
+                SelectedPageChanging?.Invoke(this, changing);
+            }
+            finally
+            {
+                _changing = null;
+            }
+            if (changing.Cancel || changing.Page == null || changing.Page == previous)
+            {
+                UpdateView();
+                return;
+            }
+            _selectedPage = changing.Page;
+            UpdateView();
+            SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(previous, _selectedPage, direction));
+        }
+
+        /// <summary>The nearest page in the given direction that is not hidden.</summary>
+        private BaseWizardPage FindPage(int step)
+        {
+            for (int i = Pages.IndexOf(_selectedPage) + step; i >= 0 && i < Pages.Count; i += step)
+            {
+                if (Pages[i].PageVisible)
+                {
+                    return Pages[i];
+                }
+            }
+            return null;
+        }
+
+        private bool IsLastPage()
+        {
+            return _selectedPage is CompletionWizardPage || FindPage(1) == null;
+        }
+
+        private void OnNextClick()
+        {
+            BaseWizardPage page = _selectedPage;
+            if (IsLastPage())
+            {
+                CancelEventArgs finishing = new CancelEventArgs();
+                FinishClick?.Invoke(this, finishing);
+                if (!finishing.Cancel)
+                {
+                    CloseForm(DialogResult.OK);
+                }
+                return;
+            }
+            WizardCommandButtonClickEventArgs args = new WizardCommandButtonClickEventArgs(page);
+            NextClick?.Invoke(this, args);
+            if (!args.Handled && _selectedPage == page)
+            {
+                SetNextPage();
+            }
+        }
+
+        private void OnBackClick()
+        {
+            BaseWizardPage page = _selectedPage;
+            WizardCommandButtonClickEventArgs args = new WizardCommandButtonClickEventArgs(page);
+            PrevClick?.Invoke(this, args);
+            if (!args.Handled && _selectedPage == page)
+            {
+                SetPreviousPage();
+            }
+        }
+
+        private void OnCancelClick()
+        {
+            CancelEventArgs cancelling = new CancelEventArgs();
+            CancelClick?.Invoke(this, cancelling);
+            if (!cancelling.Cancel)
+            {
+                CloseForm(DialogResult.Cancel);
+            }
+        }
+
+        private void OnHelpClick()
+        {
+            HelpClick?.Invoke(this, new WizardButtonClickEventArgs(_selectedPage));
+        }
+
+        /// <summary>Closes the form holding the wizard, as Finish and Cancel do.</summary>
+        private void CloseForm(DialogResult result)
+        {
+            Form form = FindForm();
+            if (form == null || form.IsDisposed)
+            {
+                return;
+            }
+            if (form.Modal)
+            {
+                form.DialogResult = result;
+            }
+            else
+            {
+                form.Close();
+            }
+        }
+
+        private void UpdateView()
+        {
+            foreach (BaseWizardPage page in Pages)
+            {
+                page.SetShown(page == _selectedPage);
+            }
+            BaseWizardPage selected = _selectedPage;
+            WizardPage interior = selected as WizardPage;
+            _title.Text = selected != null ? selected.Text : Text;
+            _description.Text = interior != null ? interior.DescriptionText : string.Empty;
+            bool last = selected != null && IsLastPage();
+            _nextButton.Text = last ? "&Finish" : "&Next >";
+            _nextButton.Enabled = selected != null && (last ? selected.AllowFinish : selected.AllowNext && FindPage(1) != null);
+            _backButton.Enabled = selected != null && selected.AllowBack && FindPage(-1) != null;
+            _cancelButton.Enabled = selected == null || selected.AllowCancel;
+            _helpButton.Visible = _helpVisible;
+            if (selected != null)
+            {
+                selected.Bounds = PageBounds();
+            }
+        }
+
+        private Rectangle PageBounds()
+        {
+            return new Rectangle(12, HeaderHeight + 8, Math.Max(0, Width - 24), Math.Max(0, Height - HeaderHeight - ButtonBarHeight - 16));
+        }
+
+        private void AddButton(Button button, string text, AnchorStyles side, EventHandler click)
+        {
+            button.Text = text;
+            button.Size = new Size(80, 26);
+            button.Anchor = side | AnchorStyles.Top;
+            button.Click += click;
+            _buttonBar.Controls.Add(button);
+            int right = 12;
+            if (side == AnchorStyles.Left)
+            {
+                button.Location = new Point(12, 10);
+                return;
+            }
+            foreach (Control other in _buttonBar.Controls)
+            {
+                if (other != button && other.Anchor.HasFlag(AnchorStyles.Right))
+                {
+                    right += other.Width + 8;
+                }
+            }
+            // Added from the right edge leftwards (Cancel, Next, Back); the anchor keeps them there when the bar resizes.
+            button.Location = new Point(_buttonBar.Width - right - button.Width, 10);
+        }
+    }
+}

@@ -1,0 +1,5 @@
+// Stands in for DevExpress: DevExpress.XtraWizard.WizardPageChangingEventHandler.
+namespace DevExpress.XtraWizard
+{
+    public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
+}
