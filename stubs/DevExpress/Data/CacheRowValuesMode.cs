@@ -1,0 +1,9 @@
+// Stands in for DevExpress: DevExpress.Data.CacheRowValuesMode.
+namespace DevExpress.Data
+{
+    public enum CacheRowValuesMode
+    {
+        CacheAll,
+        Disabled
+    }
+}
