@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class ComboBoxEdit : BaseEdit
+    public class ComboBoxEdit : TextEdit
     {
         private readonly ComboBox _comboBox = new ComboBox();
         private readonly EditorButtonBar _buttonBar;
@@ -19,7 +19,7 @@ namespace DevExpress.XtraEditors
         }
 
         protected ComboBoxEdit(RepositoryItemComboBox properties)
-            : base(properties)
+            : base(properties, false)
         {
             HostInner(_comboBox);
             _comboBox.DropDownStyle = ComboBoxStyle.DropDown;
@@ -63,7 +63,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public string SelectedText
+        public new string SelectedText
         {
             get { return _comboBox.SelectedText; }
             set { _comboBox.SelectedText = value; }

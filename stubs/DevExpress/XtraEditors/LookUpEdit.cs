@@ -48,6 +48,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Position of the EditValue's row in the data source (-1: none).</summary>
+        public int ItemIndex
+        {
+            get { return IndexOfValue(EditValue); }
+            set { EditValue = value >= 0 && value < _rows.Length ? _rows[value].Value : null; }
+        }
+
         /// <summary>The data source row whose ValueMember value is the EditValue.</summary>
         public object GetSelectedDataRow()
         {

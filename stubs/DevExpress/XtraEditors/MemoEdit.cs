@@ -14,6 +14,14 @@ namespace DevExpress.XtraEditors
             TextBox.ScrollBars = ScrollBars.Vertical;
         }
 
+        protected internal override void OnPropertiesChanged()
+        {
+            base.OnPropertiesChanged();
+            TextBox.ScrollBars = Properties.ScrollBars;
+        }
+
+        public bool UseOptimizedRendering { get; set; }
+
         public new RepositoryItemMemoEdit Properties
         {
             get { return (RepositoryItemMemoEdit)base.Properties; }

@@ -19,6 +19,8 @@ namespace DevExpress.XtraEditors
             Size = new Size(100, 18);
         }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; } = new LookAndFeel.UserLookAndFeel();
+
         public new RepositoryItemProgressBar Properties
         {
             get { return (RepositoryItemProgressBar)base.Properties; }

@@ -17,9 +17,18 @@ namespace DevExpress.XtraEditors
         }
 
         protected TextEdit(RepositoryItemTextEdit properties)
+            : this(properties, true)
+        {
+        }
+
+        /// <summary>An editor derived from TextEdit that hosts another control passes false.</summary>
+        protected TextEdit(RepositoryItemTextEdit properties, bool hostTextBox)
             : base(properties)
         {
-            HostInner(_textBox);
+            if (hostTextBox)
+            {
+                HostInner(_textBox);
+            }
             _textBox.TextChanged += TextBox_TextChanged;
             Size = new Size(100, 20);
         }
@@ -39,6 +48,12 @@ namespace DevExpress.XtraEditors
         {
             get { return _textBox.Text; }
             set { EditValue = value; }
+        }
+
+        public bool ReadOnly
+        {
+            get { return Properties.ReadOnly; }
+            set { Properties.ReadOnly = value; }
         }
 
         public string SelectedText

@@ -1,4 +1,5 @@
 // Stands in for DevExpress: DevExpress.XtraEditors.Controls.LookUpColumnInfo (a column of a lookup editor's list).
+using DevExpress.Data;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
@@ -18,6 +19,12 @@ namespace DevExpress.XtraEditors.Controls
         {
             Width = width;
             Visible = visible;
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
+            bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder, DefaultBoolean allowSort)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment)
+        {
         }
 
         public string FieldName { get; set; }

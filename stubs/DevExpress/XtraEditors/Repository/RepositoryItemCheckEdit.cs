@@ -13,6 +13,8 @@ namespace DevExpress.XtraEditors.Repository
             RadioGroupIndex = -1;
         }
 
+        public bool AllowFocused { get; set; }
+
         public string Caption
         {
             get { return _caption; }

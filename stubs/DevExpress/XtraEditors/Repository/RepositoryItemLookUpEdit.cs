@@ -20,5 +20,15 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; }
 
         public bool ShowFooter { get; set; }
+
+        public bool ShowPopupShadow { get; set; }
+
+        public bool PopupSizeable { get; set; }
+
+        /// <summary>Makes the editor read DataSource now.</summary>
+        public void ForceInitialize()
+        {
+            OnPropertiesChanged();
+        }
     }
 }

@@ -1,7 +1,16 @@
 // Stands in for DevExpress: DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit (MemoEdit.Properties).
+using System.Windows.Forms;
+
 namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+        private ScrollBars _scrollBars = ScrollBars.Vertical;
+
+        public ScrollBars ScrollBars
+        {
+            get { return _scrollBars; }
+            set { _scrollBars = value; OnPropertiesChanged(); }
+        }
     }
 }
