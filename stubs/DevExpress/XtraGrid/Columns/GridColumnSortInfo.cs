@@ -1,0 +1,18 @@
+// Stands in for DevExpress: DevExpress.XtraGrid.Columns.GridColumnSortInfo (a column and its sort order).
+using DevExpress.Data;
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
+        {
+            Column = column;
+            SortOrder = sortOrder;
+        }
+
+        public GridColumn Column { get; private set; }
+
+        public ColumnSortOrder SortOrder { get; private set; }
+    }
+}

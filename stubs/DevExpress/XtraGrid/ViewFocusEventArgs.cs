@@ -1,0 +1,21 @@
+// Stands in for DevExpress: DevExpress.XtraGrid.ViewFocusEventArgs and its handler.
+using System;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public delegate void ViewFocusEventHandler(object sender, ViewFocusEventArgs e);
+
+    public class ViewFocusEventArgs : EventArgs
+    {
+        public ViewFocusEventArgs(BaseView view, BaseView previousView)
+        {
+            View = view;
+            PreviousView = previousView;
+        }
+
+        public BaseView View { get; private set; }
+
+        public BaseView PreviousView { get; private set; }
+    }
+}

@@ -1,0 +1,20 @@
+// Stands in for DevExpress: DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs and its handler.
+using System;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; private set; }
+
+        public int FocusedRowHandle { get; private set; }
+    }
+}

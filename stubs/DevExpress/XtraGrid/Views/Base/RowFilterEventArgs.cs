@@ -1,0 +1,22 @@
+// Stands in for DevExpress: DevExpress.XtraGrid.Views.Base.RowFilterEventArgs and its handler.
+using System;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
+
+    public class RowFilterEventArgs : EventArgs
+    {
+        public RowFilterEventArgs(int listSourceRow, bool visible)
+        {
+            ListSourceRow = listSourceRow;
+            Visible = visible;
+        }
+
+        public int ListSourceRow { get; private set; }
+
+        public bool Visible { get; set; }
+
+        public bool Handled { get; set; }
+    }
+}

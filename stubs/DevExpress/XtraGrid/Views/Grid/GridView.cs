@@ -1,0 +1,894 @@
+// Stands in for DevExpress: DevExpress.XtraGrid.Views.Grid.GridView (rows of a data source shown in a DataGridView).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridView : ColumnView
+    {
+        private readonly List<int> _rows = new List<int>();
+        private readonly List<GridView> _details = new List<GridView>();
+        private object _dataSource;
+        private IList _list;
+        private string _activeFilterString;
+        private int _focused = GridControl.InvalidRowHandle;
+        private int _expandedRow = GridControl.InvalidRowHandle;
+        private int _initCount;
+        private bool _filling;
+        private bool _rowModified;
+
+        public GridView()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false,
+                BackgroundColor = SystemColors.Window
+            };
+            Columns = new GridColumnCollection(this);
+            SortInfo = new GridColumnSortInfoCollection();
+            FormatRules = new List<GridFormatRule>();
+            OptionsBehavior = new GridOptionsBehavior();
+            OptionsCustomization = new GridOptionsCustomization();
+            OptionsDetail = new GridOptionsDetail();
+            OptionsFilter = new GridOptionsFilter();
+            OptionsFind = new GridOptionsFind();
+            OptionsMenu = new GridOptionsMenu();
+            OptionsSelection = new GridOptionsSelection();
+            OptionsView = new GridOptionsView();
+            Appearance = new GridViewAppearances();
+            DetailHeight = 350;
+
+            Grid.CurrentCellChanged += (s, e) => CheckFocusedRow();
+            Grid.SelectionChanged += (s, e) =>
+            {
+                if (!_filling)
+                {
+                    SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+                }
+            };
+            Grid.CellBeginEdit += (s, e) =>
+            {
+                var args = new CancelEventArgs();
+                ShowingEditor?.Invoke(this, args);
+                e.Cancel = args.Cancel;
+            };
+            Grid.CellValidating += OnCellValidating;
+            Grid.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (Grid.IsCurrentCellDirty && Grid.CurrentCell is DataGridViewCheckBoxCell)
+                {
+                    Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                }
+            };
+            Grid.CellValueChanged += OnCellValueChanged;
+            Grid.RowValidating += (s, e) =>
+            {
+                if (!_filling && _rowModified && !PostRow(e.RowIndex))
+                {
+                    e.Cancel = true;
+                }
+            };
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            Grid.CellPainting += OnCellPainting;
+            Grid.Paint += (s, e) =>
+            {
+                if (_rows.Count == 0)
+                {
+                    CustomDrawEmptyForeground?.Invoke(this, new CustomDrawEventArgs(e.Graphics, Grid.DisplayRectangle));
+                }
+            };
+            Grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            Grid.MouseUp += OnMouseUp;
+            Grid.Enter += (s, e) => GridControl?.SetFocusedView(this);
+        }
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public event SelectionChangedEventHandler SelectionChanged;
+
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+
+        public event RowFilterEventHandler CustomRowFilter;
+
+        public event CancelEventHandler ShowingEditor;
+
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+
+        public event InvalidValueExceptionEventHandler InvalidValueException;
+
+        public event ValidateRowEventHandler ValidateRow;
+
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+
+        public event RowObjectEventHandler RowUpdated;
+
+        public event EventHandler RowCountChanged;
+
+        public event EventHandler DoubleClick;
+
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+
+        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
+
+        public event RowStyleEventHandler RowStyle;
+
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+
+        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+
+        public event CustomDrawEventHandler CustomDrawEmptyForeground;
+
+        public event DragObjectOverEventHandler DragObjectOver;
+
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+
+        public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
+
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+
+        /// <summary>The DataGridView that shows the view's rows.</summary>
+        internal DataGridView Grid { get; private set; }
+
+        public GridColumnCollection Columns { get; private set; }
+
+        public GridColumnSortInfoCollection SortInfo { get; private set; }
+
+        public List<GridFormatRule> FormatRules { get; private set; }
+
+        public GridOptionsBehavior OptionsBehavior { get; private set; }
+
+        public GridOptionsCustomization OptionsCustomization { get; private set; }
+
+        public GridOptionsDetail OptionsDetail { get; private set; }
+
+        public GridOptionsFilter OptionsFilter { get; private set; }
+
+        public GridOptionsFind OptionsFind { get; private set; }
+
+        public GridOptionsMenu OptionsMenu { get; private set; }
+
+        public GridOptionsSelection OptionsSelection { get; private set; }
+
+        public GridOptionsView OptionsView { get; private set; }
+
+        public GridViewAppearances Appearance { get; private set; }
+
+        public int DetailHeight { get; set; }
+
+        public int FixedLineWidth { get; set; }
+
+        public int ViewCaptionHeight { get; set; }
+
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+
+        /// <summary>The view's rows: the GridControl's data source, or the child list of a detail view.</summary>
+        public object DataSource
+        {
+            get { return _dataSource; }
+        }
+
+        /// <summary>A filter of the form "[Field] = value"; rows whose field differs are hidden.</summary>
+        public string ActiveFilterString
+        {
+            get { return _activeFilterString; }
+            set { _activeFilterString = value; RefreshData(); }
+        }
+
+        public override int DataRowCount
+        {
+            get { return _rows.Count; }
+        }
+
+        public override int RowCount
+        {
+            get { return _rows.Count; }
+        }
+
+        public int FocusedRowHandle
+        {
+            get
+            {
+                DataGridViewRow row = Grid.CurrentRow;
+                return row != null && row.Index < _rows.Count ? row.Index : GridControl.InvalidRowHandle;
+            }
+            set
+            {
+                if (IsValidRowHandle(value) && Grid.Columns.GetColumnCount(DataGridViewElementStates.Visible) > 0)
+                {
+                    DataGridViewColumn column = Grid.CurrentCell?.OwningColumn ?? Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    Grid.CurrentCell = Grid.Rows[value].Cells[column.Index];
+                }
+                CheckFocusedRow();
+            }
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return Grid.CurrentCell?.OwningColumn.Tag as GridColumn; }
+        }
+
+        public bool IsFirstRow
+        {
+            get { return FocusedRowHandle == 0; }
+        }
+
+        public int SelectedRowsCount
+        {
+            get { return GetSelectedRows().Length; }
+        }
+
+        /// <summary>The value in the open cell editor, or null.</summary>
+        public object EditingValue
+        {
+            get { return Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : null; }
+        }
+
+        public override void BeginInit()
+        {
+            _initCount++;
+        }
+
+        public override void EndInit()
+        {
+            _initCount--;
+            OnColumnsChanged();
+        }
+
+        public bool IsValidRowHandle(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < _rows.Count;
+        }
+
+        public object GetRow(int rowHandle)
+        {
+            return IsValidRowHandle(rowHandle) ? _list[_rows[rowHandle]] : null;
+        }
+
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            return (GetRow(rowHandle) as DataRowView)?.Row;
+        }
+
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            return IsValidRowHandle(rowHandle) ? _rows[rowHandle] : -1;
+        }
+
+        public int GetFocusedDataSourceRowIndex()
+        {
+            return GetDataSourceRowIndex(FocusedRowHandle);
+        }
+
+        public int[] GetSelectedRows()
+        {
+            return Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (IsValidRowHandle(rowHandle))
+            {
+                Grid.Rows[rowHandle].Selected = true;
+            }
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return IsValidRowHandle(rowHandle) ? GetListValue(_rows[rowHandle], column) : null;
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            GridColumn column = Columns[fieldName];
+            return column != null ? GetRowCellValue(rowHandle, column) : GetFieldValue(GetRow(rowHandle), fieldName);
+        }
+
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            return FormatValue(GetRowCellValue(rowHandle, column), column);
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (!IsValidRowHandle(rowHandle) || column == null)
+            {
+                return;
+            }
+
+            if (column.UnboundType != UnboundColumnType.Bound)
+            {
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, _rows[rowHandle], GetRow(rowHandle), value, false));
+            }
+            else
+            {
+                SetFieldValue(GetRow(rowHandle), column.FieldName, value);
+            }
+
+            _rowModified = true;
+            RefreshRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            SetRowCellValue(rowHandle, Columns[fieldName], value);
+        }
+
+        public void SetColumnError(GridColumn column, string errorText)
+        {
+            DataGridViewRow row = Grid.CurrentRow;
+            if (row == null)
+            {
+                return;
+            }
+
+            DataGridViewColumn shown = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (shown == null)
+            {
+                row.ErrorText = errorText;
+            }
+            else
+            {
+                row.Cells[shown.Index].ErrorText = errorText;
+            }
+        }
+
+        /// <summary>Removes the row from the data source.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle))
+            {
+                return;
+            }
+
+            object row = GetRow(rowHandle);
+            if (row is DataRowView rowView)
+            {
+                rowView.Delete();
+            }
+            else
+            {
+                _list.RemoveAt(_rows[rowHandle]);
+            }
+            RefreshData();
+        }
+
+        /// <summary>Shows the row's values again.</summary>
+        public void RefreshRow(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle))
+            {
+                return;
+            }
+
+            _filling = true;
+            foreach (DataGridViewCell cell in Grid.Rows[rowHandle].Cells)
+            {
+                cell.Value = CellValue(cell, GetListValue(_rows[rowHandle], (GridColumn)cell.OwningColumn.Tag));
+            }
+            _filling = false;
+        }
+
+        public override void RefreshData()
+        {
+            int focused = FocusedRowHandle;
+            int count = _rows.Count;
+            BuildRows();
+            FillGrid();
+            if (_rows.Count > 0)
+            {
+                FocusedRowHandle = Math.Max(0, Math.Min(focused, _rows.Count - 1));
+            }
+            CheckFocusedRow();
+            if (count != _rows.Count)
+            {
+                RowCountChanged?.Invoke(this, EventArgs.Empty);
+            }
+            if (_expandedRow != GridControl.InvalidRowHandle)
+            {
+                ExpandMasterRow(FocusedRowHandle);
+            }
+        }
+
+        public bool PostEditor()
+        {
+            return !Grid.IsCurrentCellInEditMode || Grid.EndEdit();
+        }
+
+        public override void CloseEditor()
+        {
+            PostEditor();
+        }
+
+        public override bool UpdateCurrentRow()
+        {
+            return PostEditor() && (!_rowModified || PostRow(FocusedRowHandle));
+        }
+
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+            DataGridView.HitTestInfo hit = Grid.HitTest(point.X, point.Y);
+            int rowHandle = hit.RowIndex >= 0 ? hit.RowIndex : GridControl.InvalidRowHandle;
+            GridColumn column = hit.ColumnIndex >= 0 ? Grid.Columns[hit.ColumnIndex].Tag as GridColumn : null;
+            return new GridHitInfo(rowHandle, column);
+        }
+
+        public object GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        /// <summary>Number of detail relations of the master row.</summary>
+        public int GetRelationCount(int rowHandle)
+        {
+            GridLevelNode node = LevelNode;
+            var e = new MasterRowGetRelationCountEventArgs(rowHandle, -1, node != null ? node.Nodes.Count : 0);
+            MasterRowGetRelationCount?.Invoke(this, e);
+            return e.RelationCount;
+        }
+
+        /// <summary>The detail view of the relation when the master row is expanded, otherwise null.</summary>
+        public BaseView GetDetailView(int rowHandle, int relationIndex)
+        {
+            return rowHandle == _expandedRow && relationIndex >= 0 && relationIndex < _details.Count ? _details[relationIndex] : null;
+        }
+
+        /// <summary>Shows the master row's detail views, one tab a relation, below the main view.</summary>
+        public void ExpandMasterRow(int rowHandle)
+        {
+            _details.Clear();
+            _expandedRow = IsValidRowHandle(rowHandle) ? rowHandle : GridControl.InvalidRowHandle;
+            int count = _expandedRow == GridControl.InvalidRowHandle ? 0 : GetRelationCount(rowHandle);
+            for (int i = 0; i < count; i++)
+            {
+                _details.Add(CreateDetailView(rowHandle, i));
+            }
+            GridControl?.ShowDetails(this, _details);
+        }
+
+        internal GridCellInfo GetCellInfo(int rowHandle, GridColumn column)
+        {
+            DataGridViewColumn shown = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            return shown == null ? null : new GridCellInfo(rowHandle, column, Grid.GetCellDisplayRectangle(shown.Index, rowHandle, false));
+        }
+
+        /// <summary>Binds the view to a data source (IListSource, IList or IEnumerable).</summary>
+        internal void SetDataSource(object dataSource)
+        {
+            if (_list is IBindingList oldList)
+            {
+                oldList.ListChanged -= OnListChanged;
+            }
+
+            _dataSource = dataSource;
+            _list = dataSource is IListSource listSource ? listSource.GetList() : dataSource as IList;
+            if (_list == null && dataSource is IEnumerable items)
+            {
+                _list = new ArrayList(items.Cast<object>().ToList());
+            }
+
+            if (_list is IBindingList newList)
+            {
+                newList.ListChanged += OnListChanged;
+            }
+
+            if (_list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns)
+            {
+                int index = 0;
+                foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(_list))
+                {
+                    Columns.Add(new GridColumn { FieldName = property.Name, Caption = property.DisplayName, VisibleIndex = index++ });
+                }
+            }
+            RefreshData();
+        }
+
+        internal override void OnColumnsChanged()
+        {
+            if (_initCount > 0)
+            {
+                return;
+            }
+
+            Grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            Grid.MultiSelect = OptionsSelection.MultiSelect;
+            Grid.RowHeadersVisible = OptionsView.ShowIndicator;
+            Grid.Columns.Clear();
+            foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)))
+            {
+                DataGridViewColumn shown = CreateColumn(column.ColumnEdit);
+                shown.Tag = column;
+                shown.Name = column.Name;
+                shown.HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
+                shown.Width = column.Width;
+                shown.SortMode = DataGridViewColumnSortMode.NotSortable;
+                shown.ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
+                shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                Grid.Columns.Add(shown);
+            }
+            FillGrid();
+        }
+
+        private GridLevelNode LevelNode
+        {
+            get { return GridControl?.LevelTree.Find(this); }
+        }
+
+        private GridView CreateDetailView(int rowHandle, int relationIndex)
+        {
+            GridLevelNode node = LevelNode;
+            var nameArgs = new MasterRowGetRelationNameEventArgs(rowHandle, relationIndex,
+                node != null && relationIndex < node.Nodes.Count ? node.Nodes[relationIndex].RelationName : string.Empty);
+            MasterRowGetRelationName?.Invoke(this, nameArgs);
+
+            var viewArgs = new MasterRowGetLevelDefaultViewEventArgs(rowHandle, relationIndex, node?.Nodes[nameArgs.RelationName]?.LevelTemplate);
+            MasterRowGetLevelDefaultView?.Invoke(this, viewArgs);
+            var view = viewArgs.DefaultView as GridView;
+            if (view == null)
+            {
+                return null;
+            }
+
+            var listArgs = new MasterRowGetChildListEventArgs(rowHandle, relationIndex, GetFieldValue(GetRow(rowHandle), nameArgs.RelationName) as IList);
+            MasterRowGetChildList?.Invoke(this, listArgs);
+            var emptyArgs = new MasterRowEmptyEventArgs(rowHandle, relationIndex, listArgs.ChildList == null || listArgs.ChildList.Count == 0);
+            MasterRowEmpty?.Invoke(this, emptyArgs);
+            if (emptyArgs.IsEmpty && !OptionsDetail.AllowExpandEmptyDetails)
+            {
+                return null;
+            }
+
+            view.GridControl = GridControl;
+            view.LevelName = nameArgs.RelationName;
+            view.SetDataSource(listArgs.ChildList);
+            return view;
+        }
+
+        private void BuildRows()
+        {
+            _rows.Clear();
+            if (_list == null)
+            {
+                return;
+            }
+
+            Match filter = Regex.Match(_activeFilterString ?? string.Empty, @"^\s*\[([^\]]+)\]\s*=\s*'?([^']*)'?\s*$");
+            for (int i = 0; i < _list.Count; i++)
+            {
+                bool visible = !filter.Success
+                    || string.Equals(Convert.ToString(GetFieldValue(_list[i], filter.Groups[1].Value)), filter.Groups[2].Value.Trim(), StringComparison.OrdinalIgnoreCase);
+                var e = new RowFilterEventArgs(i, visible);
+                CustomRowFilter?.Invoke(this, e);
+                if (e.Handled ? e.Visible : visible)
+                {
+                    _rows.Add(i);
+                }
+            }
+
+            List<GridColumn> sortColumns = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList();
+            if (sortColumns.Count > 0)
+            {
+                _rows.Sort((a, b) =>
+                {
+                    foreach (GridColumn column in sortColumns)
+                    {
+                        int result = Compare(GetListValue(a, column), GetListValue(b, column));
+                        if (result != 0)
+                        {
+                            return column.SortOrder == ColumnSortOrder.Descending ? -result : result;
+                        }
+                    }
+                    return a.CompareTo(b);
+                });
+            }
+        }
+
+        private void FillGrid()
+        {
+            if (_initCount > 0)
+            {
+                return;
+            }
+
+            _filling = true;
+            Grid.Rows.Clear();
+            for (int rowHandle = 0; rowHandle < _rows.Count; rowHandle++)
+            {
+                DataGridViewRow row = Grid.Rows[Grid.Rows.Add()];
+                foreach (DataGridViewColumn shown in Grid.Columns)
+                {
+                    var column = (GridColumn)shown.Tag;
+                    var args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+                    CustomRowCellEdit?.Invoke(this, args);
+                    CustomRowCellEditForEditing?.Invoke(this, args);
+                    if (args.RepositoryItem != column.ColumnEdit)
+                    {
+                        row.Cells[shown.Index] = (DataGridViewCell)CreateColumn(args.RepositoryItem).CellTemplate.Clone();
+                    }
+                    DataGridViewCell cell = row.Cells[shown.Index];
+                    cell.Value = CellValue(cell, GetListValue(_rows[rowHandle], column));
+                }
+
+                var style = new RowStyleEventArgs(rowHandle);
+                RowStyle?.Invoke(this, style);
+                row.DefaultCellStyle.BackColor = style.Appearance.BackColor;
+                row.DefaultCellStyle.ForeColor = style.Appearance.ForeColor;
+            }
+            _rowModified = false;
+            _filling = false;
+        }
+
+        private static DataGridViewColumn CreateColumn(RepositoryItem item)
+        {
+            if (item is RepositoryItemCheckEdit)
+            {
+                return new DataGridViewCheckBoxColumn();
+            }
+
+            if (item is RepositoryItemComboBox comboItem)
+            {
+                var combo = new DataGridViewComboBoxColumn();
+                combo.Items.AddRange(comboItem.Items.ToArray());
+                return combo;
+            }
+
+            return new DataGridViewTextBoxColumn();
+        }
+
+        private static object CellValue(DataGridViewCell cell, object value)
+        {
+            if (cell is DataGridViewCheckBoxCell)
+            {
+                return value is bool ? value : false;
+            }
+
+            if (cell is DataGridViewComboBoxCell combo && value != null && !combo.Items.Contains(value))
+            {
+                combo.Items.Add(value);
+            }
+            return value;
+        }
+
+        private object GetListValue(int listIndex, GridColumn column)
+        {
+            if (column.UnboundType == UnboundColumnType.Bound)
+            {
+                return GetFieldValue(_list[listIndex], column.FieldName);
+            }
+
+            var e = new CustomColumnDataEventArgs(column, listIndex, _list[listIndex], null, true);
+            CustomUnboundColumnData?.Invoke(this, e);
+            return e.Value;
+        }
+
+        /// <summary>The value of a (dotted) field of a row object or DataRowView, or null.</summary>
+        internal static object GetFieldValue(object row, string fieldName)
+        {
+            if (string.IsNullOrEmpty(fieldName))
+            {
+                return null;
+            }
+
+            foreach (string part in fieldName.Split('.'))
+            {
+                PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row).Find(part, true);
+                if (property == null)
+                {
+                    return null;
+                }
+                row = property.GetValue(row);
+            }
+            return row;
+        }
+
+        private static void SetFieldValue(object row, string fieldName, object value)
+        {
+            int dot = fieldName.LastIndexOf('.');
+            if (dot > 0)
+            {
+                row = GetFieldValue(row, fieldName.Substring(0, dot));
+            }
+
+            PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row).Find(fieldName.Substring(dot + 1), true);
+            if (property == null || property.IsReadOnly)
+            {
+                return;
+            }
+
+            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            if (value == null || value == DBNull.Value || type.IsInstanceOfType(value))
+            {
+                property.SetValue(row, value);
+            }
+            else if (type.IsEnum)
+            {
+                property.SetValue(row, Enum.Parse(type, value.ToString()));
+            }
+            else if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(type))
+            {
+                property.SetValue(row, Convert.ChangeType(value, type));
+            }
+
+            (row as DataRowView)?.EndEdit();
+        }
+
+        private static string FormatValue(object value, GridColumn column)
+        {
+            string format = column?.DisplayFormat.FormatString;
+            return string.IsNullOrEmpty(format) || !(value is IFormattable formattable) ? Convert.ToString(value) : formattable.ToString(format, null);
+        }
+
+        private static int Compare(object a, object b)
+        {
+            if (a == null || a == DBNull.Value)
+            {
+                return b == null || b == DBNull.Value ? 0 : -1;
+            }
+
+            if (b == null || b == DBNull.Value)
+            {
+                return 1;
+            }
+
+            return a.GetType() == b.GetType() && a is IComparable comparable
+                ? comparable.CompareTo(b)
+                : string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
+        }
+
+        private void CheckFocusedRow()
+        {
+            int focused = FocusedRowHandle;
+            if (_filling || focused == _focused)
+            {
+                return;
+            }
+
+            int previous = _focused;
+            _focused = focused;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focused));
+            if (GridControl != null && GridControl.MainView == this && OptionsDetail.EnableMasterViewMode)
+            {
+                ExpandMasterRow(focused);
+            }
+        }
+
+        private bool PostRow(int rowHandle)
+        {
+            object row = GetRow(rowHandle);
+            var e = new ValidateRowEventArgs(rowHandle, row);
+            ValidateRow?.Invoke(this, e);
+            if (!e.Valid)
+            {
+                var error = new InvalidRowExceptionEventArgs(e.ErrorText, rowHandle, row);
+                InvalidRowException?.Invoke(this, error);
+                if (error.ExceptionMode == ExceptionMode.DisplayError)
+                {
+                    MessageBox.Show(Grid, error.ErrorText, error.WindowCaption);
+                }
+                return error.ExceptionMode == ExceptionMode.Ignore;
+            }
+
+            _rowModified = false;
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
+            return true;
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!_filling && e.ListChangedType != ListChangedType.ItemChanged)
+            {
+                RefreshData();
+            }
+        }
+
+        private void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (!Grid.IsCurrentCellInEditMode)
+            {
+                return;
+            }
+
+            var args = new BaseContainerValidateEditorEventArgs(e.FormattedValue);
+            ValidatingEditor?.Invoke(this, args);
+            if (args.Valid)
+            {
+                return;
+            }
+
+            var error = new InvalidValueExceptionEventArgs(args.ErrorText, args.Value);
+            InvalidValueException?.Invoke(this, error);
+            if (error.ExceptionMode == ExceptionMode.Ignore)
+            {
+                Grid.CancelEdit();
+                return;
+            }
+
+            e.Cancel = true;
+            if (error.ExceptionMode == ExceptionMode.DisplayError)
+            {
+                MessageBox.Show(Grid, error.ErrorText, error.WindowCaption);
+            }
+        }
+
+        private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!_filling && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                SetRowCellValue(e.RowIndex, (GridColumn)Grid.Columns[e.ColumnIndex].Tag, Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            }
+        }
+
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.ColumnIndex < 0)
+            {
+                return;
+            }
+
+            var column = (GridColumn)Grid.Columns[e.ColumnIndex].Tag;
+            if (e.RowIndex < 0)
+            {
+                var header = new ColumnHeaderCustomDrawEventArgs(e.Graphics, e.CellBounds, column);
+                CustomDrawColumnHeader?.Invoke(this, header);
+                e.Handled = header.Handled;
+            }
+            else if (e.RowIndex < _rows.Count)
+            {
+                var cell = new RowCellCustomDrawEventArgs(e.Graphics, new GridCellInfo(e.RowIndex, column, e.CellBounds));
+                CustomDrawCell?.Invoke(this, cell);
+                e.Handled = cell.Handled;
+            }
+        }
+
+        private void OnMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || PopupMenuShowing == null)
+            {
+                return;
+            }
+
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            if (hit.InRow)
+            {
+                FocusedRowHandle = hit.RowHandle;
+            }
+
+            var args = new PopupMenuShowingEventArgs(hit.InRow ? GridMenuType.Row : GridMenuType.User, hit.InRow ? new GridViewMenu(this) : null, hit);
+            PopupMenuShowing(this, args);
+            args.Menu?.Show(Grid, e.Location);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stands in for DevExpress: DevExpress.XtraTreeList.DefaultNodeCheckBoxStyle.
+namespace DevExpress.XtraTreeList
+{
+    public enum DefaultNodeCheckBoxStyle
+    {
+        Default,
+        Check
+    }
+}

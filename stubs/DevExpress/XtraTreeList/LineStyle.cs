@@ -1,0 +1,9 @@
+// Stands in for DevExpress: DevExpress.XtraTreeList.LineStyle.
+namespace DevExpress.XtraTreeList
+{
+    public enum LineStyle
+    {
+        Percent50,
+        None
+    }
+}

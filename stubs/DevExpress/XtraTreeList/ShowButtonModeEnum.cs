@@ -1,0 +1,9 @@
+// Stands in for DevExpress: DevExpress.XtraTreeList.ShowButtonModeEnum.
+namespace DevExpress.XtraTreeList
+{
+    public enum ShowButtonModeEnum
+    {
+        Default,
+        ShowForFocusedRow
+    }
+}

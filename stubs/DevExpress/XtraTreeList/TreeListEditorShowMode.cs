@@ -1,0 +1,9 @@
+// Stands in for DevExpress: DevExpress.XtraTreeList.TreeListEditorShowMode.
+namespace DevExpress.XtraTreeList
+{
+    public enum TreeListEditorShowMode
+    {
+        Default,
+        MouseDownFocused
+    }
+}
