@@ -105,6 +105,12 @@ namespace DevExpress.XtraGrid
         {
         }
 
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            _detailTabs.Height = Math.Min((_mainView as GridView)?.DetailHeight ?? 0, Height / 2);
+            base.OnLayout(e);
+        }
+
         internal void SetFocusedView(BaseView view)
         {
             BaseView previous = FocusedView;
@@ -134,7 +140,6 @@ namespace DevExpress.XtraGrid
                 }
             }
 
-            _detailTabs.Height = Math.Min(master.DetailHeight, Height / 2);
             _detailTabs.Visible = _detailTabs.TabPages.Count > 0;
             if (!details.Contains(_focusedView as GridView))
             {

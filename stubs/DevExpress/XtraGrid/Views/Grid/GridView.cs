@@ -31,6 +31,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int _initCount;
         private bool _filling;
         private bool _rowModified;
+        private bool _shown;
 
         public GridView()
         {
@@ -58,7 +59,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             Appearance = new GridViewAppearances();
             DetailHeight = 350;
 
-            Grid.CurrentCellChanged += (s, e) => CheckFocusedRow();
+            Grid.CurrentCellChanged += (s, e) =>
+            {
+                if (!_filling && _shown && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex != _focused)
+                {
+                    FocusRow(Grid.CurrentCell.RowIndex);
+                }
+            };
             Grid.SelectionChanged += (s, e) =>
             {
                 if (!_filling)
@@ -100,6 +107,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             Grid.MouseUp += OnMouseUp;
             Grid.Enter += (s, e) => GridControl?.SetFocusedView(this);
+            Grid.HandleCreated += (s, e) => Grid.BeginInvoke(new Action(() =>
+            {
+                _shown = true;
+                ShowFocusedRow();
+            }));
         }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -214,19 +226,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int FocusedRowHandle
         {
-            get
-            {
-                DataGridViewRow row = Grid.CurrentRow;
-                return row != null && row.Index < _rows.Count ? row.Index : GridControl.InvalidRowHandle;
-            }
+            get { return _focused; }
             set
             {
-                if (IsValidRowHandle(value) && Grid.Columns.GetColumnCount(DataGridViewElementStates.Visible) > 0)
+                if (IsValidRowHandle(value))
                 {
-                    DataGridViewColumn column = Grid.CurrentCell?.OwningColumn ?? Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                    Grid.CurrentCell = Grid.Rows[value].Cells[column.Index];
+                    FocusRow(value);
                 }
-                CheckFocusedRow();
             }
         }
 
@@ -294,7 +300,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int[] GetSelectedRows()
         {
-            return Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
+            int[] selected = Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
+            return selected.Length == 0 && IsValidRowHandle(_focused) ? new[] { _focused } : selected;
         }
 
         public void SelectRow(int rowHandle)
@@ -408,11 +415,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int count = _rows.Count;
             BuildRows();
             FillGrid();
-            if (_rows.Count > 0)
-            {
-                FocusedRowHandle = Math.Max(0, Math.Min(focused, _rows.Count - 1));
-            }
-            CheckFocusedRow();
+            FocusRow(_rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focused, _rows.Count - 1)));
             if (count != _rows.Count)
             {
                 RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -768,20 +771,33 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
         }
 
-        private void CheckFocusedRow()
+        /// <summary>Makes the focused row the DataGridView's current row (once it has a window, so that it scrolls right).</summary>
+        private void ShowFocusedRow()
         {
-            int focused = FocusedRowHandle;
-            if (_filling || focused == _focused)
+            if (Grid.IsHandleCreated && IsValidRowHandle(_focused) && Grid.CurrentCell?.RowIndex != _focused && Grid.ColumnCount > 0)
+            {
+                _filling = true;
+                Grid.CurrentCell = Grid.Rows[_focused].Cells[Grid.CurrentCell?.ColumnIndex ?? 0];
+                Grid.Rows[_focused].Selected = true;
+                _filling = false;
+            }
+        }
+
+        /// <summary>Focuses the row in the view and the DataGridView; raises FocusedRowChanged when it changes.</summary>
+        private void FocusRow(int rowHandle)
+        {
+            int previous = _focused;
+            _focused = rowHandle;
+            ShowFocusedRow();
+            if (previous == rowHandle)
             {
                 return;
             }
 
-            int previous = _focused;
-            _focused = focused;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focused));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
             if (GridControl != null && GridControl.MainView == this && OptionsDetail.EnableMasterViewMode)
             {
-                ExpandMasterRow(focused);
+                ExpandMasterRow(rowHandle);
             }
         }
 
