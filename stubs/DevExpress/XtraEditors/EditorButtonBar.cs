@@ -1,6 +1,7 @@
 // Stands in for DevExpress: the buttons a DevExpress button editor draws, shown as WinForms Buttons beside its text.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
@@ -37,6 +38,8 @@ namespace DevExpress.XtraEditors
                 EditorButton source = editorButton;
                 Button button = new Button();
                 button.Text = ButtonText(source);
+                // A smaller font: the editor is about 20 pixels high and a button draws its text with padding.
+                button.Font = new Font(_host.Font.FontFamily, 7F);
                 button.Image = source.ImageOptions.Image;
                 button.Enabled = source.Enabled && !readOnly;
                 button.Dock = fill ? DockStyle.Fill : (source.IsLeft ? DockStyle.Left : DockStyle.Right);

@@ -1,4 +1,5 @@
 // Stands in for DevExpress: DevExpress.XtraEditors.MemoEdit (a multi-line text editor; hosts a multi-line TextBox).
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -10,6 +11,14 @@ namespace DevExpress.XtraEditors
             : base(new RepositoryItemMemoEdit())
         {
             TextBox.Multiline = true;
+            // Mono gives a new TextBox handle the one-line height: fill the editor again afterwards.
+            TextBox.SizeChanged += (sender, e) =>
+            {
+                if (TextBox.Height != ClientSize.Height && IsHandleCreated)
+                {
+                    BeginInvoke((Action)PerformLayout);
+                }
+            };
             TextBox.AcceptsReturn = true;
             TextBox.ScrollBars = ScrollBars.Vertical;
         }
