@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Reflection;
 using AdminStudio.SCCM.Control;
 using AdminStudio.Utilities;
+using AdminStudio.Utilities.Patterns;
 using AdminStudio.Utilities.Provider;
 using AdminStudio.Utilities.Provider.Reg;
 using AdminStudio.Utilities.Provider.XML;
@@ -34,9 +37,70 @@ namespace AdminStudio.Tests
         {
             Assert.True(((string)null).IsNullOrEmpty());
             Assert.False(" ".IsNullOrEmpty());
+            Assert.True(" ".IsNullOrEmptyOrWhiteSpace());
+            Assert.True("Windows".EqualsIgnoreCase("WINDOWS"));
+            Assert.False("Windows".EqualsIgnoreCase(null));
+            Assert.True("msi".In("exe", "msi"));
+            Assert.Equal(".zip", "/tmp/feed/package.ZIP".ToLower().path_ext());
+            Assert.Equal("", "/tmp/feed/package".path_ext());
             Assert.True(GeneralUtilities.StartsWith("TRANSFORMS=a.mst", "TRANSFORMS="));
             Assert.False(GeneralUtilities.StartsWith("transforms=a.mst", "TRANSFORMS="));
             Assert.False(GeneralUtilities.StartsWith(null, "TRANSFORMS="));
+        }
+
+        [Fact]
+        public void ChainCoordinatorStopsAtTheStopResult()
+        {
+            var any = new ChainCoordinator<int, bool>();
+            any.AddHandler(new IsEven());
+            any.AddHandler(new IsPositive());
+            Assert.True(any.Evaluate(-2, true));
+            Assert.True(any.Evaluate(3, true));
+            Assert.False(any.Evaluate(-3, true));
+
+            var all = new ChainCoordinator<int, bool>();
+            all.AddHandler(new IsEven());
+            all.AddHandler(new IsPositive());
+            Assert.True(all.Evaluate(2, false));
+            Assert.False(all.Evaluate(-2, false));
+            Assert.False(all.Evaluate(3, false));
+        }
+
+        [Fact]
+        public void IntersectAllAndExceptAllSplitItemsBySharing()
+        {
+            var lists = new List<List<string>> { new List<string> { "a", "b", "c" }, new List<string> { "b", "c", "d" } };
+            Assert.Equal(new[] { "b", "c" }, lists.IntersectAll());
+            Assert.Equal(new[] { "a", "d" }, lists.ExceptAll());
+            Assert.Empty(new List<List<string>>().IntersectAll());
+        }
+
+        [Fact]
+        public void ExtractFilesUnpacksAZipBesideItAndReportsABadOneWithEmptyPath()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                string zip = Path.Combine(folder, "package.zip");
+                using (ZipArchive archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+                using (var writer = new StreamWriter(archive.CreateEntry("setup.msi").Open()))
+                {
+                    writer.Write("msi");
+                }
+
+                string extracted = FileOperationHelper.ExtractFiles(zip);
+                Assert.Equal(Path.Combine(folder, "package"), extracted);
+                Assert.Equal("msi", File.ReadAllText(Path.Combine(extracted, "setup.msi")));
+
+                string bad = Path.Combine(folder, "bad.zip");
+                File.WriteAllText(bad, "not a zip");
+                Assert.Equal("", FileOperationHelper.ExtractFiles(bad));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
@@ -88,6 +152,16 @@ namespace AdminStudio.Tests
             var image = (Bitmap)Get("APK48");
             Assert.Equal(new Size(16, 16), image.Size);
             Assert.NotNull(Get("ConfigureTests"));
+        }
+
+        private class IsEven : BaseHandler<int, bool>
+        {
+            public override bool EvaluateActionItem(int item) => item % 2 == 0;
+        }
+
+        private class IsPositive : BaseHandler<int, bool>
+        {
+            public override bool EvaluateActionItem(int item) => item > 0;
         }
     }
 }
