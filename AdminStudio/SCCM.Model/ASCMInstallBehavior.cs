@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using DevExpress.Xpo;
 
@@ -31,12 +30,15 @@ namespace AdminStudio.SCCM.Model
             return deploymentType.InstallBehaviors.Any(b => string.Equals(b.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
+        // the characters Windows does not allow in a file name
+        private static readonly char[] InvalidFileNameChars = { '\\', '/', ':', '*', '?', '"', '<', '>', '|' };
+
         /// <summary>A valid name is a plain executable file name (*.exe, no path or invalid characters).</summary>
         public static bool IsValidFileName(string name)
         {
             name = name?.Trim();
-            return !string.IsNullOrEmpty(name) && name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0
-                && name.Length > 4 && name.EndsWith(".exe", StringComparison.OrdinalIgnoreCase);
+            return !string.IsNullOrEmpty(name) && name.Length > 4 && name.EndsWith(".exe", StringComparison.OrdinalIgnoreCase)
+                && name.IndexOfAny(InvalidFileNameChars) < 0;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace AdminStudio.SCCM.Model
         /// <summary>Turns the ','-separated operating system logical names into those of the given architecture.</summary>
         public static string GetLogicalName(string logicalName, string categoryArchitecture)
         {
-            string from = categoryArchitecture == "32" ? "x64" : "x86", to = categoryArchitecture == "32" ? "x86" : "x64";
+            string from = categoryArchitecture == "32" ? "x64_" : "x86_", to = categoryArchitecture == "32" ? "x86_" : "x64_";
             return string.Join(",", (logicalName ?? string.Empty).Split(',').Select(n => n.Replace(from, to)));
         }
     }
