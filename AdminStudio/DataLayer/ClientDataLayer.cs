@@ -104,11 +104,6 @@ namespace AdminStudio.DataLayer
             return ExecuteInTransaction(function);
         }
 
-        public T Execute<T>(Func<Connection, T> function)
-        {
-            return ExecuteInTransaction(uow => function(new Connection(uow)));
-        }
-
         public T ExecuteInTransaction<T>(GenericFunctionReturnsAnyType<T> function)
         {
             T result = default(T);
