@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using AdminStudio;
+using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Model;
+using AdminStudio.Services.Client;
+using AdminStudio.Utilities;
+using PluginInfo;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class AirWatchTests : IDisposable
+    {
+        private static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "AirWatch");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "airwatch-" + Guid.NewGuid().ToString("N"));
+        private readonly List<string> _received = new List<string>();
+        private readonly Process _server;
+        private readonly string _serverAddress;
+        private readonly string _catalog;
+
+        public AirWatchTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _catalog = "Data Source=" + Path.Combine(_dir, "catalog.db");
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _serverAddress = "http://127.0.0.1:" + port;
+
+            var server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AirWatchServer.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            _server = Process.Start(new ProcessStartInfo(mono ? "mono" : server, $"{(mono ? "\"" + server + "\" " : "")}{port} TENANT admin secret Global Acme")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            var listening = new ManualResetEventSlim();
+            _server.OutputDataReceived += (sender, e) =>
+            {
+                lock (_received)
+                {
+                    _received.Add(e.Data ?? string.Empty);
+                }
+                listening.Set();
+            };
+            _server.BeginOutputReadLine();
+            Assert.True(listening.Wait(TimeSpan.FromSeconds(30)));
+        }
+
+        public void Dispose()
+        {
+            _server.Kill();
+            _server.WaitForExit();
+            Directory.Delete(_dir, true);
+        }
+
+        [Fact]
+        public void HostListsThePluginAndPreparesTheCatalogOnEveryOpen()
+        {
+            new ApplicationFrameworkInterface(_catalog);
+            var plugin = new ApplicationFrameworkInterface(_catalog).GetDeploymentPluginsSupported().Single();
+
+            Assert.Equal("Workspace ONE Distribution Plugin", plugin.PluginName);
+            Assert.Equal("5.0", plugin.Version);
+            Assert.Equal("ipa,ipadl,apk,apkdl,msi", plugin.FileExtensions);
+            var icon = new MemoryStream();
+            typeof(global::AirWatchPlugin.AirWatchPlugin).Assembly.GetManifestResourceStream("AirWatchPlugin.AirWatch.png").CopyTo(icon);
+            Assert.Equal(icon.ToArray(), plugin.Icon);
+            Assert.Contains(nameof(ISupportPublish), plugin.SupportedInterfaces);
+            Assert.Equal(8L, new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork => unitOfWork.ExecuteScalar("SELECT count(*) FROM Property_F9A0BED51B8F4D1EBF6CC724D083BFC7")));
+        }
+
+        [Fact]
+        public void TestConnectionSucceedsAndFailsWithAWrongPassword()
+        {
+            Assert.True(Run(ConnectionXml(), (command, name) => command.TestConnection(name)).Item1);
+
+            var result = Run(ConnectionXml("wrong"), (command, name) => command.TestConnection(name));
+            Assert.False(result.Item1);
+            Assert.NotNull(Received("GET /api/system/groups/search 401"));
+        }
+
+        [Fact]
+        public void ApplicationTreeListsTheServersGroups()
+        {
+            var result = Run(ConnectionXml(), (command, name) => command.GetDeployAppTree(name));
+
+            Assert.True(result.Item1);
+            Assert.Equal("<root><Group name=\"Global\" id=\"1\" /><Group name=\"Acme\" id=\"2\" /></root>", result.Item3.Replace(Environment.NewLine, "").Replace("  ", ""));
+        }
+
+        [Fact]
+        public void InvalidConnectionXmlIsRefused()
+        {
+            var plugin = (ISupportPlatformXmlParsing)new global::AirWatchPlugin.AirWatchPlugin();
+            var otherPlugin = Path.Combine(_dir, "other.xml");
+            File.WriteAllText(otherPlugin, File.ReadAllText(ConnectionXml()).Replace("F9A0BED5", "F9A0BED6"));
+            var broken = Path.Combine(_dir, "broken.xml");
+            File.WriteAllText(broken, "<DistributionConnection>");
+
+            Assert.True(plugin.IsValidPlugin(ConnectionXml()));
+            Assert.False(plugin.IsValidPlugin(otherPlugin));
+            Assert.False(plugin.IsValidPlugin(broken));
+
+            var noPassword = Path.Combine(_dir, "nopassword.xml");
+            File.WriteAllText(noPassword, File.ReadAllText(ConnectionXml()).Replace("<Password>secret</Password>", ""));
+            var error = Assert.Throws<InvalidOperationException>(() => new ApplicationFrameworkInterface(_catalog).ImportSysConnection(noPassword));
+            Assert.Contains("Please provide a valid Password.", error.Message);
+        }
+
+        [Fact]
+        public void PublishSendsAnMsiPackageAndADeepLinkFromTheCatalog()
+        {
+            var framework = new ApplicationFrameworkInterface(_catalog);
+            File.Copy(Path.Combine(DataDir, "Setup.msi"), Path.Combine(_dir, "Setup.msi"));
+            File.Copy(Path.Combine(DataDir, "Setup.mst"), Path.Combine(_dir, "Setup.mst"));
+            int msi = AddPackage("Acme Setup", PackageType.Msi, Path.Combine(_dir, "Setup.msi"),
+                "ProductCode={4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}", "InstallCommandLine=msiexec /i \"Setup.msi\" TRANSFORMS=Setup.mst /qn",
+                "UninstallCommandLine=msiexec /x {4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11} /qn", "Architecture=x64");
+            int deepLink = AddPackage("Acme App", PackageType.APKDeepLink, null,
+                "ProductCode=com.acme.app", "csApkDeepLinkExtraInfo:Genres=Business,Games", "csApkDeepLinkExtraInfo:Price=0");
+            framework.GenerateCustomPluginData(msi);
+            framework.GenerateCustomPluginData(deepLink);
+
+            var result = Run(ConnectionXml(), (command, name) => command.DoPublish(1, @"Global\Acme", name, new List<int> { msi, deepLink }));
+
+            Assert.True(result.Item1);
+            Assert.NotNull(Received("POST /api/mam/blobs/uploadblob?filename=Setup.msi&organizationgroupid=2 200"));
+            Assert.NotNull(Received("POST /api/mam/blobs/uploadblob?filename=Setup.mst&organizationgroupid=2 200"));
+            var install = Received("POST /api/mam/apps/internal/begininstall 200");
+            Assert.Contains("/qn TRANSFORMS={transform files}", install);
+            Assert.Contains("\"TransformFileName\":\"Setup.mst\"", install);
+            Assert.Contains("\"UninstallCommand\":\"msiexec /x {4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11} /qn\"", install);
+            var deepLinkPost = Received("POST /api/mam/apps/public 200");
+            Assert.Contains("<BundleId>com.acme.app</BundleId>", deepLinkPost);
+            Assert.Contains("<Name>Business</Name>", deepLinkPost);
+            Assert.Contains(result.Item2.Messages, m => m.Text.StartsWith("Acme App: application ") && m.Text.EndsWith(" in group 2"));
+        }
+
+        [Fact]
+        public void AppAlreadyOnTheServerIsSkippedAndAnUnknownGroupFails()
+        {
+            var framework = new ApplicationFrameworkInterface(_catalog);
+            int deepLink = AddPackage("Acme App", PackageType.APKDeepLink, null, "ProductCode=com.acme.app");
+            framework.GenerateCustomPluginData(deepLink);
+
+            Assert.True(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
+            Assert.False(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
+
+            var unknownGroup = Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acm", name, new List<int> { deepLink }));
+            Assert.False(unknownGroup.Item1);
+            Assert.EndsWith("Target Group not found", unknownGroup.Item2.Messages.Last().Text);
+            Assert.NotNull(Received("GET /api/system/groups/search?name=Acm 200"));
+            lock (_received)
+            {
+                Assert.Single(_received, line => line.StartsWith("POST /api/mam/apps/public"));
+            }
+        }
+
+        private int AddPackage(string name, PackageType type, string fileName, params string[] data)
+        {
+            return new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork =>
+            {
+                var package = new ASCMPackage(unitOfWork) { DisplayedProductName = name, Flags = type, FileName = fileName, Comments = name };
+                new ASCMDeploymentType(unitOfWork) { Name = name, Package = package };
+                foreach (var item in data)
+                {
+                    var store = item.Contains(":") ? item.Substring(0, item.IndexOf(':')) : null;
+                    var pair = item.Substring(item.IndexOf(':') + 1).Split(new[] { '=' }, 2);
+                    new ASCMPackageData(unitOfWork) { PkgRowID_ = package, EntityKey = pair[0], EntityValue = pair[1], StorageName = store };
+                }
+                return package;
+            }).RowID;
+        }
+
+        private string Received(string start)
+        {
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+            {
+                lock (_received)
+                {
+                    var line = _received.FirstOrDefault(l => l.StartsWith(start));
+                    if (line != null)
+                    {
+                        return line;
+                    }
+                }
+            }
+            return null;
+        }
+
+        private string ConnectionXml(string password = "secret")
+        {
+            var path = Path.Combine(_dir, password + ".xml");
+            File.WriteAllText(path, File.ReadAllText(Path.Combine(DataDir, "connection.xml"))
+                .Replace("SERVER", _serverAddress).Replace("<Password>secret", "<Password>" + password));
+            return path;
+        }
+
+        private Tuple<bool, Receipt, string> Run(string connectionXml, Action<AFAsyncCommand, string> start)
+        {
+            var connectionName = new ApplicationFrameworkInterface(_catalog).ImportSysConnection(connectionXml);
+            var command = new AFAsyncCommand(_catalog);
+            var finished = new ManualResetEventSlim();
+            Tuple<bool, Receipt, string> result = null;
+            string data = null;
+            command.AFCommandDataEvent += text => data = text;
+            command.AFCommandCompletedEvent += receipt => { result = Tuple.Create(true, receipt, data); finished.Set(); };
+            command.AFCommandErrorEvent += receipt => { result = Tuple.Create(false, receipt, data); finished.Set(); };
+            start(command, connectionName);
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(60)));
+            return result;
+        }
+    }
+}
