@@ -50,7 +50,7 @@ namespace AdminStudio.DataLayer
 
         public XPCollection<T> FindObjects<T>(params SortProperty[] sorting)
         {
-            return new XPCollection<T>(_session, null, sorting ?? new SortProperty[0]);
+            return new XPCollection<T>(_session, null, sorting);
         }
 
         public XPCollection FindObjects(Type objectType, CriteriaOperator criteria)
