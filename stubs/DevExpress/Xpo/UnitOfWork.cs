@@ -29,14 +29,14 @@ namespace DevExpress.Xpo
             {
                 SaveObject(obj, saving);
             }
-            Database.NonQuery("RELEASE " + _savepoint);
+            EndSavepoint("RELEASE ");
             Begin();
         }
 
         // Undoes every change made since the start or the last commit.
         public void RollbackTransaction()
         {
-            Database.NonQuery("ROLLBACK TO " + _savepoint);
+            EndSavepoint("ROLLBACK TO ");
             Changed.Clear();
         }
 
@@ -45,8 +45,20 @@ namespace DevExpress.Xpo
             if (_savepoint != null)
             {
                 RollbackTransaction();
-                Database.NonQuery("RELEASE " + _savepoint);
+                EndSavepoint("RELEASE ");
                 _savepoint = null;
+            }
+        }
+
+        // Ends the savepoint; it is gone already when a unit of work begun before this one (on another thread) ended.
+        void EndSavepoint(string command)
+        {
+            try
+            {
+                Database.NonQuery(command + _savepoint);
+            }
+            catch (DB.Exceptions.SqlExecutionErrorException)
+            {
             }
         }
     }
