@@ -1,5 +1,4 @@
-// Stands in for DevExpress XPO: Session, which loads persistent objects (one object a row), saves and deletes
-// them, and runs raw SQL on the SQLite database of its connection string.
+// Stands in for DevExpress XPO: Session, which loads, saves and deletes persistent objects and runs raw SQL.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +10,7 @@ using DevExpress.Xpo.DB;
 
 namespace DevExpress.Xpo
 {
+    // One object a row (identity map); raw SQL runs on the SQLite database of the connection string.
     public class Session : IDisposable
     {
         // The catalog table that holds each stored procedure as a parameterised SELECT (parameters @p0, @p1 ...).

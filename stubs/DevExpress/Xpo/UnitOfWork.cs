@@ -1,10 +1,10 @@
-// Stands in for DevExpress XPO: UnitOfWork, a session whose changes become permanent only when committed (an SQLite
-// savepoint held from its start, or from its last commit, until it commits or is disposed).
+// Stands in for DevExpress XPO: UnitOfWork, a session whose changes last only once committed.
 using System.Collections.Generic;
 using System.Linq;
 
 namespace DevExpress.Xpo
 {
+    // Its changes are held in an SQLite savepoint from its start (or last commit) until it commits or is disposed.
     public class UnitOfWork : Session
     {
         string _savepoint;

@@ -1,5 +1,4 @@
-// Stands in for DevExpress XPO: the mapping of a persistent class to its table (the classes of a hierarchy share
-// the table of its first persistent class; the ObjectType column holds the class of each row).
+// Stands in for DevExpress XPO: the mapping of a persistent class to its table.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -8,6 +7,7 @@ using System.Reflection;
 
 namespace DevExpress.Xpo
 {
+    // The classes of a hierarchy share the table of its first persistent class; the ObjectType column holds the class of each row.
     internal sealed class XPClassMap
     {
         public const string ObjectTypeColumn = "ObjectType";

@@ -1,5 +1,4 @@
-// Stands in for DevExpress XPO: XPCollection, the persistent objects of a class that fit a criteria (and a filter),
-// loaded when first read; or the objects of a one-to-many association.
+// Stands in for DevExpress XPO: XPCollection, the persistent objects of a class that fit a criteria.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,6 +7,7 @@ using DevExpress.Data.Filtering;
 
 namespace DevExpress.Xpo
 {
+    // Loaded when first read (criteria and filter as SQL), or the objects of a one-to-many association.
     public class XPCollection : IList, IDisposable
     {
         readonly XPBaseObject _owner;

@@ -1,5 +1,4 @@
-// Stands in for DevExpress XPO: the SQLite database behind the sessions of one connection string (one connection
-// shared by them, so that a unit of work's savepoint holds every change made while it is open).
+// Stands in for DevExpress XPO: the SQLite database behind the sessions of one catalog file.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,6 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace DevExpress.Xpo
 {
+    // One connection for all sessions of the file, so that a unit of work's savepoint holds every change made while it is open.
     internal sealed class XPDatabase
     {
         static readonly Dictionary<string, XPDatabase> Databases = new Dictionary<string, XPDatabase>();
