@@ -1,4 +1,3 @@
-
 namespace AdminStudio.SCCM.Model
 {
     /// <summary>A deployment type as listed in the grids (from the catalog or from ConfigMgr).</summary>

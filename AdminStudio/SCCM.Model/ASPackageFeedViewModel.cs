@@ -1,4 +1,3 @@
-
 namespace AdminStudio.SCCM.Model
 {
     /// <summary>A package feed search result.</summary>

@@ -1,4 +1,3 @@
-
 namespace AdminStudio.SCCM.Model
 {
     /// <summary>The package feed's details of one package.</summary>

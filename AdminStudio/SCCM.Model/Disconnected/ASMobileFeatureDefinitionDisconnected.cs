@@ -1,4 +1,3 @@
-
 namespace AdminStudio.SCCM.Model.Disconnected
 {
     /// <summary>A feature definition a mobile test tests.</summary>

@@ -1,4 +1,3 @@
-
 namespace AdminStudio.SCCM.Model.Disconnected
 {
     /// <summary>A test compliance level, detached.</summary>

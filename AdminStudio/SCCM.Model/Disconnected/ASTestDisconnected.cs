@@ -1,4 +1,3 @@
-
 namespace AdminStudio.SCCM.Model.Disconnected
 {
     /// <summary>A test of the test center, detached from the catalog.</summary>
