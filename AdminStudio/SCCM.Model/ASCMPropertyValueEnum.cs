@@ -13,7 +13,7 @@ namespace AdminStudio.SCCM.Model
         private string _value;
         public string Value { get => _value; set => SetPropertyValue(nameof(Value), ref _value, value); }
 
-        private string _displayName;
-        public string DisplayName { get => _displayName; set => SetPropertyValue(nameof(DisplayName), ref _displayName, value); }
+        private string _displayText;
+        public string DisplayText { get => _displayText; set => SetPropertyValue(nameof(DisplayText), ref _displayText, value); }
     }
 }
