@@ -50,7 +50,7 @@ namespace AdminStudio.DataLayer
 
         public XPCollection<T> FindObjects<T>(params SortProperty[] sorting)
         {
-            return new XPCollection<T>(_session, null, sorting ?? new SortProperty[0]);
+            return new XPCollection<T>(_session, null, sorting);
         }
 
         public XPCollection FindObjects(Type objectType, CriteriaOperator criteria)
@@ -102,11 +102,6 @@ namespace AdminStudio.DataLayer
         public T Execute<T>(GenericFunctionReturnsAnyType<T> function)
         {
             return ExecuteInTransaction(function);
-        }
-
-        public T Execute<T>(Func<Connection, T> function)
-        {
-            return ExecuteInTransaction(uow => function(new Connection(uow)));
         }
 
         public T ExecuteInTransaction<T>(GenericFunctionReturnsAnyType<T> function)
