@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using AdminStudio.Utilities;
 using DevExpress.Xpo;
+using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 
 namespace AdminStudio.SCCM.Model
 {
@@ -24,6 +25,9 @@ namespace AdminStudio.SCCM.Model
 
         private FileSystemProperties _fileSystemProperty;
         public FileSystemProperties FileSystemProperty { get => _fileSystemProperty; set => SetPropertyValue(nameof(FileSystemProperty), ref _fileSystemProperty, value); }
+
+        private RegistryRootKey _registryHive;
+        public RegistryRootKey RegistryHive { get => _registryHive; set => SetPropertyValue(nameof(RegistryHive), ref _registryHive, value); }
 
         private string _registryKey;
         public string RegistryKey { get => _registryKey; set => SetPropertyValue(nameof(RegistryKey), ref _registryKey, value); }

@@ -1,4 +1,5 @@
 using DevExpress.Xpo;
+using Microsoft.ConfigurationManagement.ApplicationManagement;
 
 namespace AdminStudio.SCCM.Model
 {
@@ -7,5 +8,7 @@ namespace AdminStudio.SCCM.Model
     {
         public ASCMInstaller(Session session) : base(session) { }
 
+        private DetectionMethod _detectionMethodType;
+        public DetectionMethod DetectionMethodType { get => _detectionMethodType; set => SetPropertyValue(nameof(DetectionMethodType), ref _detectionMethodType, value); }
     }
 }

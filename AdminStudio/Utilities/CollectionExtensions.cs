@@ -27,5 +27,13 @@ namespace AdminStudio.Utilities
         {
             return lists.SelectMany(list => list).Distinct().Except(lists.IntersectAll()).ToList();
         }
+
+        /// <summary>
+        /// True when the sequence is there and holds at least one item.
+        /// </summary>
+        public static bool NotNullAndAny<T>(this IEnumerable<T> items)
+        {
+            return items != null && items.Any();
+        }
     }
 }

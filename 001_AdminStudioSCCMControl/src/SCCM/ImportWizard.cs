@@ -15,6 +15,7 @@ using AdminStudio.PackageFeedCustomization;
 using AdminStudio.Utilities;
 using AdminStudio.Utilities.Provider.Reg;
 using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;

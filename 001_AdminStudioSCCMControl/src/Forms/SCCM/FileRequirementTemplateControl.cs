@@ -72,7 +72,7 @@ namespace AdminStudio.SCCM.Control
 
         private void ToggleControls(ASCMFileRequirementTemplate template)
         {
-            bool _isInUse = template.CustomRequirementTemplateMetaData.get_Object(0).IsInUse;
+            bool _isInUse = template.CustomRequirementTemplateMetaData[0].IsInUse;
 
             this.chkIncludeSubfolders.Enabled =
             this.chk64BitAssociation.Enabled =
