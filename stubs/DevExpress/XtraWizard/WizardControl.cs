@@ -15,11 +15,13 @@ namespace DevExpress.XtraWizard
         private readonly Panel _header = new Panel();
         private readonly Label _title = new Label();
         private readonly Label _description = new Label();
-        private readonly Panel _buttonBar = new Panel();
         private readonly Button _helpButton = new Button();
         private readonly Button _backButton = new Button();
         private readonly Button _nextButton = new Button();
+        private readonly Button _finishButton = new Button();
         private readonly Button _cancelButton = new Button();
+        private readonly bool[] _allowed = new bool[4];
+        private BaseWizardPage _shownPage;
         private BaseWizardPage _selectedPage;
         private WizardPageChangingEventArgs _changing;
         private bool _helpVisible;
@@ -42,16 +44,15 @@ namespace DevExpress.XtraWizard
             _header.Controls.Add(_title);
             _header.Controls.Add(_description);
 
-            _buttonBar.Dock = DockStyle.Bottom;
-            _buttonBar.Height = ButtonBarHeight;
-            AddButton(_helpButton, "&Help", AnchorStyles.Left, (sender, e) => OnHelpClick());
-            AddButton(_cancelButton, "Cancel", AnchorStyles.Right, (sender, e) => OnCancelClick());
-            AddButton(_nextButton, "&Next >", AnchorStyles.Right, (sender, e) => OnNextClick());
-            AddButton(_backButton, "< &Back", AnchorStyles.Right, (sender, e) => OnBackClick());
+            // The buttons are direct children, as the wizards look them up by text ("Finish", "Cancel").
+            AddButton(_helpButton, "&Help", (sender, e) => OnHelpClick());
+            AddButton(_backButton, "< &Back", (sender, e) => OnBackClick());
+            AddButton(_nextButton, "&Next >", (sender, e) => OnNextClick());
+            AddButton(_finishButton, "&Finish", (sender, e) => OnFinishClick());
+            AddButton(_cancelButton, "Cancel", (sender, e) => OnCancelClick());
             _helpButton.Visible = false;
-
-            Controls.Add(_buttonBar);
             Controls.Add(_header);
+            SetStyle(ControlStyles.ResizeRedraw, true);
             Size = new Size(550, 400);
             UpdateView();
         }
@@ -178,6 +179,20 @@ namespace DevExpress.XtraWizard
             {
                 _selectedPage.Bounds = PageBounds();
             }
+            int top = Height - ButtonBarHeight + 10;
+            int right = Width - 12;
+            _helpButton.Location = new Point(12, top);
+            _cancelButton.Location = new Point(right - 80, top);
+            _nextButton.Location = new Point(right - 168, top);
+            _finishButton.Location = _nextButton.Location;
+            _backButton.Location = new Point(right - 256, top);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int y = Height - ButtonBarHeight;
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
         }
 
         protected override void OnFontChanged(EventArgs e)
@@ -232,19 +247,19 @@ namespace DevExpress.XtraWizard
             return _selectedPage is CompletionWizardPage || FindPage(1) == null;
         }
 
+        private void OnFinishClick()
+        {
+            CancelEventArgs finishing = new CancelEventArgs();
+            FinishClick?.Invoke(this, finishing);
+            if (!finishing.Cancel)
+            {
+                CloseForm(DialogResult.OK);
+            }
+        }
+
         private void OnNextClick()
         {
             BaseWizardPage page = _selectedPage;
-            if (IsLastPage())
-            {
-                CancelEventArgs finishing = new CancelEventArgs();
-                FinishClick?.Invoke(this, finishing);
-                if (!finishing.Cancel)
-                {
-                    CloseForm(DialogResult.OK);
-                }
-                return;
-            }
             WizardCommandButtonClickEventArgs args = new WizardCommandButtonClickEventArgs(page);
             NextClick?.Invoke(this, args);
             if (!args.Handled && _selectedPage == page)
@@ -308,10 +323,16 @@ namespace DevExpress.XtraWizard
             _title.Text = selected != null ? selected.Text : Text;
             _description.Text = interior != null ? interior.DescriptionText : string.Empty;
             bool last = selected != null && IsLastPage();
-            _nextButton.Text = last ? "&Finish" : "&Next >";
-            _nextButton.Enabled = selected != null && (last ? selected.AllowFinish : selected.AllowNext && FindPage(1) != null);
-            _backButton.Enabled = selected != null && selected.AllowBack && FindPage(-1) != null;
-            _cancelButton.Enabled = selected == null || selected.AllowCancel;
+            _nextButton.Visible = !last;
+            _finishButton.Visible = last;
+            // A button's state follows the page when the page or its Allow* setting changes; the wizards may set
+            // Enabled themselves in between.
+            bool pageChanged = _shownPage != selected;
+            _shownPage = selected;
+            SetAllowed(0, _nextButton, selected != null && selected.AllowNext && FindPage(1) != null, pageChanged);
+            SetAllowed(1, _finishButton, selected != null && selected.AllowFinish, pageChanged);
+            SetAllowed(2, _backButton, selected != null && selected.AllowBack && FindPage(-1) != null, pageChanged);
+            SetAllowed(3, _cancelButton, selected == null || selected.AllowCancel, pageChanged);
             _helpButton.Visible = _helpVisible;
             if (selected != null)
             {
@@ -319,33 +340,26 @@ namespace DevExpress.XtraWizard
             }
         }
 
+        private void SetAllowed(int index, Button button, bool allowed, bool force)
+        {
+            if (force || _allowed[index] != allowed)
+            {
+                button.Enabled = allowed;
+            }
+            _allowed[index] = allowed;
+        }
+
         private Rectangle PageBounds()
         {
             return new Rectangle(12, HeaderHeight + 8, Math.Max(0, Width - 24), Math.Max(0, Height - HeaderHeight - ButtonBarHeight - 16));
         }
 
-        private void AddButton(Button button, string text, AnchorStyles side, EventHandler click)
+        private void AddButton(Button button, string text, EventHandler click)
         {
             button.Text = text;
             button.Size = new Size(80, 26);
-            button.Anchor = side | AnchorStyles.Top;
             button.Click += click;
-            _buttonBar.Controls.Add(button);
-            int right = 12;
-            if (side == AnchorStyles.Left)
-            {
-                button.Location = new Point(12, 10);
-                return;
-            }
-            foreach (Control other in _buttonBar.Controls)
-            {
-                if (other != button && other.Anchor.HasFlag(AnchorStyles.Right))
-                {
-                    right += other.Width + 8;
-                }
-            }
-            // Added from the right edge leftwards (Cancel, Next, Back); the anchor keeps them there when the bar resizes.
-            button.Location = new Point(_buttonBar.Width - right - button.Width, 10);
+            Controls.Add(button);
         }
     }
 }
