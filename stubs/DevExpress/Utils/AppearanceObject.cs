@@ -46,6 +46,8 @@ namespace DevExpress.Utils
 
         public Color ForeColor2 { get; set; }
 
+        public Color BackColor2 { get; set; }
+
         public LinearGradientMode GradientMode { get; set; }
 
         internal void OnChanged()
