@@ -107,16 +107,25 @@ namespace DevExpress.XtraEditors
                 return new LookUpRow[0];
             }
             PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(list);
-            PropertyDescriptor display = string.IsNullOrEmpty(properties.DisplayMember) ? null : fields.Find(properties.DisplayMember, true);
-            PropertyDescriptor value = string.IsNullOrEmpty(properties.ValueMember) ? null : fields.Find(properties.ValueMember, true);
             LookUpRow[] rows = new LookUpRow[list.Count];
             for (int i = 0; i < rows.Length; i++)
             {
                 object row = list[i];
-                object shown = display != null ? display.GetValue(row) : row;
-                rows[i] = new LookUpRow(row, value != null ? value.GetValue(row) : row, shown == null ? string.Empty : shown.ToString());
+                object shown = ReadMember(fields, row, properties.DisplayMember);
+                rows[i] = new LookUpRow(row, ReadMember(fields, row, properties.ValueMember), shown == null ? string.Empty : shown.ToString());
             }
             return rows;
+        }
+
+        /// <summary>The row's value of a member (the row itself when no member is given).</summary>
+        private static object ReadMember(PropertyDescriptorCollection fields, object row, string member)
+        {
+            if (string.IsNullOrEmpty(member) || row == null)
+            {
+                return row;
+            }
+            PropertyDescriptor field = fields.Find(member, true) ?? TypeDescriptor.GetProperties(row).Find(member, true);
+            return field != null ? field.GetValue(row) : null;
         }
 
         private void ComboBox_SelectedIndexChanged(object sender, EventArgs e)

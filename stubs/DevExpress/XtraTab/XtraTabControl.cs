@@ -10,6 +10,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl
     {
         private bool _showingPages;
+        private XtraTabPage _pendingPage;
 
         public XtraTabControl()
         {
@@ -43,7 +44,15 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
+            set
+            {
+                // A page that is not shown yet is selected once it is.
+                _pendingPage = value != null && !base.TabPages.Contains(value) ? value : null;
+                if (_pendingPage == null)
+                {
+                    SelectedTab = value;
+                }
+            }
         }
 
         public int SelectedTabPageIndex
@@ -83,6 +92,11 @@ namespace DevExpress.XtraTab
             finally
             {
                 _showingPages = false;
+            }
+            if (_pendingPage != null && shown.Contains(_pendingPage))
+            {
+                selected = _pendingPage;
+                _pendingPage = null;
             }
             if (selected != null && shown.Contains(selected))
             {
