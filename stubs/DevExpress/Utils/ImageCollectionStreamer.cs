@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.Utils.ImageCollectionStreamer (the images of an ImageCollection as stored in a
-// .resx; the stand-in holds an ImageListStreamer).
+// Stands in for DevExpress: DevExpress.Utils.ImageCollectionStreamer (the images of an ImageCollection as stored in a .resx; the stand-in holds an ImageListStreamer).
 using System.Windows.Forms;
 
 namespace DevExpress.Utils

@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraEditors.BaseEdit (an editor control holding an EditValue; the stand-in hosts
-// the matching WinForms control).
+// Stands in for DevExpress: DevExpress.XtraEditors.BaseEdit (an editor control holding an EditValue; the stand-in hosts the matching WinForms control).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -118,6 +117,18 @@ namespace DevExpress.XtraEditors
         {
             base.OnGotFocus(e);
             _inner?.Focus();
+        }
+
+        protected override void Select(bool directed, bool forward)
+        {
+            if (_inner != null)
+            {
+                _inner.Select();
+            }
+            else
+            {
+                base.Select(directed, forward);
+            }
         }
 
         protected override void OnLeave(EventArgs e)

@@ -21,19 +21,15 @@ namespace DevExpress.XtraEditors
 
         public event ButtonPressedEventHandler ButtonClick;
 
-        public event ButtonPressedEventHandler ButtonPressed;
-
         public new RepositoryItemButtonEdit Properties
         {
             get { return (RepositoryItemButtonEdit)base.Properties; }
         }
 
-        /// <summary>Raises ButtonPressed and ButtonClick for a button, as a click on it does.</summary>
-        public void PerformClick(EditorButton button)
+        /// <summary>Raises ButtonClick for a button, as a click on it does.</summary>
+        private void PerformClick(EditorButton button)
         {
             ButtonPressedEventArgs args = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, args);
-            Properties.RaiseButtonPressed(this, args);
             ButtonClick?.Invoke(this, args);
             Properties.RaiseButtonClick(this, args);
         }

@@ -22,8 +22,6 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler CheckedChanged;
 
-        public event EventHandler CheckStateChanged;
-
         public new RepositoryItemCheckEdit Properties
         {
             get { return (RepositoryItemCheckEdit)base.Properties; }
@@ -93,7 +91,6 @@ namespace DevExpress.XtraEditors
                 }
             }
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public new string SelectedText
+        public string SelectedText
         {
             get { return _comboBox.SelectedText; }
             set { _comboBox.SelectedText = value; }

@@ -30,12 +30,6 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemDateEdit)base.Properties; }
         }
 
-        public DateTime DateTime
-        {
-            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
-            set { EditValue = value; }
-        }
-
         protected override void ShowEditValue()
         {
             if (EditValue is DateTime)

@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
                 button.Font = new Font(_host.Font.FontFamily, 7F);
                 button.Image = source.ImageOptions.Image;
                 button.Enabled = source.Enabled && !readOnly;
-                button.Dock = fill ? DockStyle.Fill : (source.IsLeft ? DockStyle.Left : DockStyle.Right);
+                button.Dock = fill ? DockStyle.Fill : DockStyle.Right;
                 button.Width = source.Width > 0 ? source.Width : Math.Max(22, TextRenderer.MeasureText(button.Text, _host.Font).Width + 10);
                 button.TabStop = false;
                 button.Click += (sender, e) => _click(source);

@@ -56,12 +56,6 @@ namespace DevExpress.XtraEditors
             set { Properties.ReadOnly = value; }
         }
 
-        public string SelectedText
-        {
-            get { return _textBox.SelectedText; }
-            set { _textBox.SelectedText = value; }
-        }
-
         public int SelectionStart
         {
             get { return _textBox.SelectionStart; }
@@ -72,11 +66,6 @@ namespace DevExpress.XtraEditors
         {
             get { return _textBox.SelectionLength; }
             set { _textBox.SelectionLength = value; }
-        }
-
-        public void SelectAll()
-        {
-            _textBox.SelectAll();
         }
 
         protected override void ShowEditValue()
@@ -95,7 +84,6 @@ namespace DevExpress.XtraEditors
             RepositoryItemTextEdit properties = Properties;
             _textBox.MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
             _textBox.UseSystemPasswordChar = properties.UseSystemPasswordChar;
-            _textBox.PasswordChar = properties.PasswordChar;
             _textBox.ReadOnly = properties.ReadOnly || IsTextReadOnly();
             _textBox.BorderStyle = properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.Fixed3D;
         }

@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors
         public XtraFolderBrowserDialog()
         {
             SelectedPath = string.Empty;
-            Description = string.Empty;
             ShowNewFolderButton = true;
         }
 
@@ -22,8 +21,6 @@ namespace DevExpress.XtraEditors
 
         public string SelectedPath { get; set; }
 
-        public string Description { get; set; }
-
         public bool ShowNewFolderButton { get; set; }
 
         public FolderBrowserDialogStyle DialogStyle { get; set; }
@@ -33,7 +30,6 @@ namespace DevExpress.XtraEditors
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
                 dialog.SelectedPath = SelectedPath;
-                dialog.Description = Description;
                 dialog.ShowNewFolderButton = ShowNewFolderButton;
                 DialogResult result = dialog.ShowDialog();
                 if (result == DialogResult.OK)

@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraLayout.LayoutControl (lays out captioned controls; the stand-in stacks each
-// item's caption and control from top to bottom in a scrolling Panel).
+// Stands in for DevExpress: DevExpress.XtraLayout.LayoutControl (lays out captioned controls; the stand-in stacks each item's caption and control from top to bottom in a scrolling Panel).
 using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout

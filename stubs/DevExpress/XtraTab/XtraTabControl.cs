@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraTab.XtraTabControl (a tab control whose pages can be hidden; derives from
-// TabControl).
+// Stands in for DevExpress: DevExpress.XtraTab.XtraTabControl (a tab control whose pages can be hidden; derives from TabControl).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.Utils;

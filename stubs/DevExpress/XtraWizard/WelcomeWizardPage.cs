@@ -14,8 +14,6 @@ namespace DevExpress.XtraWizard
             set { _introductionText = value; Invalidate(); }
         }
 
-        public string ProceedText { get; set; }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

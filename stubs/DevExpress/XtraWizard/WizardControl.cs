@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraWizard.WizardControl (shows one page at a time with Back/Next/Finish/Cancel
-// and Help buttons, and raises the page and button events).
+// Stands in for DevExpress: DevExpress.XtraWizard.WizardControl (shows one page at a time with Back/Next/Finish/Cancel and Help buttons, and raises the page and button events).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -122,7 +121,7 @@ namespace DevExpress.XtraWizard
             }
         }
 
-        public void SetPreviousPage()
+        private void SetPreviousPage()
         {
             BaseWizardPage previous = FindPage(-1);
             if (previous != null)

@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraBars.Docking2010.WindowsUIButtonPanel (a row of buttons; shows WinForms
-// Buttons in a FlowLayoutPanel).
+// Stands in for DevExpress: DevExpress.XtraBars.Docking2010.WindowsUIButtonPanel (a row of buttons; shows WinForms Buttons in a FlowLayoutPanel).
 using System.Windows.Forms;
 using DevExpress.XtraEditors.ButtonPanel;
 

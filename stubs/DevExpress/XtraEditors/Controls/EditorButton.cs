@@ -35,7 +35,6 @@ namespace DevExpress.XtraEditors.Controls
             Width = width;
             _enabled = enabled;
             _visible = visible;
-            IsLeft = isLeft;
             ImageOptions = imageOptions ?? new EditorButtonImageOptions();
             _toolTip = toolTip;
             Tag = tag;
@@ -50,7 +49,6 @@ namespace DevExpress.XtraEditors.Controls
             Width = width;
             _enabled = enabled;
             _visible = visible;
-            IsLeft = isLeft;
             ImageOptions.Image = image;
             _toolTip = toolTip;
             Tag = tag;
@@ -62,8 +60,6 @@ namespace DevExpress.XtraEditors.Controls
         public ButtonPredefines Kind { get; set; }
 
         public int Width { get; set; }
-
-        public bool IsLeft { get; set; }
 
         public EditorButtonImageOptions ImageOptions { get; private set; }
 

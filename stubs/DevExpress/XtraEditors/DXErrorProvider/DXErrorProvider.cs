@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider (error icons beside controls;
-// derives from ErrorProvider).
+// Stands in for DevExpress: DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider (error icons beside controls; derives from ErrorProvider).
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -8,7 +7,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public class DXErrorProvider : ErrorProvider
     {
-        private readonly Dictionary<Control, string> _errors = new Dictionary<Control, string>();
+        private readonly HashSet<Control> _errors = new HashSet<Control>();
 
         public DXErrorProvider()
         {
@@ -21,32 +20,21 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             container.Add(this);
         }
 
-        /// <summary>True while some control has an error text.</summary>
-        public bool HasErrors
-        {
-            get { return _errors.Count > 0; }
-        }
-
         public new void SetError(Control control, string text)
         {
-            SetError(control, text, ErrorType.Default);
-        }
-
-        public void SetError(Control control, string text, ErrorType errorType)
-        {
-            if (string.IsNullOrEmpty(text) || errorType == ErrorType.None)
+            if (string.IsNullOrEmpty(text))
             {
                 _errors.Remove(control);
                 base.SetError(control, string.Empty);
                 return;
             }
-            _errors[control] = text;
+            _errors.Add(control);
             base.SetError(control, text);
         }
 
         public void ClearErrors()
         {
-            foreach (Control control in new List<Control>(_errors.Keys))
+            foreach (Control control in _errors)
             {
                 base.SetError(control, string.Empty);
             }

@@ -13,7 +13,5 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; }
 
         public bool BeepOnError { get; set; }
-
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }

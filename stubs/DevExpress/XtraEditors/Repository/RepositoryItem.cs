@@ -17,8 +17,6 @@ namespace DevExpress.XtraEditors.Repository
             AutoHeight = true;
             Appearance = new AppearanceObject();
             AppearanceFocused = new AppearanceObject();
-            AppearanceReadOnly = new AppearanceObject();
-            AppearanceDisabled = new AppearanceObject();
             LookAndFeel = new UserLookAndFeel();
             DisplayFormat = new FormatInfo();
             EditFormat = new FormatInfo();
@@ -47,10 +45,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; private set; }
 
         public AppearanceObject AppearanceFocused { get; private set; }
-
-        public AppearanceObject AppearanceReadOnly { get; private set; }
-
-        public AppearanceObject AppearanceDisabled { get; private set; }
 
         public UserLookAndFeel LookAndFeel { get; private set; }
 

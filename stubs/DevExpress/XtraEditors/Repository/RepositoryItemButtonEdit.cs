@@ -17,8 +17,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public event ButtonPressedEventHandler ButtonClick;
 
-        public event ButtonPressedEventHandler ButtonPressed;
-
         public EditorButtonCollection Buttons { get; private set; }
 
         public DefaultBoolean AllowNullInput { get; set; }
@@ -27,11 +25,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return _textEditStyle; }
             set { _textEditStyle = value; OnPropertiesChanged(); }
-        }
-
-        internal void RaiseButtonPressed(object editor, ButtonPressedEventArgs e)
-        {
-            ButtonPressed?.Invoke(editor, e);
         }
 
         internal void RaiseButtonClick(object editor, ButtonPressedEventArgs e)

@@ -1,5 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit (GridLookUpEdit.Properties;
-// its View member comes with the XtraGrid stand-in).
+// Stands in for DevExpress: DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit (GridLookUpEdit.Properties; its View member comes with the XtraGrid stand-in).
 using System.Drawing;
 
 namespace DevExpress.XtraEditors.Repository

@@ -8,7 +8,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int _maxLength;
         private bool _useSystemPasswordChar;
-        private char _passwordChar;
 
         public RepositoryItemTextEdit()
         {
@@ -44,12 +43,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return _useSystemPasswordChar; }
             set { _useSystemPasswordChar = value; OnPropertiesChanged(); }
-        }
-
-        public char PasswordChar
-        {
-            get { return _passwordChar; }
-            set { _passwordChar = value; OnPropertiesChanged(); }
         }
     }
 }
