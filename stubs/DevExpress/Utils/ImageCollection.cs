@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         private readonly ImageList _imageList = new ImageList();
 
@@ -26,7 +26,21 @@ namespace DevExpress.Utils
         public ImageCollectionStreamer ImageStream
         {
             get { return new ImageCollectionStreamer(_imageList.ImageStream); }
-            set { _imageList.ImageStream = value == null ? null : value.Stream; }
+            set
+            {
+                if (value != null)
+                {
+                    _imageList.ImageStream = value.Stream;
+                }
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

@@ -1,10 +1,11 @@
 // Stands in for DevExpress: DevExpress.XtraEditors.CheckedListBoxControl (a list with check boxes; derives from CheckedListBox).
+using System.ComponentModel;
 using System;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         public CheckedListBoxControl()
         {
@@ -29,6 +30,14 @@ namespace DevExpress.XtraEditors
             {
                 BeginInvoke((Action)(() => ItemCheck?.Invoke(this, args)));
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

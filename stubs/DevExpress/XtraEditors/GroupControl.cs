@@ -2,10 +2,11 @@
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
 
 namespace DevExpress.XtraEditors
 {
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         private string _caption = string.Empty;
         private bool _showCaption = true;
@@ -45,6 +46,14 @@ namespace DevExpress.XtraEditors
                 _showCaption = value;
                 base.Text = value ? _caption : string.Empty;
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

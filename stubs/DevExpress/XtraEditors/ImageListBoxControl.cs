@@ -3,10 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
 
 namespace DevExpress.XtraEditors
 {
-    public class ImageListBoxControl : ListBox
+    public class ImageListBoxControl : ListBox, ISupportInitialize
     {
         public ImageListBoxControl()
         {
@@ -43,6 +44,14 @@ namespace DevExpress.XtraEditors
             Rectangle text = new Rectangle(left, e.Bounds.Top, e.Bounds.Right - left, e.Bounds.Height);
             TextRenderer.DrawText(e.Graphics, item.ToString(), e.Font, text, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             e.DrawFocusRectangle();
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

@@ -2,10 +2,11 @@
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
 
 namespace DevExpress.XtraEditors
 {
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         private BorderStyles _borderStyle;
 
@@ -31,6 +32,14 @@ namespace DevExpress.XtraEditors
                     ? System.Windows.Forms.BorderStyle.None
                     : System.Windows.Forms.BorderStyle.FixedSingle;
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

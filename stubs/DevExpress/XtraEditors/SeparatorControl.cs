@@ -1,10 +1,11 @@
 // Stands in for DevExpress: DevExpress.XtraEditors.SeparatorControl (a horizontal separator line).
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, ISupportInitialize
     {
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -17,6 +18,14 @@ namespace DevExpress.XtraEditors
         {
             base.OnResize(e);
             Invalidate();
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

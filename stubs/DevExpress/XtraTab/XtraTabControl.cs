@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
         private bool _showingPages;
         private XtraTabPage _pendingPage;
@@ -111,6 +112,14 @@ namespace DevExpress.XtraTab
             {
                 TabPages.Add(page);
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

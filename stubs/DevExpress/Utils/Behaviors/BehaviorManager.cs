@@ -3,11 +3,19 @@ using System.ComponentModel;
 
 namespace DevExpress.Utils.Behaviors
 {
-    public class BehaviorManager : Component
+    public class BehaviorManager : Component, ISupportInitialize
     {
         public BehaviorManager(IContainer container)
         {
             container.Add(this);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }
