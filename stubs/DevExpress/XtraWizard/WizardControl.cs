@@ -78,8 +78,10 @@ namespace DevExpress.XtraWizard
 
         public int ImageWidth { get; set; }
 
+        /// <summary>Enter clicks Next (or Finish).</summary>
         public bool UseAcceptButton { get; set; }
 
+        /// <summary>Escape clicks Cancel.</summary>
         public bool UseCancelButton { get; set; }
 
         public bool HelpVisible
@@ -192,6 +194,25 @@ namespace DevExpress.XtraWizard
             base.OnPaint(e);
             int y = Height - ButtonBarHeight;
             e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            Button button = null;
+            if (keyData == Keys.Enter && UseAcceptButton)
+            {
+                button = _finishButton.Visible ? _finishButton : _nextButton;
+            }
+            else if (keyData == Keys.Escape && UseCancelButton)
+            {
+                button = _cancelButton;
+            }
+            if (button != null && button.Enabled)
+            {
+                button.PerformClick();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
 
         protected override void OnFontChanged(EventArgs e)
