@@ -1,15 +1,16 @@
-// Stands in for DevExpress: DevExpress.XtraTab.XtraTabControl (a tab control whose pages can be hidden; derives from
-// TabControl).
+// Stands in for DevExpress: DevExpress.XtraTab.XtraTabControl (a tab control whose pages can be hidden; derives from TabControl).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
         private bool _showingPages;
+        private XtraTabPage _pendingPage;
 
         public XtraTabControl()
         {
@@ -43,7 +44,15 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
+            set
+            {
+                // A page that is not shown yet is selected once it is.
+                _pendingPage = value != null && !base.TabPages.Contains(value) ? value : null;
+                if (_pendingPage == null)
+                {
+                    SelectedTab = value;
+                }
+            }
         }
 
         public int SelectedTabPageIndex
@@ -84,6 +93,11 @@ namespace DevExpress.XtraTab
             {
                 _showingPages = false;
             }
+            if (_pendingPage != null && shown.Contains(_pendingPage))
+            {
+                selected = _pendingPage;
+                _pendingPage = null;
+            }
             if (selected != null && shown.Contains(selected))
             {
                 SelectedTab = selected;
@@ -98,6 +112,14 @@ namespace DevExpress.XtraTab
             {
                 TabPages.Add(page);
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }
