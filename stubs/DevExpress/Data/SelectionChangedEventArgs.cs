@@ -1,6 +1,5 @@
 // Stands in for DevExpress: DevExpress.Data.SelectionChangedEventArgs and its handler.
 using System;
-using System.ComponentModel;
 
 namespace DevExpress.Data
 {
@@ -8,14 +7,5 @@ namespace DevExpress.Data
 
     public class SelectionChangedEventArgs : EventArgs
     {
-        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow)
-        {
-            Action = action;
-            ControllerRow = controllerRow;
-        }
-
-        public CollectionChangeAction Action { get; private set; }
-
-        public int ControllerRow { get; private set; }
     }
 }

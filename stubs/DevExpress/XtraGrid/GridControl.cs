@@ -14,7 +14,7 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         /// <summary>The row handle of no row.</summary>
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
 
         private readonly TabControl _detailTabs = new TabControl { Dock = DockStyle.Bottom, Visible = false };
         private BaseView _mainView;
@@ -117,7 +117,7 @@ namespace DevExpress.XtraGrid
             _focusedView = view;
             if (previous != view)
             {
-                FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(view, previous));
+                FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(view));
             }
         }
 

@@ -8,14 +8,11 @@ namespace DevExpress.XtraGrid
 
     public class ViewFocusEventArgs : EventArgs
     {
-        public ViewFocusEventArgs(BaseView view, BaseView previousView)
+        public ViewFocusEventArgs(BaseView view)
         {
             View = view;
-            PreviousView = previousView;
         }
 
         public BaseView View { get; private set; }
-
-        public BaseView PreviousView { get; private set; }
     }
 }

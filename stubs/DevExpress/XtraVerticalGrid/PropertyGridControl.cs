@@ -79,7 +79,7 @@ namespace DevExpress.XtraVerticalGrid
                 return;
             }
 
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(FocusedRow, e.ChangedItem.Value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs());
         }
 
         /// <summary>Describes the selected object with the properties CustomPropertyDescriptors leaves.</summary>

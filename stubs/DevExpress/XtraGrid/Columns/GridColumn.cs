@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>The view that holds the column.</summary>
-        public ColumnView View { get; internal set; }
+        internal ColumnView View { get; set; }
 
         public string Name { get; set; }
 

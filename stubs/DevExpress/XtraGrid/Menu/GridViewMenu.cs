@@ -12,10 +12,7 @@ namespace DevExpress.XtraGrid.Menu
         public GridViewMenu(GridView view)
             : base(string.Empty)
         {
-            View = view;
         }
-
-        public GridView View { get; private set; }
 
         /// <summary>Shows the items at the point of the control, with a separator before each item that begins a group.</summary>
         internal void Show(Control control, Point point)

@@ -8,10 +8,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDataEventArgs : EventArgs
     {
-        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGetData)
+        public CustomColumnDataEventArgs(GridColumn column, object row, object value, bool isGetData)
         {
             Column = column;
-            ListSourceRowIndex = listSourceRowIndex;
             Row = row;
             Value = value;
             IsGetData = isGetData;
@@ -19,17 +18,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridColumn Column { get; private set; }
 
-        public int ListSourceRowIndex { get; private set; }
-
         public object Row { get; private set; }
 
         public object Value { get; set; }
 
         public bool IsGetData { get; private set; }
-
-        public bool IsSetData
-        {
-            get { return !IsGetData; }
-        }
     }
 }

@@ -8,13 +8,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class DragObjectOverEventArgs : EventArgs
     {
-        public DragObjectOverEventArgs(object dragObject, PositionInfo dropInfo)
+        public DragObjectOverEventArgs(PositionInfo dropInfo)
         {
-            DragObject = dragObject;
             DropInfo = dropInfo;
         }
-
-        public object DragObject { get; private set; }
 
         public PositionInfo DropInfo { get; private set; }
     }

@@ -7,13 +7,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        public FocusedRowChangedEventArgs(int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
-
-        public int PrevFocusedRowHandle { get; private set; }
 
         public int FocusedRowHandle { get; private set; }
     }

@@ -7,15 +7,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class InvalidRowExceptionEventArgs : ExceptionEventArgs
     {
-        public InvalidRowExceptionEventArgs(string errorText, int rowHandle, object row)
+        public InvalidRowExceptionEventArgs(string errorText)
             : base(errorText, null)
         {
-            RowHandle = rowHandle;
-            Row = row;
         }
-
-        public int RowHandle { get; private set; }
-
-        public object Row { get; private set; }
     }
 }

@@ -70,7 +70,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (!_filling)
                 {
-                    SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+                    SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
                 }
             };
             Grid.CellBeginEdit += (s, e) =>
@@ -251,10 +251,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GetSelectedRows().Length; }
         }
 
-        /// <summary>The value in the open cell editor, or null.</summary>
+        /// <summary>The value in the open cell editor, or the focused cell's value just stored from it.</summary>
         public object EditingValue
         {
-            get { return Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : null; }
+            get { return Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : Grid.CurrentCell?.Value; }
         }
 
         public override void BeginInit()
@@ -268,14 +268,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             OnColumnsChanged();
         }
 
-        public bool IsValidRowHandle(int rowHandle)
+        private bool IsValidRowHandle(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < _rows.Count;
         }
 
         public object GetRow(int rowHandle)
         {
-            return IsValidRowHandle(rowHandle) ? _list[_rows[rowHandle]] : null;
+            return IsValidRowHandle(rowHandle) ? ListItem(_rows[rowHandle]) : null;
         }
 
         public object GetFocusedRow()
@@ -283,33 +283,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GetRow(FocusedRowHandle);
         }
 
-        public DataRow GetDataRow(int rowHandle)
-        {
-            return (GetRow(rowHandle) as DataRowView)?.Row;
-        }
-
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            return IsValidRowHandle(rowHandle) ? _rows[rowHandle] : -1;
-        }
-
+        /// <summary>Index in the data source of the focused row, or -1.</summary>
         public int GetFocusedDataSourceRowIndex()
         {
-            return GetDataSourceRowIndex(FocusedRowHandle);
+            return IsValidRowHandle(_focused) ? _rows[_focused] : -1;
         }
 
         public int[] GetSelectedRows()
         {
             int[] selected = Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
             return selected.Length == 0 && IsValidRowHandle(_focused) ? new[] { _focused } : selected;
-        }
-
-        public void SelectRow(int rowHandle)
-        {
-            if (IsValidRowHandle(rowHandle))
-            {
-                Grid.Rows[rowHandle].Selected = true;
-            }
         }
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
@@ -337,7 +320,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             if (column.UnboundType != UnboundColumnType.Bound)
             {
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, _rows[rowHandle], GetRow(rowHandle), value, false));
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, GetRow(rowHandle), value, false));
             }
             else
             {
@@ -685,14 +668,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             return value;
         }
 
+        /// <summary>The data source item, or null when the source has shrunk since the last refresh.</summary>
+        private object ListItem(int listIndex)
+        {
+            return listIndex < _list.Count ? _list[listIndex] : null;
+        }
+
         private object GetListValue(int listIndex, GridColumn column)
         {
             if (column.UnboundType == UnboundColumnType.Bound)
             {
-                return GetFieldValue(_list[listIndex], column.FieldName);
+                return GetFieldValue(ListItem(listIndex), column.FieldName);
             }
 
-            var e = new CustomColumnDataEventArgs(column, listIndex, _list[listIndex], null, true);
+            var e = new CustomColumnDataEventArgs(column, ListItem(listIndex), null, true);
             CustomUnboundColumnData?.Invoke(this, e);
             return e.Value;
         }
@@ -794,7 +783,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
 
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(rowHandle));
             if (GridControl != null && GridControl.MainView == this && OptionsDetail.EnableMasterViewMode)
             {
                 ExpandMasterRow(rowHandle);
@@ -808,7 +797,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ValidateRow?.Invoke(this, e);
             if (!e.Valid)
             {
-                var error = new InvalidRowExceptionEventArgs(e.ErrorText, rowHandle, row);
+                var error = new InvalidRowExceptionEventArgs(e.ErrorText);
                 InvalidRowException?.Invoke(this, error);
                 if (error.ExceptionMode == ExceptionMode.DisplayError)
                 {
