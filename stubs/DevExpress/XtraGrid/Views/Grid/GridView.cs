@@ -61,10 +61,17 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             Grid.CurrentCellChanged += (s, e) =>
             {
-                if (!_filling && _shown && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex != _focused)
+                if (_filling || !_shown || Grid.CurrentCell == null || Grid.CurrentCell.RowIndex == _focused)
                 {
-                    FocusRow(Grid.CurrentCell.RowIndex);
+                    return;
                 }
+
+                if (_rowModified && !PostRow(_focused))
+                {
+                    Grid.BeginInvoke(new Action(ShowFocusedRow));
+                    return;
+                }
+                FocusRow(Grid.CurrentCell.RowIndex);
             };
             Grid.SelectionChanged += (s, e) =>
             {
@@ -88,13 +95,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             };
             Grid.CellValueChanged += OnCellValueChanged;
-            Grid.RowValidating += (s, e) =>
-            {
-                if (!_filling && _rowModified && !PostRow(e.RowIndex))
-                {
-                    e.Cancel = true;
-                }
-            };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellPainting += OnCellPainting;
             Grid.Paint += (s, e) =>
@@ -324,7 +324,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             else
             {
+                _filling = true;
                 SetFieldValue(GetRow(rowHandle), column.FieldName, value);
+                _filling = false;
             }
 
             _rowModified = true;
@@ -397,7 +399,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int focused = FocusedRowHandle;
             int count = _rows.Count;
             BuildRows();
-            FillGrid();
+            OnColumnsChanged();
             FocusRow(_rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focused, _rows.Count - 1)));
             if (count != _rows.Count)
             {
@@ -644,11 +646,21 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return new DataGridViewCheckBoxColumn();
             }
 
-            if (item is RepositoryItemComboBox comboItem)
+            if (item is RepositoryItemComboBox comboItem && !(item is RepositoryItemMRUEdit))
             {
                 var combo = new DataGridViewComboBoxColumn();
                 combo.Items.AddRange(comboItem.Items.ToArray());
                 return combo;
+            }
+
+            if (item is RepositoryItemLookUpEditBase lookUpItem && lookUpItem.DataSource != null)
+            {
+                return new DataGridViewComboBoxColumn
+                {
+                    DataSource = lookUpItem.DataSource,
+                    DisplayMember = lookUpItem.DisplayMember,
+                    ValueMember = lookUpItem.ValueMember
+                };
             }
 
             return new DataGridViewTextBoxColumn();
@@ -661,7 +673,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return value is bool ? value : false;
             }
 
-            if (cell is DataGridViewComboBoxCell combo && value != null && !combo.Items.Contains(value))
+            if (cell is DataGridViewComboBoxCell combo && combo.DataSource == null && value != null && !combo.Items.Contains(value))
             {
                 combo.Items.Add(value);
             }
