@@ -67,6 +67,7 @@ namespace DevExpress.XtraGrid
                     view.GridControl = this;
                     Controls.Add(view.Grid);
                     view.Grid.BringToFront();
+                    view.Grid.DoubleClick += (s, e) => OnDoubleClick(e);
                     if (_dataSource != null)
                     {
                         view.SetDataSource(_dataSource);

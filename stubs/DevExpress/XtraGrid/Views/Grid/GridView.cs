@@ -106,6 +106,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             Grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             Grid.MouseUp += OnMouseUp;
+            Grid.MouseMove += (s, e) => GridControl?.ToolTipController?.RaiseGetActiveObjectInfo(GridControl, e.Location);
             Grid.Enter += (s, e) => GridControl?.SetFocusedView(this);
             Grid.HandleCreated += (s, e) => Grid.BeginInvoke(new Action(() =>
             {
@@ -514,6 +515,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             Grid.MultiSelect = OptionsSelection.MultiSelect;
             Grid.RowHeadersVisible = OptionsView.ShowIndicator;
+            Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             Grid.Columns.Clear();
             foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)))
             {
@@ -525,6 +527,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 shown.SortMode = DataGridViewColumnSortMode.NotSortable;
                 shown.ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
                 shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                if (column.ColumnEdit is RepositoryItemMemoEdit || column.AppearanceCell.TextOptions.WordWrap == WordWrap.Wrap)
+                {
+                    shown.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+                }
                 Grid.Columns.Add(shown);
             }
             FillGrid();
