@@ -61,16 +61,23 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             Grid.CurrentCellChanged += (s, e) =>
             {
-                if (!_filling && _shown && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex != _focused)
+                if (_filling || !_shown || Grid.CurrentCell == null || Grid.CurrentCell.RowIndex == _focused)
                 {
-                    FocusRow(Grid.CurrentCell.RowIndex);
+                    return;
                 }
+
+                if (_rowModified && !PostRow(_focused))
+                {
+                    Grid.BeginInvoke(new Action(ShowFocusedRow));
+                    return;
+                }
+                FocusRow(Grid.CurrentCell.RowIndex);
             };
             Grid.SelectionChanged += (s, e) =>
             {
                 if (!_filling)
                 {
-                    SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+                    SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
                 }
             };
             Grid.CellBeginEdit += (s, e) =>
@@ -88,13 +95,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             };
             Grid.CellValueChanged += OnCellValueChanged;
-            Grid.RowValidating += (s, e) =>
-            {
-                if (!_filling && _rowModified && !PostRow(e.RowIndex))
-                {
-                    e.Cancel = true;
-                }
-            };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellPainting += OnCellPainting;
             Grid.Paint += (s, e) =>
@@ -106,6 +106,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             Grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             Grid.MouseUp += OnMouseUp;
+            Grid.MouseMove += (s, e) => GridControl?.ToolTipController?.RaiseGetActiveObjectInfo(GridControl, e.Location);
             Grid.Enter += (s, e) => GridControl?.SetFocusedView(this);
             Grid.HandleCreated += (s, e) => Grid.BeginInvoke(new Action(() =>
             {
@@ -251,10 +252,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GetSelectedRows().Length; }
         }
 
-        /// <summary>The value in the open cell editor, or null.</summary>
+        /// <summary>The value in the open cell editor, or the focused cell's value just stored from it.</summary>
         public object EditingValue
         {
-            get { return Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : null; }
+            get { return Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : Grid.CurrentCell?.Value; }
         }
 
         public override void BeginInit()
@@ -268,14 +269,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             OnColumnsChanged();
         }
 
-        public bool IsValidRowHandle(int rowHandle)
+        private bool IsValidRowHandle(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < _rows.Count;
         }
 
         public object GetRow(int rowHandle)
         {
-            return IsValidRowHandle(rowHandle) ? _list[_rows[rowHandle]] : null;
+            return IsValidRowHandle(rowHandle) ? ListItem(_rows[rowHandle]) : null;
         }
 
         public object GetFocusedRow()
@@ -283,33 +284,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GetRow(FocusedRowHandle);
         }
 
-        public DataRow GetDataRow(int rowHandle)
-        {
-            return (GetRow(rowHandle) as DataRowView)?.Row;
-        }
-
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            return IsValidRowHandle(rowHandle) ? _rows[rowHandle] : -1;
-        }
-
+        /// <summary>Index in the data source of the focused row, or -1.</summary>
         public int GetFocusedDataSourceRowIndex()
         {
-            return GetDataSourceRowIndex(FocusedRowHandle);
+            return IsValidRowHandle(_focused) ? _rows[_focused] : -1;
         }
 
         public int[] GetSelectedRows()
         {
             int[] selected = Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
             return selected.Length == 0 && IsValidRowHandle(_focused) ? new[] { _focused } : selected;
-        }
-
-        public void SelectRow(int rowHandle)
-        {
-            if (IsValidRowHandle(rowHandle))
-            {
-                Grid.Rows[rowHandle].Selected = true;
-            }
         }
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
@@ -337,11 +321,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             if (column.UnboundType != UnboundColumnType.Bound)
             {
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, _rows[rowHandle], GetRow(rowHandle), value, false));
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, GetRow(rowHandle), value, false));
             }
             else
             {
+                _filling = true;
                 SetFieldValue(GetRow(rowHandle), column.FieldName, value);
+                _filling = false;
             }
 
             _rowModified = true;
@@ -414,7 +400,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int focused = FocusedRowHandle;
             int count = _rows.Count;
             BuildRows();
-            FillGrid();
+            OnColumnsChanged();
             FocusRow(_rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focused, _rows.Count - 1)));
             if (count != _rows.Count)
             {
@@ -529,6 +515,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             Grid.MultiSelect = OptionsSelection.MultiSelect;
             Grid.RowHeadersVisible = OptionsView.ShowIndicator;
+            Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             Grid.Columns.Clear();
             foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)))
             {
@@ -540,6 +527,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 shown.SortMode = DataGridViewColumnSortMode.NotSortable;
                 shown.ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
                 shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                if (column.ColumnEdit is RepositoryItemMemoEdit || column.AppearanceCell.TextOptions.WordWrap == WordWrap.Wrap)
+                {
+                    shown.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+                }
                 Grid.Columns.Add(shown);
             }
             FillGrid();
@@ -661,11 +652,21 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return new DataGridViewCheckBoxColumn();
             }
 
-            if (item is RepositoryItemComboBox comboItem)
+            if (item is RepositoryItemComboBox comboItem && !(item is RepositoryItemMRUEdit))
             {
                 var combo = new DataGridViewComboBoxColumn();
                 combo.Items.AddRange(comboItem.Items.ToArray());
                 return combo;
+            }
+
+            if (item is RepositoryItemLookUpEditBase lookUpItem && lookUpItem.DataSource != null)
+            {
+                return new DataGridViewComboBoxColumn
+                {
+                    DataSource = lookUpItem.DataSource,
+                    DisplayMember = lookUpItem.DisplayMember,
+                    ValueMember = lookUpItem.ValueMember
+                };
             }
 
             return new DataGridViewTextBoxColumn();
@@ -678,21 +679,27 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return value is bool ? value : false;
             }
 
-            if (cell is DataGridViewComboBoxCell combo && value != null && !combo.Items.Contains(value))
+            if (cell is DataGridViewComboBoxCell combo && combo.DataSource == null && value != null && !combo.Items.Contains(value))
             {
                 combo.Items.Add(value);
             }
             return value;
         }
 
+        /// <summary>The data source item, or null when the source has shrunk since the last refresh.</summary>
+        private object ListItem(int listIndex)
+        {
+            return listIndex < _list.Count ? _list[listIndex] : null;
+        }
+
         private object GetListValue(int listIndex, GridColumn column)
         {
             if (column.UnboundType == UnboundColumnType.Bound)
             {
-                return GetFieldValue(_list[listIndex], column.FieldName);
+                return GetFieldValue(ListItem(listIndex), column.FieldName);
             }
 
-            var e = new CustomColumnDataEventArgs(column, listIndex, _list[listIndex], null, true);
+            var e = new CustomColumnDataEventArgs(column, ListItem(listIndex), null, true);
             CustomUnboundColumnData?.Invoke(this, e);
             return e.Value;
         }
@@ -794,7 +801,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
 
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(rowHandle));
             if (GridControl != null && GridControl.MainView == this && OptionsDetail.EnableMasterViewMode)
             {
                 ExpandMasterRow(rowHandle);
@@ -808,7 +815,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ValidateRow?.Invoke(this, e);
             if (!e.Valid)
             {
-                var error = new InvalidRowExceptionEventArgs(e.ErrorText, rowHandle, row);
+                var error = new InvalidRowExceptionEventArgs(e.ErrorText);
                 InvalidRowException?.Invoke(this, error);
                 if (error.ExceptionMode == ExceptionMode.DisplayError)
                 {
