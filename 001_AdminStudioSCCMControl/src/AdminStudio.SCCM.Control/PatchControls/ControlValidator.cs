@@ -51,13 +51,13 @@ namespace AdminStudio.SCCM.Control.PatchControls
             switch (typeof(T).Name)
             {
                 case "Guid":
-                    SetError(control, CanConvert(control.Text, Guid.TryParse), "if supplied, value must be in format XXXXXXXX-XXXX-XXXX-XXXX-XXXXXXXXXXXX");
+                    SetError(control, CanConvert<Guid>(control.Text, Guid.TryParse), "if supplied, value must be in format XXXXXXXX-XXXX-XXXX-XXXX-XXXXXXXXXXXX");
                     break;
                 case "Version":
-                    SetError(control, CanConvert(control.Text, Version.TryParse), "if supplied, a version must be in format x.x.x.x, i.e. 4.0.1.3");
+                    SetError(control, CanConvert<Version>(control.Text, Version.TryParse), "if supplied, a version must be in format x.x.x.x, i.e. 4.0.1.3");
                     break;
                 case "Int32":
-                    SetError(control, CanConvert(control.Text, int.TryParse), "if supplied, value must be in integer format");
+                    SetError(control, CanConvert<int>(control.Text, int.TryParse), "if supplied, value must be in integer format");
                     break;
             }
 
@@ -101,7 +101,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
                     ErrorProvider.SetError(control, message);
                     return true;
 
-                case ValidationType.IsCorrectType:
+                case ValidationType.IsType:
                     switch (validation.Item2.Name)
                     {
                         case "Guid":
