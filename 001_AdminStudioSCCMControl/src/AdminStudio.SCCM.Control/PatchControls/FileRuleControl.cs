@@ -31,8 +31,8 @@ namespace AdminStudio.SCCM.Control.PatchControls
 
             TargetComputerRegistries = AdminStudio.Utilities.Provider.GeneralUtilities.GetEnumDescriptionValues(typeof(TargetComputerRegistryDataType));
             Registries = AdminStudio.Utilities.Provider.GeneralUtilities.GetEnumDescriptionValues(typeof(RegistryDataType));
-            VersionOperators = AdminStudio.Utilities.Provider.GeneralUtilities.GetEnumDescriptionValues(typeof(AdminStudio.SCCM.Service.Patches.VersionOperators));
-            Operators = AdminStudio.Utilities.Provider.GeneralUtilities.GetEnumDescriptionValues(typeof(AdminStudio.SCCM.Service.Patches.Operators));
+            VersionOperators = AdminStudio.Utilities.Provider.GeneralUtilities.GetEnumDescriptionValues(typeof(AdminStudio.SCCM.Control.PatchControls.VersionOperators));
+            Operators = AdminStudio.Utilities.Provider.GeneralUtilities.GetEnumDescriptionValues(typeof(AdminStudio.SCCM.Control.PatchControls.Operators));
 
             InitializeDefaultValues();
         }
