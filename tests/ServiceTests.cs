@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using AdminStudio.DataLayer;
@@ -127,6 +128,22 @@ namespace AdminStudio.Tests
             Assert.False(service.GetAllSupersedencePatches(current.RowID).Single().Selected);
 
             Assert.False(service.SavePatch(new PatchDataContext(999) { PropertyValueMap = new Dictionary<string, string>() }).Key);
+        }
+
+        [Fact]
+        public void ScannerStatesDotNetDependenciesAndMatchesCatalogApplications()
+        {
+            DependencyScannerService scanner = new DependencyScannerService("app.msi", "v4.0.30319;x86,x64*v2.0.50727;x86");
+            string results = scanner.GetDependencyResults();
+
+            ScannerResults names = scanner.ProcessResults(results);
+            Assert.Equal(new[] { ".NET Framework 4.0", ".NET Framework 2.0" }, names);
+            Assert.Equal(2, names.GetMatchScore("Microsoft .NET Framework 4.8", names[0]));
+            Assert.Equal(0, names.GetMatchScore("Microsoft Office", names[0]));
+
+            DataTable requirements = scanner.GetRequirements(results).Tables[0];
+            Assert.Equal(new[] { ".NET Framework|4.0.30319", "Architecture|x64, x86" }, requirements.Rows.Cast<DataRow>().Select(r => r["PropertyName"] + "|" + r["PropertyValue"]));
+            Assert.Empty(scanner.ProcessResults(new DependencyScannerService("app.msi", "").GetDependencyResults()));
         }
     }
 }
