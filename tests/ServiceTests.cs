@@ -68,6 +68,7 @@ namespace AdminStudio.Tests
             ASCMApplicationService.AddDependencyToCatalog(" Runtimes ", PackageSource.SCCM, current, new ASCMDeploymentTypeForUI { SccmDeploymentID = "DT_42" }, _cdl);
             ASCMApplicationService.AddDependencyToCatalog("Tools", PackageSource.Catalog, current, new ASCMDeploymentTypeForUI { Oid = runtime.Oid }, _cdl);
 
+            Assert.Equal(3, current.DependencyList.Count);
             ASCMDeploymentType read = new ClientDataLayer(_cdl.ConnectionString).GetObjectByKey<ASCMDeploymentType>(current.Oid);
             Assert.Equal(new[] { "Runtimes", "Tools" }, read.DependencyGroups.Select(g => g.GroupName).OrderBy(n => n));
             List<ASCMDependency> runtimes = read.DependencyGroups.Single(g => g.GroupName == "Runtimes").Dependency.OrderBy(d => d.Priority).ToList();

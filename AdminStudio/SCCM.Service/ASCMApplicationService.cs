@@ -77,12 +77,13 @@ namespace AdminStudio.SCCM.Service
                 group.Save();
             }
 
+            int priority = group.Dependency.Count;
             ASCMDependency dependency = new ASCMDependency(deploymentType.Session)
             {
                 DeploymentType = deploymentType,
                 DependencyGroup = group,
                 Source = source,
-                Priority = group.Dependency.Count
+                Priority = priority
             };
             if (source == PackageSource.Catalog || source == PackageSource.AutoScan)
             {
