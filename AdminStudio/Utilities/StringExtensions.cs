@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace AdminStudio.Utilities
 {
@@ -23,6 +25,15 @@ namespace AdminStudio.Utilities
         public static bool EqualsIgnoreCase(this string value, string other)
         {
             return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Whether <paramref name="value"/> holds one of <paramref name="parts"/> (ordinal, or ignoring case); false for a null value.
+        /// </summary>
+        public static bool ContainsAny(this string value, IEnumerable<string> parts, bool ignoreCase)
+        {
+            StringComparison comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            return value != null && parts.Any(part => value.IndexOf(part, comparison) >= 0);
         }
     }
 }

@@ -253,7 +253,7 @@ namespace AdminStudio.SCCM.Control
             return theAF.GetApplicationRootID();
         }
 
-        public IEnumerable<UIAppGroup> GetGroups()
+        public List<UIAppGroup> GetGroups()
         {
             List<UIAppGroup> tmpList = new List<UIAppGroup>();
 
@@ -414,7 +414,7 @@ namespace AdminStudio.SCCM.Control
             }
         }
 
-        public IEnumerable<UIAppGroup> GetDeploySysTreeFromXml(string xml)
+        public List<UIAppGroup> GetDeploySysTreeFromXml(string xml)
         {
             try
             {
@@ -462,7 +462,7 @@ namespace AdminStudio.SCCM.Control
             }
         }
 
-        public IEnumerable<UIAppGroup> GetWSDeploySysTreeFromXml(string xml)
+        public List<UIAppGroup> GetWSDeploySysTreeFromXml(string xml)
         {
             try
             {

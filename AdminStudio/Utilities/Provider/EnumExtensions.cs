@@ -1,10 +1,10 @@
 using System;
-using AdminStudio.Utilities.Provider;
 
-namespace AdminStudio.Utilities
+namespace AdminStudio.Utilities.Provider
 {
     /// <summary>
-    /// Enum helpers used as extension methods: text of a value's [Description] and the reverse lookup.
+    /// Enum helpers used as extension methods: text of a value's [Description] and the reverse lookup
+    /// (beside GeneralUtilities, so every file that imports AdminStudio.Utilities.Provider sees them).
     /// </summary>
     public static class EnumExtensions
     {

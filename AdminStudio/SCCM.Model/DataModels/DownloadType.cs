@@ -1,0 +1,11 @@
+namespace AdminStudio.SCCM.Model.DataModels
+{
+    /// <summary>
+    /// What a package feed download fetches: the package file or its icon.
+    /// </summary>
+    public enum DownloadType
+    {
+        Package,
+        Icon
+    }
+}
