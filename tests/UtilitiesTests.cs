@@ -3,15 +3,24 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using AdminStudio.PackageFeedCustomization;
 using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Control.MsixSigning.PfxCertificateInfo;
+using AdminStudio.SCCM.Model;
 using AdminStudio.Utilities;
 using AdminStudio.Utilities.Patterns;
 using AdminStudio.Utilities.Provider;
 using AdminStudio.Utilities.Provider.Reg;
 using AdminStudio.Utilities.Provider.XML;
 using AirWatchPlugin;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraLayout;
 using Microsoft.Win32;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace AdminStudio.Tests
@@ -46,6 +55,11 @@ namespace AdminStudio.Tests
             Assert.True(GeneralUtilities.StartsWith("TRANSFORMS=a.mst", "TRANSFORMS="));
             Assert.False(GeneralUtilities.StartsWith("transforms=a.mst", "TRANSFORMS="));
             Assert.False(GeneralUtilities.StartsWith(null, "TRANSFORMS="));
+            Assert.True("w10_W764_x".ContainsAny(new[] { "WR2", "W764" }, true));
+            Assert.False("w10_W764_x".ContainsAny(new[] { "w764" }, false));
+            Assert.False(((string)null).ContainsAny(new[] { "W764" }, true));
+            Assert.Equal("Contoso Software", new CertSubjectInfo("O=Contoso Ltd, CN=\"Contoso Software\", C=US", "AB12", "Contoso").SubjectCommonName());
+            Assert.Equal("Contoso", new CertSubjectInfo("Contoso", "AB12", "").SubjectCommonName());
         }
 
         [Fact]
@@ -152,6 +166,111 @@ namespace AdminStudio.Tests
             var image = (Bitmap)Get("APK48");
             Assert.Equal(new Size(16, 16), image.Size);
             Assert.NotNull(Get("ConfigureTests"));
+        }
+
+        [Fact]
+        public void WizardTreesAreBuiltFromParentIdsAndNodesFoundById()
+        {
+            var rows = new List<ASAppPackageGroupTree>
+            {
+                new ASAppPackageGroupTree("Applications", 1, 0),
+                new ASAppPackageGroupTree("Office", 2, 1),
+                new ASAppPackageGroupTree("Editor", 3, 2) { IsApplication = true },
+                new ASAppPackageGroupTree("editor.msi", -7, 3) { PackageId = 7 },
+            };
+            using (var tree = new TSTreeView())
+            using (var images = new ImageList())
+            {
+                WizardHelper.AddKidsToTSNode(rows, tree, null, rows.FindAll(r => r.MemberGroupId == 1), images);
+                var app = (TSTreeNode)WizardHelper.FindAppPackageGroupNodeById(tree.Nodes, 3);
+                Assert.Equal(@"Applications\Office\Editor", app.FullPath);
+                Assert.Equal(new[] { 1, 0 }, new[] { app.Parent.ImageIndex, app.ImageIndex });
+                Assert.Equal("editor.msi", app.Nodes.Cast<TreeNode>().Single().Text);
+                Assert.Null(WizardHelper.FindAppPackageGroupNodeById(tree.Nodes, 7));
+            }
+
+            var groups = new List<UIAppGroup>
+            {
+                new UIAppGroup("Server", "-1", "0", false, ""),
+                new UIAppGroup("Apps", "5", "-1", false, ""),
+                new UIAppGroup("Viewer", "6", "5", true, "ScopeId/App_1"),
+            };
+            using (var tree = new TSTreeView())
+            {
+                WizardHelper.AddKidsToTSNode(groups, tree, null, groups.FindAll(g => g.id == "-1"));
+                Assert.Equal(@"Server\Apps\Viewer", WizardHelper.FindNodeById(tree.Nodes, 6).FullPath);
+                Assert.Null(WizardHelper.FindNodeById(tree.Nodes, 0));
+            }
+
+            var packages = new List<UIAppPackageGroup>
+            {
+                new UIAppPackageGroup("Applications", 1, -1, 0, 0, string.Empty),
+                new UIAppPackageGroup { Name = "Editor", MemberGroupId = 3, ParentId = 1, IsApplication = true },
+                new UIAppPackageGroup { Name = "editor.msi", MemberGroupId = -7, ParentId = 3, PackageId = 7 },
+            };
+            using (var tree = new TreeView())
+            using (var images = new ImageList())
+            {
+                WizardHelper.AddKidsToNodeWithIcon(packages, tree, tree.Nodes, packages.FindAll(g => g.MemberGroupId == 1 && g.ParentId == 0), images);
+                Assert.Equal(7, ((UIAppPackageGroup)tree.Nodes[0].Nodes[0].Nodes[0].Tag).PackageId);
+            }
+        }
+
+        [Fact]
+        public void PluginListsShowSupportedPluginsAndRestoreTheSavedChoice()
+        {
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
+            var plugins = new[]
+            {
+                new UIPluginInfo("A", "Windows Installer", null, "msi, mst", new List<string> { "ISupportFileImport" }, first, null),
+                new UIPluginInfo("B", "Workspace ONE", null, "ipa,apk", new List<string> { "ISupportPublish", "ISupportApplicationTree" }, second, null),
+            };
+            Assert.Equal(new[] { "msi", "mst" }, plugins[0].Extensions);
+            Assert.True(plugins[0].SupportsFileImport && !plugins[0].SupportsPublish);
+            Assert.True(plugins[1].SupportsPublish && plugins[1].SupportsAppTree);
+
+            using (var single = new ImageListBoxControl())
+            using (var multiple = new CheckedListBoxControl())
+            {
+                WizardHelper.InitTypeImageListBox(plugins, single, new[] { second.ToString() }, SystemIcons.Application);
+                Assert.Equal("Workspace ONE", ((ImageListBoxItem)single.SelectedItem).Value);
+
+                WizardHelper.InitTypeCheckedListBox(plugins, multiple, ("" + ";" + first).Split(';'));
+                Assert.Equal(new object[] { first }, multiple.CheckedItems.Cast<CheckedListBoxItem>().Select(i => i.Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void CustomizationPagesAreBuiltPerTabAndWriteEditedValuesBack()
+        {
+            var settings = JArray.Parse(@"[
+                { 'Tab': 'General', 'Title': 'INSTALLDIR', 'Value': 'C:\\Apps' },
+                { 'Tab': 'Options', 'Title': 'Shortcuts', 'Items': [
+                    { 'Title': 'Desktop', 'Type': 'CheckBox', 'Value': false },
+                    { 'Title': 'Language', 'Type': 'ComboBox', 'Options': [ 'en', 'de' ], 'Value': 'en' } ] } ]");
+            var pages = new CustomizationControlBuilder<JArray>(new JsonControlLoader(), new ControlDataBuilder())
+                .LoadControlConfiguration(settings.ToString())
+                .BuildControls()
+                .Build()
+                .ToList();
+            Assert.Equal(new[] { "General", "Options" }, pages.Select(p => p.Text).ToArray());
+            Assert.All(pages, p => Assert.NotNull(p.Tag));
+
+            var group = (LayoutControlGroup)((LayoutControl)pages[1].Controls[0]).Items.Single();
+            var desktop = (LayoutControlItem)group.Items[0];
+            var language = (LayoutControlItem)group.Items[1];
+            ((CheckEdit)desktop.Control).Checked = true;
+            ((ComboBoxEdit)language.Control).SelectedIndex = 1;
+
+            var helper = new JsonCustomizeHelper();
+            JToken shortcuts = settings[1];
+            helper.UpdateJsonProperty(shortcuts, desktop);
+            helper.UpdateJsonProperty(shortcuts, language);
+            Assert.True((bool)shortcuts["Items"][0]["Value"]);
+            Assert.Equal("de", (string)shortcuts["Items"][1]["Value"]);
+            Assert.Equal(@"C:\Apps", (string)settings[0]["Value"]);
+
+            Assert.Null(new CustomizationControlBuilder<JArray>(new JsonControlLoader(), new ControlDataBuilder()).LoadControlConfiguration(null).BuildControls().Build());
         }
 
         private class IsEven : BaseHandler<int, bool>
