@@ -23,6 +23,9 @@ using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+// WinForms on Mono (libgdiplus) is not safe to use from several threads at once: test classes run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AdminStudio.Tests
 {
     public class UtilitiesTests
