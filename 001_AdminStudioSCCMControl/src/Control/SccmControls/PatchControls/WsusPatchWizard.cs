@@ -12,7 +12,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ControlExtensions = AdminStudio.UI.Extensions.ControlExtensions;
+using ControlExtensions = AdminStudio.SCCM.Control.ControlExtensions;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace AdminStudio.SCCM.Control.PatchControls
