@@ -6,6 +6,8 @@ using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.DataLayer;
 using AdminStudio.PackageFeedCustomization;
 using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Control.MsixSigning.PfxCertificateInfo;
@@ -16,6 +18,7 @@ using AdminStudio.Utilities.Provider;
 using AdminStudio.Utilities.Provider.Reg;
 using AdminStudio.Utilities.Provider.XML;
 using AirWatchPlugin;
+using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
@@ -274,6 +277,51 @@ namespace AdminStudio.Tests
             Assert.Equal(@"C:\Apps", (string)settings[0]["Value"]);
 
             Assert.Null(new CustomizationControlBuilder<JArray>(new JsonControlLoader(), new ControlDataBuilder()).LoadControlConfiguration(null).BuildControls().Build());
+        }
+
+        [Fact]
+        public void CasperSubstitutePackageRecordsTheCatalogPackageChosenInItsTree()
+        {
+            string catalog = Path.GetTempFileName();
+            try
+            {
+                var cdl = new ClientDataLayer("Data Source=" + catalog);
+                var session = new Session(cdl.ConnectionString);
+                session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (2, 'Tools'); INSERT INTO cstblGroups VALUES (3, 'Editor');"
+                    + " INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (2, 1); INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (3, 2);");
+                var plugin = new SupportedPlugin { PluginID = Guid.NewGuid(), FileExtensions = "pkg,dmg" };
+                new ASCMSupportedPackageTypes(session) { PluginID = plugin.PluginID }.Save();
+                var application = new ASCMApplication(session) { GroupID = 3 };
+                ASCMDeploymentType DeploymentType(string name, string extension)
+                {
+                    var package = new ASCMPackage(session) { ProductName = name, PkgType = new ASCMPackageType(session) { FileExtension = extension } };
+                    var deploymentType = new ASCMDeploymentType(session) { Application = application, Package = package };
+                    deploymentType.Save();
+                    return deploymentType;
+                }
+                ASCMDeploymentType casper = DeploymentType("Editor (Casper)", "pkg");
+                ASCMDeploymentType substitute = DeploymentType("Editor 2.pkg", "pkg");
+                DeploymentType("Editor.msi", "msi");
+
+                using (var dialog = new CasperSubstitutePackage(session, casper, plugin, new List<string>(), 1))
+                {
+                    dialog.Show();
+                    ((RadioGroup)dialog.Controls.Find("rgApplications", true)[0]).SelectedIndex = 1;
+                    var tree = (TreeView)dialog.Controls.Find("tvApplicationTreeView", true)[0];
+                    TreeNode editor = tree.Nodes[0].Nodes[0].Nodes[0];
+                    Assert.Equal(@"Applications\Tools\Editor", editor.FullPath);
+                    tree.SelectedNode = editor.Nodes.Cast<TreeNode>().Single();
+                    ((SimpleButton)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+                    Assert.Equal("Editor 2.pkg", dialog.SubstitutePackage);
+                }
+
+                var row = session.ExecuteQuery("SELECT PackageId, ApplicationId, DependentPackageId, Active FROM Dependency_D66C6D178DD549419D129CED61BA4C9E").ResultSet[0].Rows.Single().Values;
+                Assert.Equal(new object[] { (long)casper.Package.RowID, 3L, (long)substitute.Package.RowID, true }, row);
+            }
+            finally
+            {
+                File.Delete(catalog);
+            }
         }
 
         private class IsEven : BaseHandler<int, bool>
