@@ -14,13 +14,13 @@ namespace AdminStudio.Signing.StoreSigning
     public class StoreSigningService
     {
         /// <summary>
-        /// The certificates of the store with a private key to sign with, as (subject, thumbprint, issuer).
+        /// The certificates of the store with a private key to sign with, as (subject, thumbprint, friendly name).
         /// </summary>
         public List<Tuple<string, string, string>> ExtractStoreSubjects(string storeName, string storeLocation, ILog log)
         {
             return Certificates(storeName, storeLocation, log)
                 .Where(c => c.HasPrivateKey)
-                .Select(c => Tuple.Create(c.Subject, c.Thumbprint, c.Issuer))
+                .Select(c => Tuple.Create(c.Subject, c.Thumbprint, c.FriendlyName))
                 .ToList();
         }
 
