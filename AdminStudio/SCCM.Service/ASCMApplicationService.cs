@@ -174,8 +174,14 @@ namespace AdminStudio.SCCM.Service
             }
             finally
             {
-                if (view != IntPtr.Zero) MsiCloseHandle(view);
-                if (database != IntPtr.Zero) MsiCloseHandle(database);
+                if (view != IntPtr.Zero)
+                {
+                    MsiCloseHandle(view);
+                }
+                if (database != IntPtr.Zero)
+                {
+                    MsiCloseHandle(database);
+                }
             }
             return properties;
         }
