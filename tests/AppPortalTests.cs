@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Model;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class AppPortalTests : IDisposable
+    {
+        readonly string _catalog = Path.GetTempFileName();
+        readonly ClientDataLayer _cdl;
+        readonly ASCMApplication _application;
+
+        public AppPortalTests()
+        {
+            _cdl = new ClientDataLayer("Data Source=" + _catalog);
+            _application = _cdl.CreateObject<ASCMApplication>();
+            _application.Save();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(_catalog);
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void KeywordRenamedInTheMasterListIsRenamedForTheApplicationAndAnotherIsChosen()
+        {
+            foreach (string word in new[] { "Office", "Tools", "Util" })
+            {
+                ASKeywords keyword = _cdl.CreateObject<ASKeywords>();
+                keyword.Keyword = word;
+                keyword.Save();
+            }
+            ASCMProperty property = _cdl.CreateObject<ASCMProperty>();
+            property.Name = "Keywords";
+            property.Save();
+            ASCMPropertyValue value = _cdl.CreateObject<ASCMPropertyValue>();
+            value.Application = _application;
+            value.Property = property;
+            value.Value = "Util";
+            value.Save();
+
+            using (var keywords = new KeywordControl(_cdl, _application))
+            {
+                keywords.Show();
+                EventHandler renameUtil = null;
+                renameUtil = (sender, e) =>
+                {
+                    AppKeywords edit = Application.OpenForms.OfType<AppKeywords>().FirstOrDefault();
+                    if (edit == null)
+                        return;
+                    Application.Idle -= renameUtil;
+                    Find<ListView>(edit, "lstVwKeyword").Items["Util"].Selected = true;
+                    Find<ButtonEdit>(edit, "txtKeyword").Text = "Utility";
+                    Find<SimpleButton>(edit, "btnUpdate").PerformClick();
+                    Find<SimpleButton>(edit, "btnOk").PerformClick();
+                };
+                Application.Idle += renameUtil;
+                Find<SimpleButton>(keywords, "btnEditKeywords").PerformClick();
+
+                ListBoxControl available = Find<ListBoxControl>(keywords, "lstBoxKeywords");
+                available.SelectedItem = "Office";
+                Find<SimpleButton>(keywords, "btnSelect").PerformClick();
+                Find<SimpleButton>(keywords, "btnOk").PerformClick();
+                Assert.Equal("Office,Utility", keywords.Keywords);
+            }
+
+            Assert.Equal(new[] { "Office", "Tools", "Utility" }, _cdl.FindObjects<ASKeywords>(null, false).Select(k => k.Keyword).OrderBy(k => k));
+            Assert.Equal("Office,Utility", _cdl.FindObject<ASCMPropertyValue>(new BinaryOperator("Property.Name", "Keywords"), false).Value);
+        }
+
+        [Fact]
+        public void CheckedCategoriesReplaceTheApplicationsCategoriesAndArePreCheckedOnReopening()
+        {
+            foreach (var category in new[] { Tuple.Create(1, "Office", 0), Tuple.Create(2, "Tools", 0), Tuple.Create(3, "Editors", 2) })
+            {
+                ASCategories row = _cdl.CreateObject<ASCategories>();
+                row.CategoryID = category.Item1;
+                row.Name = category.Item2;
+                row.Parent = category.Item3;
+                row.Save();
+            }
+            ASApplicationCategories old = _cdl.CreateObject<ASApplicationCategories>();
+            old.ApplicationID = _application;
+            old.CategoryID = 1;
+            old.Save();
+
+            using (var categories = new CategoryControl(_cdl, _application, true))
+            {
+                categories.Show();
+                TreeView tree = Find<TreeView>(categories, "tvCategories");
+                Assert.True(tree.Nodes.Find("1", true).Single().Checked);
+                tree.Nodes.Find("1", true).Single().Checked = false;
+                tree.Nodes.Find("3", true).Single().Checked = true;
+                Find<SimpleButton>(categories, "btnOK").PerformClick();
+            }
+
+            Assert.Equal(new[] { 3 }, _cdl.FindObjects<ASApplicationCategories>(new BinaryOperator("ApplicationID", _application), false).Select(c => c.CategoryID));
+            using (var reopened = new CategoryControl(_cdl, _application, true))
+            {
+                Assert.True(Find<CheckEdit>(reopened, "chkBoxCategoryPublish").Checked);
+                Assert.True(Find<TreeView>(reopened, "tvCategories").Nodes.Find("3", true).Single().Checked);
+            }
+        }
+    }
+}
