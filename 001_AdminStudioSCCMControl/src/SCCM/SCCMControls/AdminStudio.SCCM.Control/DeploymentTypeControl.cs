@@ -302,16 +302,16 @@ namespace AdminStudio.SCCM.Control
             {
                 switch (result)
                 {
-                    case LogonRequirement.WhetherOrNotUserIsLoggedOn:
+                    case LogonRequirement.Null:
                         riBoolReqUserInteraction.ReadOnly = _isUser;
                         break;
 
-                    case LogonRequirement.OnlyWhenNoUserIsLoggedOn:
+                    case LogonRequirement.False:
                         SetRowValueByIndex("gvUserExp", 6, bool.FalseString);
                         riBoolReqUserInteraction.ReadOnly = true;                        
                         break;
 
-                    case LogonRequirement.OnlyWhenUserIsLoggedOn:
+                    case LogonRequirement.True:
                         SetRowValueByIndex("gvUserExp", 6, bool.FalseString);
                         riBoolReqUserInteraction.ReadOnly = true;
                         break;

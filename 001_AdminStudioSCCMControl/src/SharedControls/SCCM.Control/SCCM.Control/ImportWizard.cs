@@ -10,7 +10,7 @@ namespace AdminStudio.SCCM.Control
     {
         #region class GroupPackageNode
 
-        class GroupPackageNode
+        partial class GroupPackageNode
         {
             public GroupPackageNode(string groupName, int parentGroupCode, int memeberGroupCode)
             {
@@ -74,7 +74,8 @@ namespace AdminStudio.SCCM.Control
             WebSite,
             DeepLink,
             SecurityPatch,
-            EnterprisePolicy
+            EnterprisePolicy,
+            CreateMetadataOnly
         }
 
         private enum SetupFileOptions
