@@ -141,7 +141,7 @@ namespace AdminStudio.SCCM.Control
             tsbtnGroup.Enabled = tsbtnUnGroup.Enabled = false;
         }
 
-        /// <summary>Editors of the content settings, by property.</summary>
+        /// <summary>Editors of the content settings, by property (each look-up lists the values of the enum of its name).</summary>
         private void gvContent_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
         {
             if (e.Column.FieldName != "Value" || !(sender is GridView gridView) || !(gridView.GetRow(e.RowHandle) is ASCMPropertyValue propertyValue))
@@ -156,8 +156,13 @@ namespace AdminStudio.SCCM.Control
                     e.RepositoryItem = riContentHandlingModeEdit;
                     break;
                 case "OnSlowNetwork":
-                    string extension = Path.GetExtension(propertyValue.Content?.DeploymentType?.Package?.OriginalMsiFileName ?? string.Empty);
-                    e.RepositoryItem = extension.EqualsIgnoreCase(".sft") ? riOnSlowNetwork : riOnSlowNetworkMsiExe;
+                    e.RepositoryItem = riOnSlowNetwork;
+                    break;
+                case "OnSlowNetworkMsi":
+                    e.RepositoryItem = riOnSlowNetworkMsiExe;
+                    break;
+                case "RequireLoad":
+                    e.RepositoryItem = riBoolEditDisabled;
                     break;
                 case "UninstallContentSettings":
                     e.RepositoryItem = riContentUnInstallContentSettings;
@@ -167,7 +172,7 @@ namespace AdminStudio.SCCM.Control
                     break;
                 default:
                     if (propertyValue.Property?.Type == typeof(bool).Name)
-                        e.RepositoryItem = e.RowHandle == 6 ? riBoolEditDisabled : riBoolEdit;
+                        e.RepositoryItem = riBoolEdit;
                     break;
             }
         }
