@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace AdminStudio.SCCM.Control.PatchControls
+{
+    /// <summary>
+    /// The rule list of the WSUS patch wizard: adds, edits and removes rules, each edited by one of the
+    /// library's patch rule editors (the controls that implement IPatchControl) in a RuleTypeControl.
+    /// </summary>
+    public partial class RuleControl : XtraUserControl
+    {
+        private static RuleControl _instance;
+
+        private readonly Type[] _ruleTypes;
+
+        public RuleControl()
+        {
+            InitializeComponent();
+            _ruleTypes = typeof(RuleControl).Assembly.GetTypes()
+                .Where(t => t.IsClass && !t.IsAbstract && typeof(IPatchControl).IsAssignableFrom(t) && typeof(System.Windows.Forms.Control).IsAssignableFrom(t))
+                .OrderBy(t => t.Name).ToArray();
+            cbRuleType.Properties.Items.AddRange(_ruleTypes.Select(RuleName).ToArray());
+            if (_ruleTypes.Length > 0)
+            {
+                cbRuleType.SelectedIndex = 0;
+            }
+        }
+
+        public static RuleControl Instance
+        {
+            get { return _instance ?? (_instance = new RuleControl { Dock = DockStyle.Fill }); }
+        }
+
+        private static string RuleName(Type ruleType)
+        {
+            return ruleType.Name.Replace("RuleControl", string.Empty);
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (cbRuleType.SelectedIndex < 0)
+            {
+                return;
+            }
+            Type ruleType = _ruleTypes[cbRuleType.SelectedIndex];
+            System.Windows.Forms.Control rule = (System.Windows.Forms.Control)Activator.CreateInstance(ruleType);
+            if (EditRule(rule))
+            {
+                lvRules.Items.Add(new ListViewItem(RuleName(ruleType) + " rule") { Tag = rule });
+            }
+        }
+
+        private void lvRules_DoubleClick(object sender, EventArgs e)
+        {
+            if (lvRules.SelectedItems.Count > 0)
+            {
+                EditRule((System.Windows.Forms.Control)lvRules.SelectedItems[0].Tag);
+            }
+        }
+
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in lvRules.SelectedItems)
+            {
+                ((System.Windows.Forms.Control)item.Tag).Dispose();
+                lvRules.Items.Remove(item);
+            }
+        }
+
+        private bool EditRule(System.Windows.Forms.Control rule)
+        {
+            using (RuleTypeControl dialog = new RuleTypeControl(rule, cbRuleType.Text + " Rule"))
+            {
+                return dialog.ShowDialog(this) == DialogResult.OK;
+            }
+        }
+    }
+}
