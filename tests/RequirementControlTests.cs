@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Model;
+using AdminStudio.Utilities;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class RequirementControlTests : IDisposable
+    {
+        readonly string _catalog = Path.GetTempFileName();
+        readonly ClientDataLayer _cdl;
+
+        public RequirementControlTests()
+        {
+            _cdl = new ClientDataLayer("Data Source=" + _catalog);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(_catalog);
+        }
+
+        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        ASCMDeploymentType AddDeploymentType(ASCMApplication application, string name, int priority)
+        {
+            ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+            deploymentType.Name = name;
+            deploymentType.Priority = priority;
+            deploymentType.Package = _cdl.CreateObject<ASCMPackage>();
+            application.DeploymentTypes.Add(deploymentType);
+            return deploymentType;
+        }
+
+        [Fact]
+        public void DeploymentTypeListStoresPrioritiesInTheOrderShown()
+        {
+            ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
+            AddDeploymentType(application, "MSI", 1);
+            AddDeploymentType(application, "App-V", 2);
+            AddDeploymentType(application, "Script", 3);
+            application.Save();
+
+            using (DeploymentTypeList list = new DeploymentTypeList(application.Oid, _cdl.ConnectionString))
+            {
+                list.Show();
+                Find<ListBoxControl>(list, "lbDeploymentTypes").SelectedIndex = 2;
+                Find<SimpleButton>(list, "btnIncrease").PerformClick();
+                Find<SimpleButton>(list, "btnIncrease").PerformClick();
+                Find<SimpleButton>(list, "btnIncrease").PerformClick();
+                Find<SimpleButton>(list, "btnOK").PerformClick();
+            }
+
+            ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);
+            Assert.Equal(new[] { "Script", "MSI", "App-V" },
+                other.FindObjects<ASCMDeploymentType>(new BinaryOperator("Application", application.Oid)).OrderBy(dt => dt.Priority).Select(dt => dt.Name));
+        }
+
+        [Fact]
+        public void FilePermissionControlBuildsTheGroupTheWizardSaves()
+        {
+            using (Form form = new Form())
+            using (FilePermissionControl control = new FilePermissionControl(_cdl))
+            {
+                form.Controls.Add(control);
+                form.Show();
+                foreach (string[] permission in new[] { new[] { "Users", "Read" }, new[] { "Admins", "Full Control" } })
+                {
+                    Find<TextEdit>(control, "tbGroupName").Text = permission[0];
+                    Find<ComboBoxEdit>(control, "cbPermissionType").Text = permission[1];
+                    Find<SimpleButton>(control, "btnAdd").PerformClick();
+                }
+                ListView list = Find<ListView>(control, "lvPermissions");
+                list.Items[0].Selected = true;
+                Find<SimpleButton>(control, "btnRemove").PerformClick();
+
+                control.filePermissionGroup.Exclusive = control.rbExclusive.Checked;
+                foreach (ASCMFilePermission item in control.filePermissionGroup.FilePermissions)
+                {
+                    item.Save();
+                }
+                control.filePermissionGroup.Save();
+
+                ASCMFilePermissionGroup saved = new ClientDataLayer(_cdl.ConnectionString).GetObjectByKey<ASCMFilePermissionGroup>(control.filePermissionGroup.Oid);
+                Assert.Equal(new[] { "Admins Full Control" }, saved.FilePermissions.Select(p => p.GroupName + " " + p.PermissionType));
+                Assert.Single(list.Items);
+            }
+        }
+
+        [Fact]
+        public void EnterprisePolicyGridShowsTheDefaultMessageForFeaturesWithoutValue()
+        {
+            const string view = "<ArrayOfDisplayableFeature><DisplayableFeature><Name>Camera</Name><Category> Restrictions</Category></DisplayableFeature>"
+                + "<DisplayableFeature><Name>Simple passcode</Name><Category>Password</Category></DisplayableFeature></ArrayOfDisplayableFeature>";
+            using (CustomBaseGrid grid = new CustomBaseGrid { DefaultMessage = "Not Set" })
+            {
+                grid.LoadView(view, new Dictionary<string, string> { { "Camera", "false" } });
+
+                DataTable rows = (DataTable)Find<GridControl>(grid, "gcFeatures").DataSource;
+                Assert.Equal(new[] { "Password Simple passcode Not Set", "Restrictions Camera false" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Category"] + " " + r["Name"] + " " + r["Value"]));
+            }
+        }
+
+        [Fact]
+        public void PluginDeploymentDataIsCreatedEditedAndSavedForThePackage()
+        {
+            DistributionSystemTableInfo tables = new DistributionSystemTableInfo(Guid.NewGuid());
+            _cdl.Execute(session => session.ExecuteNonQuery(string.Format(
+                "CREATE TABLE [{0}] ([OID] INTEGER PRIMARY KEY, [Name] TEXT, [DisplayName] TEXT, [Category] TEXT, [DataType] TEXT);"
+                + "CREATE TABLE [{1}] ([OID] INTEGER PRIMARY KEY AUTOINCREMENT, [Package] INTEGER, [Property] INTEGER, [Value] TEXT);"
+                + "INSERT INTO [{0}] VALUES (1, 'SupportEmail', 'Support Email', 'Info', 'string'), (2, 'Developer', 'Developer', 'Info', 'string');",
+                tables.PropertyTable, tables.PropertyValueTable)));
+            ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
+            ASCMDeploymentType deploymentType = AddDeploymentType(application, "MSI", 1);
+            application.Save();
+
+            using (CustomDeploymentTypeControl control = new CustomDeploymentTypeControl())
+            {
+                control.FillPropertyTables(null, tables);
+                _cdl.Execute(session => control.CreateDefaultCustomTableProperties(session, deploymentType.Oid));
+                control.LoadApplicationDeploymentData(_cdl.ConnectionString, application.GroupID, deploymentType.Oid);
+                DataTable values = (DataTable)Find<GridControl>(control, "gcProperties").DataSource;
+                values.Rows.Cast<DataRow>().Single(r => (string)r["Name"] == "Developer")["Value"] = "O'Neil Ltd";
+                control.SaveDeploymentView();
+            }
+
+            object[] saved = _cdl.Execute(session => session.ExecuteQuery(string.Format("SELECT [Property], [Value] FROM [{0}] WHERE [Package] = {1} ORDER BY [Property]",
+                tables.PropertyValueTable, deploymentType.Package.RowID)).Rows.Select(r => r.Values[0] + "=" + r.Values[1]).ToArray<object>());
+            Assert.Equal(new object[] { "1=", "2=O'Neil Ltd" }, saved);
+        }
+    }
+}
