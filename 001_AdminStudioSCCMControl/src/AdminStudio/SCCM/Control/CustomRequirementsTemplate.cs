@@ -465,7 +465,7 @@ namespace AdminStudio.SCCM.Control
 						(
 							this.sqlControl.rgInstanceSelection.SelectedIndex == 2
 							&&
-							this.sqlControl.memoEditSQLscript.Text.Trim() == string.Empty
+							this.sqlControl.txtInstanceName.Text.Trim() == string.Empty
 						) ||
 						string.IsNullOrEmpty(cbDataType.Text)
 					))
