@@ -53,14 +53,27 @@ namespace AdminStudio.SCCM.Control
         }
 
         /// <summary>
-        /// Hands the entered query to the template. The catalog's XPath template keeps no query fields yet.
+        /// Writes the entered file and query into the template.
         /// </summary>
         public void FillXPathControl(ASCMXPathReqTemplate template)
         {
+            template.Path = tbPath.Text.Trim();
+            template.FileName = tbFileName.Text.Trim();
+            template.IncludeSubFolders = chkIncludeSubfolders.Checked;
+            template.AssociatedWith64BitApplication = chkIs64Bit.Checked;
+            template.XPathQuery = tbXPathQuery.Text.Trim();
         }
 
+        /// <summary>
+        /// Shows the file and query of a saved template.
+        /// </summary>
         public void LoadXPathRequirementTemplateControl(ASCMXPathReqTemplate template)
         {
+            tbPath.Text = template.Path;
+            tbFileName.Text = template.FileName;
+            chkIncludeSubfolders.Checked = template.IncludeSubFolders;
+            chkIs64Bit.Checked = template.AssociatedWith64BitApplication;
+            tbXPathQuery.Text = template.XPathQuery;
         }
     }
 }
