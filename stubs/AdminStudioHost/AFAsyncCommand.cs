@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using AdminStudio.ApplicationFramework.Shared.Classes;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.Services.Client;
+using AdminStudio.Services.ExceptionHandlers;
 using AdminStudio.Utilities;
 using PluginInfo;
 
@@ -29,6 +30,10 @@ namespace AdminStudio
         public event AFCommandData AFCommandDataEvent;
 
         public event AFCommandStatus AFCommandStatusEvent;
+
+        private const int HostRoundTrip = 100;
+
+        private static readonly List<object> _hostRequests = new List<object>();
 
         private readonly ApplicationFrameworkInterface _framework;
         private CancellationTokenSource _cancellation = new CancellationTokenSource();
@@ -70,10 +75,60 @@ namespace AdminStudio
                 }
                 foreach (var package in actionData.PackageData.Where(p => !string.IsNullOrEmpty(p.CMApplicationID)))
                 {
+                    _framework.AddDeployment(connectionName, appId, package.CMApplicationID);
                     data.Report($"{package.DisplayedProductName}: application {package.CMApplicationID} in group {package.AirWatchLocationGroupId}", TransactionMessageType.Information);
                 }
                 return true;
             }, connectionName);
+        }
+
+        /// <summary>
+        /// The requests handed to the host's own plug-ins (import, conversion, App Attach, wrap ...), oldest first.
+        /// </summary>
+        public static IList<object> HostRequests
+        {
+            get
+            {
+                lock (_hostRequests)
+                {
+                    return _hostRequests.ToArray();
+                }
+            }
+        }
+
+        public void DoPackageWrap(string connection, IWrapData wrapData)
+        {
+            RunHostRequest(wrapData, $"Wrapping of package {wrapData.SourcePackageId} to {wrapData.TargetPath} requested.", wrapData.SourcePackageId, null);
+        }
+
+        public void CreateAppAttach(string connection, IAppAttachData appAttachData)
+        {
+            RunHostRequest(appAttachData, $"App Attach image of package {appAttachData.PackageId} to {appAttachData.TargetPath} requested.", appAttachData.PackageId, null);
+        }
+
+        public void DoImport(ImportRequest request)
+        {
+            RunHostRequest(request, $"Import of {request.Source} to {request.GroupPath} requested.", 0, request.Source);
+        }
+
+        public void GetApplicationInformation(string file)
+        {
+            RunHostRequest(file, $"Application information of {file} requested.", 0, file);
+        }
+
+        public void GetTestPluginInformation(string testId)
+        {
+            RunHostRequest(testId, $"Test plug-in information of {testId} requested.", 0, null);
+        }
+
+        /// <summary>
+        /// Asks the deployment plug-ins for their custom deployment data; none that the stand-in loads supplies any.
+        /// </summary>
+        public void GetDeploymentCustomData(IDeploymentData data, Dictionary<string, string> customData)
+        {
+            var receipt = new Receipt();
+            receipt.Messages.Add(new ReceiptMessage("No deployment plug-in supplies custom deployment data.", TransactionMessageType.Error));
+            Task.Run(() => AFCommandErrorEvent?.Invoke(receipt));
         }
 
         public void CancelJob()
@@ -85,6 +140,32 @@ namespace AdminStudio
         {
             _cancellation.Dispose();
             _cancellation = new CancellationTokenSource();
+        }
+
+        /// <summary>
+        /// Records a request to one of the host's own plug-ins and reports it done.
+        /// </summary>
+        private void RunHostRequest(object request, string status, int packageId, string fileName)
+        {
+            var receipt = new Receipt { PackageID = packageId, FileName = fileName };
+            var token = _cancellation.Token;
+            // The host's plug-ins answer through its service, after the request call has returned to the UI service.
+            Task.Delay(HostRoundTrip).ContinueWith(t =>
+            {
+                if (token.IsCancellationRequested)
+                {
+                    receipt.Messages.Add(new ReceiptMessage("The request was cancelled.", TransactionMessageType.Error));
+                    AFCommandErrorEvent?.Invoke(receipt);
+                    return;
+                }
+                lock (_hostRequests)
+                {
+                    _hostRequests.Add(request);
+                }
+                receipt.Messages.Add(new ReceiptMessage(status, TransactionMessageType.Information));
+                AFCommandStatusEvent?.Invoke(status);
+                AFCommandCompletedEvent?.Invoke(receipt);
+            });
         }
 
         private void Run(ActionData actionData, Func<BaseDeployPlugin, DeploymentCredentials, ActionData, Receipt, bool> job, string connectionName)
@@ -107,7 +188,7 @@ namespace AdminStudio
                 }
                 catch (Exception e)
                 {
-                    actionData.Report(e.Message, TransactionMessageType.Error);
+                    actionData.Report(ExceptionHandler.GetMessage(e), TransactionMessageType.Error);
                     done = false;
                 }
                 if (done)

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using AdminStudio.ApplicationFramework.SharedObjects;
+using PluginInfo;
 
 namespace AdminStudio.SCCM.Control
 {
@@ -11,14 +13,20 @@ namespace AdminStudio.SCCM.Control
     /// jobs it supports (from the names of the plug-in interfaces it implements).
     /// </summary>
     /// <remarks>
-    /// The host's support data and conversion list are taken as they come; nothing reads them yet.
+    /// The host's support data gives the support files, the app store, the assembly and whether it imports from a deployment
+    /// server; the conversion list is taken as it comes, nothing reads it yet.
     /// </remarks>
     public class UIPluginInfo
     {
         private readonly List<string> _supportedInterfaces;
 
-        public UIPluginInfo(string name, string description, byte[] icon, string fileExtensions, List<string> supportedInterfaces, Guid id, object supportData)
+        public UIPluginInfo(string name, string description, byte[] icon, string fileExtensions, List<string> supportedInterfaces, Guid id, SupportData supportData)
         {
+            supportData = supportData ?? new SupportData();
+            SupportFiles = supportData.SupportFiles ?? new Dictionary<string, string>();
+            StoreInfo = supportData.StoreInfo;
+            SupportsImportFromDeployServer = supportData.SupportsImportFromDeployServer;
+            AssemblyName = supportData.AssemblyName;
             Description = description;
             Icon = ToImage(icon);
             Extensions = (fileExtensions ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(e => e.Trim()).ToArray();
@@ -26,7 +34,7 @@ namespace AdminStudio.SCCM.Control
             ID = id;
         }
 
-        public UIPluginInfo(string name, string description, byte[] icon, string fileExtensions, List<string> supportedInterfaces, Guid id, object supportData, object conversionInfoList)
+        public UIPluginInfo(string name, string description, byte[] icon, string fileExtensions, List<string> supportedInterfaces, Guid id, SupportData supportData, List<string> conversionInfoList)
             : this(name, description, icon, fileExtensions, supportedInterfaces, id, supportData)
         {
         }
@@ -40,6 +48,15 @@ namespace AdminStudio.SCCM.Control
 
         /// <summary>The file extensions it handles, without dots (e.g. "msi").</summary>
         public string[] Extensions { get; }
+
+        /// <summary>The support files its packages take: file extension to description.</summary>
+        public Dictionary<string, string> SupportFiles { get; }
+
+        public DeepLinkPluginAppStoreInfo StoreInfo { get; }
+
+        public bool SupportsImportFromDeployServer { get; }
+
+        public string AssemblyName { get; }
 
         public bool SupportsPublish => Supports("ISupportPublish");
 

@@ -19,5 +19,7 @@ namespace AdminStudio.ApplicationFramework.SharedObjects
         public byte[] Icon { get; set; }
 
         public List<string> SupportedInterfaces { get; set; }
+
+        public SupportData SupportData { get; set; }
     }
 }

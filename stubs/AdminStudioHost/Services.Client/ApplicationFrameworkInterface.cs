@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using AdminStudio.ApplicationFramework.Shared.Classes;
 using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.SCCM.Model;
 using AdminStudio.Utilities;
 using PluginInfo;
 
@@ -16,6 +17,7 @@ namespace AdminStudio.Services.Client
         private static readonly object _locker = new object();
         private static readonly Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>> _sysConnections = new Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>>();
         private static List<BaseDeployPlugin> _deployPlugins;
+        private static readonly List<KeyValuePair<string, ApplicationDeploymentInfo>> _deployments = new List<KeyValuePair<string, ApplicationDeploymentInfo>>();
 
         private readonly CatalogDatabase _catalog;
 
@@ -51,9 +53,74 @@ namespace AdminStudio.Services.Client
                     Version = registered.Version,
                     FileExtensions = registered.FileExtensions,
                     Icon = registered.Icon,
-                    SupportedInterfaces = plugin.GetType().GetInterfaces().Select(i => i.Name).ToList()
+                    SupportedInterfaces = plugin.GetType().GetInterfaces().Select(i => i.Name).ToList(),
+                    SupportData = new SupportData
+                    {
+                        AssemblyName = registered.AssemblyName,
+                        SupportsImportFromDeployServer = registered.SupportsImportFromDeployServer
+                    }
                 };
             }).ToList();
+        }
+
+        /// <summary>
+        /// The host's own import plug-ins; the stand-in loads none (import requests are recorded by AFAsyncCommand).
+        /// </summary>
+        public IEnumerable<SupportedPlugin> GetImportPluginsSupported()
+        {
+            return new List<SupportedPlugin>();
+        }
+
+        /// <summary>
+        /// The host's own package conversion plug-ins; the stand-in loads none.
+        /// </summary>
+        public IEnumerable<SupportedConversionPlugin> GetPackageConversionPluginsSupported()
+        {
+            return new List<SupportedConversionPlugin>();
+        }
+
+        /// <summary>
+        /// The custom view a plug-in gives for its data; no plug-in the stand-in loads has one.
+        /// </summary>
+        public string GetCustomView(string pluginId)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The catalog's root group: the group that is no other group's member.
+        /// </summary>
+        public int GetApplicationRootID()
+        {
+            return _catalog.GetRootGroup();
+        }
+
+        /// <summary>
+        /// The groups and applications of the catalog below a group, at every depth.
+        /// </summary>
+        public IEnumerable<IASTestCenterTree> GetItems(int groupId)
+        {
+            return _catalog.GetTreeItems(groupId);
+        }
+
+        /// <summary>
+        /// The catalog applications published through a distribution connection and their ids there.
+        /// </summary>
+        public IEnumerable<ApplicationDeploymentInfo> GetApplicationDeploymentInfo(string connectionName)
+        {
+            lock (_locker)
+            {
+                return _deployments.Where(d => d.Key == connectionName).Select(d => d.Value).ToList();
+            }
+        }
+
+        internal void AddDeployment(string connectionName, int groupId, string deployedAppId)
+        {
+            lock (_locker)
+            {
+                _deployments.RemoveAll(d => d.Key == connectionName && d.Value.groupId == groupId);
+                _deployments.Add(new KeyValuePair<string, ApplicationDeploymentInfo>(connectionName, new ApplicationDeploymentInfo { appId = deployedAppId, groupId = groupId }));
+            }
         }
 
         public IEnumerable<string> GetConnectionNamesByPluginId(Guid pluginId)

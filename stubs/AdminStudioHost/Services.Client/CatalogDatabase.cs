@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Model;
 using AdminStudio.Utilities;
 
 namespace AdminStudio.Services.Client
@@ -71,6 +72,31 @@ namespace AdminStudio.Services.Client
                 data.Storage[table] = specification;
             }
             return data;
+        }
+
+        internal int GetRootGroup()
+        {
+            var root = Query("SELECT [GroupCode] FROM [cstblGroups] WHERE [GroupCode] NOT IN (SELECT [MemberGroupCode] FROM [cstblGroupPackages] WHERE [ParentGroupCode] <> 0) ORDER BY [GroupCode] LIMIT 1").FirstOrDefault();
+            return root == null ? 0 : Convert.ToInt32(root["GroupCode"]);
+        }
+
+        internal List<IASTestCenterTree> GetTreeItems(int groupId)
+        {
+            var rows = Query("SELECT g.[GroupCode], e.[ParentGroupCode], g.[GroupName], IFNULL((SELECT MIN(a.[Oid]) FROM [ASCMApplication] a WHERE a.[GroupID] = g.[GroupCode]), 0) AS [AppID]"
+                + " FROM [cstblGroups] g JOIN [cstblGroupPackages] e ON e.[MemberGroupCode] = g.[GroupCode]");
+            var items = new List<IASTestCenterTree>();
+            var parents = new Queue<int>(new[] { groupId });
+            while (parents.Count > 0)
+            {
+                int parent = parents.Dequeue();
+                foreach (var row in rows.Where(r => Convert.ToInt32(r["ParentGroupCode"]) == parent))
+                {
+                    var item = new CatalogTreeItem(Convert.ToInt32(row["GroupCode"]), parent, row["GroupName"] as string, Convert.ToInt32(row["AppID"]));
+                    items.Add(item);
+                    parents.Enqueue(item.Member);
+                }
+            }
+            return items;
         }
 
         private static object Column(Dictionary<string, object> row, string column)

@@ -1,0 +1,19 @@
+// Stand-in for the host's import request to its import plug-ins (AdminStudio Application Framework).
+using System.Collections.Generic;
+
+namespace AdminStudio.ApplicationFramework.SharedObjects
+{
+    public class ImportRequest
+    {
+        /// <summary>The package file, web address or deployment system application id to import.</summary>
+        public string Source { get; set; }
+
+        /// <summary>The catalog group path the package goes to.</summary>
+        public string GroupPath { get; set; }
+
+        public List<string> SupportFiles { get; set; } = new List<string>();
+
+        /// <summary>The deployment system connection or web user the import reads with; null for a file.</summary>
+        public string ConnectionName { get; set; }
+    }
+}
