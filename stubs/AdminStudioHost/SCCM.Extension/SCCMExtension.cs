@@ -1,0 +1,27 @@
+// Stands in for the ConfigMgr extension's WMI access to a connected site (ConfigMgrSite).
+using System;
+using System.Management;
+using AdminStudio.SCCM.Integrator;
+
+namespace AdminStudio.SCCM.Extension
+{
+    public class SCCMExtension
+    {
+        private readonly ConfigMgrSite _site;
+
+        public SCCMExtension(ConfigMgrSite site)
+        {
+            _site = site;
+        }
+
+        /// <summary>
+        /// Runs the WQL query on the site. Its rows cannot be handed back as System.Management objects: Mono's
+        /// System.Management does not build them, so a query that finds rows throws NotSupportedException.
+        /// </summary>
+        public ManagementObjectCollection ExecuteQuery(string query)
+        {
+            int count = _site.Query(query).Count;
+            throw new NotSupportedException(string.Format("The query found {0} instance(s); this runtime's System.Management cannot return them.", count));
+        }
+    }
+}
