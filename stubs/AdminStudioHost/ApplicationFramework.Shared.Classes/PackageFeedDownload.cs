@@ -1,4 +1,4 @@
-// Stand-in for the host's progress report of a package feed download (AdminStudio Application Framework).
+// Stands in for the package feed service's download progress report (sent as JSON text).
 namespace AdminStudio.ApplicationFramework.Shared.Classes
 {
     public class PackageFeedDownload
