@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.Logger;
+using AdminStudio.SCCM.Model;
 
 namespace AdminStudio.SCCM.Control
 {
@@ -19,6 +20,21 @@ namespace AdminStudio.SCCM.Control
 
         public ImportUIService(string conn) : base(conn)
         {
+        }
+
+        /// <summary>
+        /// Imports one package file with the support files chosen on the wizard's support file pages, and the package feed's
+        /// data when the file was downloaded from the feed.
+        /// </summary>
+        public void DoImport(string file, string groupPath, List<string>[] supportFiles, PackageFeedContext packageFeedContext)
+        {
+            var request = new ImportRequest { Source = file, GroupPath = normalizeGroupPath(groupPath), PackageFeedContext = packageFeedContext };
+            if (supportFiles != null)
+            {
+                request.SupportFiles.AddRange(supportFiles.Where(files => files != null).SelectMany(files => files));
+            }
+            _queueImportRequests.Enqueue(request);
+            StartJob(_queueImportRequests.Count);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 // Stand-in for the host's import request to its import plug-ins (AdminStudio Application Framework).
 using System.Collections.Generic;
+using AdminStudio.SCCM.Model;
 
 namespace AdminStudio.ApplicationFramework.SharedObjects
 {
@@ -15,5 +16,8 @@ namespace AdminStudio.ApplicationFramework.SharedObjects
 
         /// <summary>The deployment system connection or web user the import reads with; null for a file.</summary>
         public string ConnectionName { get; set; }
+
+        /// <summary>The package feed's data of a package downloaded from the feed; null otherwise.</summary>
+        public PackageFeedContext PackageFeedContext { get; set; }
     }
 }
