@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using AdminStudio.ApplicationFramework.Shared.Enumerations;
+using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using AdminStudio.ApplicationFramework.Shared.Classes;
+using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.Services.Client;
 using AdminStudio.Services.ExceptionHandlers;

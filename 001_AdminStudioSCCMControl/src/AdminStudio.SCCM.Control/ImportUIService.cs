@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.Logger;
 using AdminStudio.SCCM.Model;

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.AppGroups;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Model;
 using AdminStudio.Utilities;

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using AdminStudio.SCCM.Model;
 
-namespace AdminStudio.ApplicationFramework.SharedObjects
+namespace AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package
 {
     public class ImportRequest
     {

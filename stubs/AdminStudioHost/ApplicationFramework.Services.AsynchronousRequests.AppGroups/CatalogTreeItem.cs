@@ -1,7 +1,7 @@
 // Stand-in for the host's item of the catalog's application tree (AdminStudio Application Framework).
 using AdminStudio.SCCM.Model;
 
-namespace AdminStudio.Services.Client
+namespace AdminStudio.ApplicationFramework.Services.AsynchronousRequests.AppGroups
 {
     internal class CatalogTreeItem : IASTestCenterTree
     {
