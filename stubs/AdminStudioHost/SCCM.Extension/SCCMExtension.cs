@@ -16,7 +16,8 @@ namespace AdminStudio.SCCM.Extension
 
         /// <summary>
         /// Runs the WQL query on the site. Its rows cannot be handed back as System.Management objects: Mono's
-        /// System.Management does not build them, so a query that finds rows throws NotSupportedException.
+        /// System.Management does not build them, so every query ends in NotSupportedException (an unsupported
+        /// query in ArgumentException).
         /// </summary>
         public ManagementObjectCollection ExecuteQuery(string query)
         {

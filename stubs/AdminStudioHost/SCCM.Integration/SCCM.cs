@@ -17,7 +17,7 @@ namespace AdminStudio.SCCM.Integration
         {
             _server = server;
             _siteCode = siteCode;
-            _userName = string.IsNullOrEmpty(domain) ? userName : domain + "\\" + userName;
+            _userName = userName;
             _password = password;
         }
 
