@@ -118,5 +118,54 @@ namespace AdminStudio.Tests
                 File.Delete(catalog);
             }
         }
+
+        [Fact]
+        public void DependencyWizardOffersTheConfigMgrDeploymentTypesNotYetInTheChosenGroup()
+        {
+            string catalog = Path.GetTempFileName();
+            var site = new ConfigMgrSite("cm01", "P01", null, null);
+            site.AddInstance("SMS_Application", new Dictionary<string, object> { ["ModelName"] = "ScopeId_1/Application_7", ["IsLatest"] = true, ["LocalizedDisplayName"] = "Runtimes" });
+            foreach (var deploymentType in new[] { "8|VC++ 2015", "10|.NET 4.8" })
+            {
+                site.AddInstance("SMS_DeploymentType", new Dictionary<string, object> { ["ModelName"] = "ScopeId_1/DeploymentType_" + deploymentType.Split('|')[0], ["AppModelName"] = "ScopeId_1/Application_7", ["IsLatest"] = true, ["LocalizedDisplayName"] = deploymentType.Split('|')[1] });
+            }
+            ConfigMgrSite.Add(site);
+            try
+            {
+                var cdl = new ClientDataLayer("Data Source=" + catalog);
+                ASCMDeploymentType editor = cdl.CreateObject<ASCMDeploymentType>();
+                editor.Name = "Editor";
+                editor.Type = "MSI";
+                editor.Save();
+                var group = new ASCMDependencyGroup(editor.Session) { GroupName = "Runtimes", DeploymentType = editor };
+                group.Save();
+                new ASCMDependency(editor.Session) { DeploymentType = editor, DependencyGroup = group, DependencyID = "DeploymentType_8", Source = PackageSource.SCCM }.Save();
+
+                using (var wizard = new DependencyWizardForm(editor, cdl))
+                {
+                    wizard.Show();
+                    var control = (WizardControl)wizard.Controls.Find("wcDependency", true)[0];
+                    ((RadioGroup)wizard.Controls.Find("rgDependencyType", true)[0]).SelectedIndex = 1;
+                    control.SetNextPage();
+                    wizard.Controls.Find("tbSccmServer", true)[0].Text = "cm01";
+                    wizard.Controls.Find("tbSccmSiteCode", true)[0].Text = "P01";
+                    ((CheckEdit)wizard.Controls.Find("chkSccmUseNTCredentials", true)[0]).Checked = true;
+                    control.SetNextPage();
+                    ((ComboBoxEdit)wizard.Controls.Find("cbSCCMGroup", true)[0]).SelectedIndex = 0;
+                    var offered = (BindingList<ASCMDeploymentTypeForUI>)((GridControl)wizard.Controls.Find("gcSccmDependency", true)[0]).DataSource;
+                    ASCMDeploymentTypeForUI dotNet = Assert.Single(offered);
+                    Assert.Equal("Runtimes - .NET 4.8", dotNet.Application + " - " + dotNet.Name);
+                    dotNet.Selected = true;
+                    control.SetNextPage();
+                    control.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                    Assert.Equal(new[] { "Runtimes", "SCCM", "DeploymentType_10" }, new[] { wizard.GroupName, wizard.Source.ToString(), Assert.Single(wizard.SelectedDeploymentTypesForUI).SccmDeploymentID });
+                }
+            }
+            finally
+            {
+                ConfigMgrSite.Remove(site);
+                File.Delete(catalog);
+            }
+        }
     }
 }
