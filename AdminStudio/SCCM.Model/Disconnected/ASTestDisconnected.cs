@@ -8,5 +8,7 @@ namespace AdminStudio.SCCM.Model.Disconnected
         public string TestIdExternal { get; set; }
 
         public string Title { get; set; }
+
+        public int TestStatus { get; set; }
     }
 }

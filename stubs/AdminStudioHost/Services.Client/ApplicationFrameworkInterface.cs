@@ -7,6 +7,8 @@ using System.Reflection;
 using AdminStudio.ApplicationFramework.Shared.Classes;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.SCCM.Model;
+using AdminStudio.SCCM.Model.Disconnected;
+using AdminStudio.SCCM.Model.MobileTestingDataModelCode;
 using AdminStudio.Utilities;
 using PluginInfo;
 
@@ -20,10 +22,13 @@ namespace AdminStudio.Services.Client
         private static readonly List<KeyValuePair<string, ApplicationDeploymentInfo>> _deployments = new List<KeyValuePair<string, ApplicationDeploymentInfo>>();
 
         private readonly CatalogDatabase _catalog;
+        private readonly TestCatalog _tests;
 
         public ApplicationFrameworkInterface(string connection)
         {
             _catalog = new CatalogDatabase(connection);
+            _tests = new TestCatalog(_catalog.DataLayer);
+            Compliance = new ComplianceLevels(_catalog.DataLayer);
             lock (_locker)
             {
                 if (_deployPlugins == null)
@@ -200,6 +205,59 @@ namespace AdminStudio.Services.Client
         public ImportData GetImportData(int packageId)
         {
             return _catalog.GetImportData(packageId, _deployPlugins.SelectMany(p => p.RequiredObjects()).Distinct());
+        }
+
+        /// <summary>
+        /// The catalog's test compliance levels and their test sets.
+        /// </summary>
+        public ComplianceLevels Compliance { get; }
+
+        public List<ASCMPackageDisconnected> GetSnapshots()
+        {
+            return _tests.GetSnapshots();
+        }
+
+        public List<ASTestDisconnected> GetSnapshotTests(int packageRowId)
+        {
+            return _tests.GetSnapshotTests(packageRowId);
+        }
+
+        /// <summary>
+        /// Turns every test of the catalog on or off.
+        /// </summary>
+        public void ResetTestsState(bool on)
+        {
+            _tests.ResetTestsState(on);
+        }
+
+        public bool SaveTestsState(IEnumerable<ASTestDisconnected> tests)
+        {
+            return _tests.SaveTestsState(tests);
+        }
+
+        public List<ASCMMobileOperatingSystem> GetMobileOperatingSystems(int id)
+        {
+            return _tests.GetMobileItems<ASCMMobileOperatingSystem>(id);
+        }
+
+        public List<ASCMMobileEnterprisePolicy> GetMobileEnterprisePolicies(int id)
+        {
+            return _tests.GetMobileEnterprisePolicies(id);
+        }
+
+        public List<ASCMMobileDevice> GetMobileDevices(int id)
+        {
+            return _tests.GetMobileItems<ASCMMobileDevice>(id);
+        }
+
+        public List<ASCMMobileTestCategory> GetMobileTestCategories()
+        {
+            return _tests.GetMobileItems<ASCMMobileTestCategory>(0);
+        }
+
+        public List<ASMobileTestDisconnected> GetMobileTestsByParentCategoryID(int categoryId)
+        {
+            return _tests.GetMobileTestsByParentCategoryID(categoryId);
         }
 
         private static List<BaseDeployPlugin> LoadDeployPlugins()

@@ -18,6 +18,8 @@ namespace AdminStudio.Services.Client
             _dataLayer = new ClientDataLayer(connectionString);
         }
 
+        internal ClientDataLayer DataLayer => _dataLayer;
+
         internal void ExecuteScript(string sql)
         {
             _dataLayer.ExecuteInTransaction(unitOfWork => unitOfWork.ExecuteNonQuery(sql));

@@ -317,12 +317,12 @@ namespace AdminStudio.SCCM.Control
             return ApplicationFrameworkInterface.GetMobileOperatingSystems(id);
         }
 
-        public List<ASCMMobileEnterprisePolicy> GetMobileEnterprisePolicies(int id)
+        public List<ASCMMobileEnterprisePolicy> GetMobileEnterprisePolicies(int id = 0)
         {
             return ApplicationFrameworkInterface.GetMobileEnterprisePolicies(id);
         }
 
-        public List<ASCMMobileDevice> GetMobileDevices(int id)
+        public List<ASCMMobileDevice> GetMobileDevices(int id = 0)
         {
             return ApplicationFrameworkInterface.GetMobileDevices(id);
         }
