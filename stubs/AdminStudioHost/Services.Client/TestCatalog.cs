@@ -110,7 +110,7 @@ namespace AdminStudio.Services.Client
 
         internal List<ASMobileTestDisconnected> GetMobileTestsByParentCategoryID(int categoryId)
         {
-            return _dataLayer.Execute(uow => new XPCollection<ASTest>(uow, new BinaryOperator("ParentCategoryID", categoryId)).Select(t => (ASMobileTestDisconnected)Disconnect(t)).ToList());
+            return _dataLayer.Execute(uow => new XPCollection<ASTest>(uow, new BinaryOperator("ParentCategoryID", categoryId)).Select(Disconnect).OfType<ASMobileTestDisconnected>().ToList());
         }
     }
 }
