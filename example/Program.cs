@@ -1,7 +1,14 @@
 using System;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using AdminStudio;
+using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Control.AppAttach;
+using AdminStudio.SCCM.Control.PatchControls;
+using AdminStudio.SCCM.Model;
+using AdminStudio.SCCM.Service;
 using AdminStudio.Services.Client;
 
 namespace Example
@@ -42,9 +49,44 @@ namespace Example
                     return RunCommand(catalog, args[2], (command, connectionName) => command.GetDeployAppTree(connectionName));
                 case "airwatch-publish":
                     return RunCommand(catalog, args[2], (command, connectionName) => command.DoPublish(0, args[3], connectionName, args.Skip(4).Select(int.Parse).ToList()));
+                case "testconfig":
+                    return Show(new TestConfigurationWizardForm(catalog));
+                case "appattach":
+                    return Show(new AppAttachWizard(catalog, int.Parse(args[2])));
+                case "wsuspatch":
+                    ASPatchService.ConnectionString = catalog;
+                    return Show(new WsusPatchWizard(int.Parse(args[2])));
+                case "keywords":
+                    return ShowForApplication(catalog, args[2], (cdl, application) => new KeywordControl(cdl, application));
+                case "categories":
+                    return ShowForApplication(catalog, args[2], (cdl, application) => new CategoryControl(cdl, application, false));
+                case "policyview":
+                    var policyView = new EnterprisePolicyViewControl(catalog) { Dock = DockStyle.Fill };
+                    policyView.LoadEnterprisePolicy(int.Parse(args[2]), args[3]);
+                    return Show(new Form { Text = args[3], Width = 800, Height = 600, Controls = { policyView } });
             }
             Console.Error.WriteLine("unknown job " + args[1]);
             return 1;
+        }
+
+        static int Show(Form form)
+        {
+            using (form)
+            {
+                return form.ShowDialog() == DialogResult.OK ? 0 : 1;
+            }
+        }
+
+        static int ShowForApplication(string catalog, string applicationOid, Func<ClientDataLayer, ASCMApplication, Form> open)
+        {
+            var cdl = new ClientDataLayer(catalog);
+            var application = cdl.GetObjectByKey<ASCMApplication>(int.Parse(applicationOid));
+            if (application == null)
+            {
+                Console.Error.WriteLine("no application " + applicationOid);
+                return 1;
+            }
+            return Show(open(cdl, application));
         }
 
         static int ListDeployPlugins(string catalog)
