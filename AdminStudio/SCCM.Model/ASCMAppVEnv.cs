@@ -9,5 +9,8 @@ namespace AdminStudio.SCCM.Model
 
         private string _appVEnvName;
         public string AppVEnvName { get => _appVEnvName; set => SetPropertyValue(nameof(AppVEnvName), ref _appVEnvName, value); }
+
+        [Association("ASCMAppVEnv-AppVEnvGroups"), Aggregated]
+        public XPCollection<ASCMAppVEnvGroup> AppVEnvGroups => GetCollection<ASCMAppVEnvGroup>(nameof(AppVEnvGroups));
     }
 }

@@ -10,6 +10,10 @@ namespace AdminStudio.SCCM.Model
         private string _appVEnvGroupName;
         public string AppVEnvGroupName { get => _appVEnvGroupName; set => SetPropertyValue(nameof(AppVEnvGroupName), ref _appVEnvGroupName, value); }
 
+        private ASCMAppVEnv _appVEnv;
+        [Association("ASCMAppVEnv-AppVEnvGroups")]
+        public ASCMAppVEnv AppVEnv { get => _appVEnv; set => SetPropertyValue(nameof(AppVEnv), ref _appVEnv, value); }
+
         [Association("ASCMAppVEnvGroup-GroupDeploymentTypes"), Aggregated]
         public XPCollection<ASCMAppVEnvGroupObject> GroupDeploymentTypes => GetCollection<ASCMAppVEnvGroupObject>(nameof(GroupDeploymentTypes));
 
