@@ -6,6 +6,9 @@ using System.Linq;
 using System.Reflection;
 using AdminStudio.ApplicationFramework.Shared.Classes;
 using AdminStudio.ApplicationFramework.SharedObjects;
+using AdminStudio.SCCM.Model;
+using AdminStudio.SCCM.Model.Disconnected;
+using AdminStudio.SCCM.Model.MobileTestingDataModelCode;
 using AdminStudio.Utilities;
 using PluginInfo;
 
@@ -16,12 +19,16 @@ namespace AdminStudio.Services.Client
         private static readonly object _locker = new object();
         private static readonly Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>> _sysConnections = new Dictionary<string, KeyValuePair<Guid, DeploymentCredentials>>();
         private static List<BaseDeployPlugin> _deployPlugins;
+        private static readonly List<KeyValuePair<string, ApplicationDeploymentInfo>> _deployments = new List<KeyValuePair<string, ApplicationDeploymentInfo>>();
 
         private readonly CatalogDatabase _catalog;
+        private readonly TestCatalog _tests;
 
         public ApplicationFrameworkInterface(string connection)
         {
             _catalog = new CatalogDatabase(connection);
+            _tests = new TestCatalog(_catalog.DataLayer);
+            Compliance = new ComplianceLevels(_catalog.DataLayer);
             lock (_locker)
             {
                 if (_deployPlugins == null)
@@ -51,9 +58,74 @@ namespace AdminStudio.Services.Client
                     Version = registered.Version,
                     FileExtensions = registered.FileExtensions,
                     Icon = registered.Icon,
-                    SupportedInterfaces = plugin.GetType().GetInterfaces().Select(i => i.Name).ToList()
+                    SupportedInterfaces = plugin.GetType().GetInterfaces().Select(i => i.Name).ToList(),
+                    SupportData = new SupportData
+                    {
+                        AssemblyName = registered.AssemblyName,
+                        SupportsImportFromDeployServer = registered.SupportsImportFromDeployServer
+                    }
                 };
             }).ToList();
+        }
+
+        /// <summary>
+        /// The host's own import plug-ins; the stand-in loads none (import requests are recorded by AFAsyncCommand).
+        /// </summary>
+        public IEnumerable<SupportedPlugin> GetImportPluginsSupported()
+        {
+            return new List<SupportedPlugin>();
+        }
+
+        /// <summary>
+        /// The host's own package conversion plug-ins; the stand-in loads none.
+        /// </summary>
+        public IEnumerable<SupportedConversionPlugin> GetPackageConversionPluginsSupported()
+        {
+            return new List<SupportedConversionPlugin>();
+        }
+
+        /// <summary>
+        /// The custom view a plug-in gives for its data; no plug-in the stand-in loads has one.
+        /// </summary>
+        public string GetCustomView(string pluginId)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The catalog's root group: the group that is no other group's member.
+        /// </summary>
+        public int GetApplicationRootID()
+        {
+            return _catalog.GetRootGroup();
+        }
+
+        /// <summary>
+        /// The groups and applications of the catalog below a group, at every depth.
+        /// </summary>
+        public IEnumerable<IASTestCenterTree> GetItems(int groupId)
+        {
+            return _catalog.GetTreeItems(groupId);
+        }
+
+        /// <summary>
+        /// The catalog applications published through a distribution connection and their ids there.
+        /// </summary>
+        public IEnumerable<ApplicationDeploymentInfo> GetApplicationDeploymentInfo(string connectionName)
+        {
+            lock (_locker)
+            {
+                return _deployments.Where(d => d.Key == connectionName).Select(d => d.Value).ToList();
+            }
+        }
+
+        internal void AddDeployment(string connectionName, int groupId, string deployedAppId)
+        {
+            lock (_locker)
+            {
+                _deployments.RemoveAll(d => d.Key == connectionName && d.Value.groupId == groupId);
+                _deployments.Add(new KeyValuePair<string, ApplicationDeploymentInfo>(connectionName, new ApplicationDeploymentInfo { appId = deployedAppId, groupId = groupId }));
+            }
         }
 
         public IEnumerable<string> GetConnectionNamesByPluginId(Guid pluginId)
@@ -133,6 +205,59 @@ namespace AdminStudio.Services.Client
         public ImportData GetImportData(int packageId)
         {
             return _catalog.GetImportData(packageId, _deployPlugins.SelectMany(p => p.RequiredObjects()).Distinct());
+        }
+
+        /// <summary>
+        /// The catalog's test compliance levels and their test sets.
+        /// </summary>
+        public ComplianceLevels Compliance { get; }
+
+        public List<ASCMPackageDisconnected> GetSnapshots()
+        {
+            return _tests.GetSnapshots();
+        }
+
+        public List<ASTestDisconnected> GetSnapshotTests(int packageRowId)
+        {
+            return _tests.GetSnapshotTests(packageRowId);
+        }
+
+        /// <summary>
+        /// Turns every test of the catalog on or off.
+        /// </summary>
+        public void ResetTestsState(bool on)
+        {
+            _tests.ResetTestsState(on);
+        }
+
+        public bool SaveTestsState(IEnumerable<ASTestDisconnected> tests)
+        {
+            return _tests.SaveTestsState(tests);
+        }
+
+        public List<ASCMMobileOperatingSystem> GetMobileOperatingSystems(int id)
+        {
+            return _tests.GetMobileItems<ASCMMobileOperatingSystem>(id);
+        }
+
+        public List<ASCMMobileEnterprisePolicy> GetMobileEnterprisePolicies(int id)
+        {
+            return _tests.GetMobileEnterprisePolicies(id);
+        }
+
+        public List<ASCMMobileDevice> GetMobileDevices(int id)
+        {
+            return _tests.GetMobileItems<ASCMMobileDevice>(id);
+        }
+
+        public List<ASCMMobileTestCategory> GetMobileTestCategories()
+        {
+            return _tests.GetMobileItems<ASCMMobileTestCategory>(0);
+        }
+
+        public List<ASMobileTestDisconnected> GetMobileTestsByParentCategoryID(int categoryId)
+        {
+            return _tests.GetMobileTestsByParentCategoryID(categoryId);
         }
 
         private static List<BaseDeployPlugin> LoadDeployPlugins()
