@@ -68,6 +68,7 @@ namespace AdminStudio.SCCM.Control
             this.gcolGroupName.FieldName = "AppVEnvGroupName";
             this.gcolGroupName.Visible = true;
             this.gcolGroupName.VisibleIndex = 0;
+            this.gcolGroupName.Width = 340;
             // 
             // btnAddGroup
             // 
