@@ -66,7 +66,7 @@ namespace AdminStudio.SCCM.Control
 
         private void cmbBoxServerTypes_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            PopulateConnectionCombo((UIPluginInfo)((System.Windows.Controls.ComboBox)sender).SelectedItem, string.Empty);
+            PopulateConnectionCombo((UIPluginInfo)((System.Windows.Forms.ComboBox)sender).SelectedItem, string.Empty);
             SetConnectionPageButtonsState();
         }
 
