@@ -49,6 +49,27 @@ namespace Example
                     return RunCommand(catalog, args[2], (command, connectionName) => command.GetDeployAppTree(connectionName));
                 case "airwatch-publish":
                     return RunCommand(catalog, args[2], (command, connectionName) => command.DoPublish(0, args[3], connectionName, args.Skip(4).Select(int.Parse).ToList()));
+                case "globalconditions":
+                    return ApplicationManagerControlFactory.CreateGlobalConditionControl(catalog).ShowDialog() == DialogResult.OK ? 0 : 1;
+                case "appvenvironments":
+                    return ApplicationManagerControlFactory.ManageAppVEnvironments(catalog).ShowDialog() == DialogResult.OK ? 0 : 1;
+                case "appvconnectiongroups":
+                    return ApplicationManagerControlFactory.ManageAppVConnectionGroup(catalog).ShowDialog() == DialogResult.OK ? 0 : 1;
+                case "launchtool":
+                    ApplicationManagerControlFactory.UtilityToolLauncher(catalog, int.Parse(args[2]));
+                    return 0;
+                case "welrotecsearch":
+                    return WelrotecApplicationSearchFactory.CreateApplicationSearchControl(catalog, long.Parse(args[2])).ShowDialog() == DialogResult.OK ? 0 : 1;
+                case "import":
+                    return Show(new ImportWizard(catalog, long.Parse(args[2])));
+                case "distribute":
+                    return Show(new DistributionWizard(catalog, long.Parse(args[2])));
+                case "deploymentview":
+                    var deploymentView = new CatalogDeploymentViewControl { Dock = DockStyle.Fill };
+                    var viewForm = new Form { Text = "Deployment Type View", Width = 1000, Height = 700, Controls = { deploymentView } };
+                    deploymentView.LoadDeploymentView(int.Parse(args[2]), int.Parse(args[3]), catalog, IntPtr.Zero);
+                    viewForm.FormClosing += (sender, e) => deploymentView.SaveDeploymentView();
+                    return Show(viewForm);
                 case "testconfig":
                     return Show(new TestConfigurationWizardForm(catalog));
                 case "appattach":
