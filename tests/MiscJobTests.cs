@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Control.PatchControls;
+using AdminStudio.SCCM.Model;
+using AdminStudio.SCCM.Model.MobileTestingDataModelCode;
+using AdminStudio.SCCM.Service;
+using DevExpress.XtraEditors;
+using DevExpress.XtraVerticalGrid;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class MiscJobTests : IDisposable
+    {
+        readonly string _catalog = Path.GetTempFileName();
+        readonly ClientDataLayer _cdl;
+
+        public MiscJobTests()
+        {
+            _cdl = new ClientDataLayer("Data Source=" + _catalog);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(_catalog);
+        }
+
+        /// <summary>Shows the form modally and runs <paramref name="act"/> on it once it is shown; closes it after.</summary>
+        static void ShowAndDrive(Form form, Action<Form> act)
+        {
+            Exception failure = null;
+            bool done = false;
+            EventHandler idle = (s, e) =>
+            {
+                if (done || !form.Visible)
+                    return;
+                done = true;
+                try
+                {
+                    act(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                form.Close();
+            };
+            Application.Idle += idle;
+            try
+            {
+                form.ShowDialog();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            if (failure != null)
+                throw new Xunit.Sdk.XunitException(failure.ToString());
+        }
+
+        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        static void Click(Button button)
+        {
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        ASCMPackage AddPackage(string product, string manufacturer)
+        {
+            ASCMPackage package = _cdl.CreateObject<ASCMPackage>();
+            package.ProductName = product;
+            package.Manufacturer = manufacturer;
+            package.FileName = product + ".msi";
+            package.Save();
+            return package;
+        }
+
+        [Fact]
+        public void UtilityToolLauncherStartsTheToolOfTheCatalogRow()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+            string script = Path.Combine(folder, "j09tool.sh");
+            string output = Path.Combine(Path.GetTempPath(), "j09tool.out");
+            File.Delete(output);
+            File.WriteAllText(script, "#!/bin/sh\necho ran > " + output + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO wftblTools (ToolID, ExeLocation, ToolName) VALUES (99, '[InstallLocation]/j09tool.sh', 'Tool');"));
+            try
+            {
+                ApplicationManagerControlFactory.UtilityToolLauncher(_cdl.ConnectionString, 99);
+
+                for (int i = 0; i < 50 && !File.Exists(output); i++)
+                    Thread.Sleep(100);
+                Assert.Equal("ran", File.ReadAllText(output).Trim());
+            }
+            finally
+            {
+                File.Delete(script);
+                File.Delete(output);
+            }
+        }
+
+        [Fact]
+        public void WelrotecSearchFindsTheGroupsPackagesByPublisher()
+        {
+            _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (7, 'Tools');"));
+            foreach (var p in new[] { ("Notepad++", "Don Ho", 7), ("7-Zip", "Igor Pavlov", 7), ("WinZip", "Don Ho Inc", 8) })
+            {
+                ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
+                application.GroupID = p.Item3;
+                ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+                deploymentType.Package = AddPackage(p.Item1, p.Item2);
+                application.DeploymentTypes.Add(deploymentType);
+                application.Save();
+            }
+
+            Form form = (Form)WelrotecApplicationSearchFactory.CreateApplicationSearchControl(_cdl.ConnectionString, 7);
+            List<ASCMPackage> found = null;
+            ShowAndDrive(form, f =>
+            {
+                Find<TextEdit>(f, "teSearch").Text = "don ho";
+                Click(Find<Button>(f, "btnSearch"));
+                found = ((IEnumerable<ASCMPackage>)Find<DevExpress.XtraGrid.GridControl>(f, "gcPackages").DataSource).ToList();
+            });
+
+            Assert.Equal(new[] { "Notepad++" }, found.Select(p => p.ProductName));
+        }
+
+        [Fact]
+        public void SoftwareTagRegIdIsRefusedWhenInvalidAndSavedDirtyWhenValid()
+        {
+            ASCMPackage package = AddPackage("Editor", "Acme");
+            ASCMSoftwareTag tag = _cdl.CreateObject<ASCMSoftwareTag>();
+            tag.Package = package;
+            tag.ProductTitle = "Editor";
+            tag.ProductVersion = "1.0";
+            tag.SwCreatorRegId = "unknown";
+            tag.Save();
+
+            SoftwareTagsControl control = new SoftwareTagsControl();
+            control.Create(_cdl, package.RowID);
+            PropertyGridControl grid = control.Controls.Find("xtraTabControl1", true).Single().Controls.Cast<System.Windows.Forms.Control>()
+                .SelectMany(page => page.Controls.OfType<PropertyGridControl>()).Single();
+            Assert.False(control.UpdateSoftTags.Enabled);
+
+            // as the grid does when the user types into the RegID row; the refusal's message box is answered
+            EventHandler answer = (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
+            Action<string> edit = value =>
+            {
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null)
+                    root = root.Parent;
+                GridItem row = Flatten(root).First(i => i.PropertyDescriptor?.Name == "SwCreatorRegId");
+                grid.SelectedGridItem = row;
+                object old = row.Value;
+                row.PropertyDescriptor.SetValue(grid.SelectedObject, value);
+                typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(row, old) });
+            };
+            Application.Idle += answer;
+            try
+            {
+                edit("regid.2020-13.com.x");
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+            Assert.False(control.UpdateSoftTags.Enabled);
+            ASCMSoftwareTag saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMSoftwareTag>().Single();
+            Assert.Equal("unknown", saved.SwCreatorRegId);
+            Assert.False(saved.DirtyRecord);
+
+            edit("regid.2020-01.com.example");
+            Assert.True(control.UpdateSoftTags.Enabled);
+            saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMSoftwareTag>().Single();
+            Assert.Equal("regid.2020-01.com.example", saved.SwCreatorRegId);
+            Assert.True(saved.DirtyRecord);
+        }
+
+        static IEnumerable<GridItem> Flatten(GridItem item)
+        {
+            return new[] { item }.Concat(item.GridItems.Cast<GridItem>().SelectMany(Flatten));
+        }
+
+        [Fact]
+        public void EnterprisePolicyViewShowsThePolicyFromTheStoredProcedure()
+        {
+            ASCMMobileEnterprisePolicy policy = _cdl.CreateObject<ASCMMobileEnterprisePolicy>();
+            ASCMFeature feature = _cdl.CreateObject<ASCMFeature>();
+            feature.FeatureName = "Camera";
+            feature.FeatureListValue = "false";
+            policy.Features.Add(feature);
+            policy.Save();
+
+            EnterprisePolicyViewControl view = new EnterprisePolicyViewControl(_cdl.ConnectionString);
+            view.LoadEnterprisePolicy(policy.Oid, "iOS Baseline");
+
+            Assert.Equal("iOS Baseline", view.Controls.Find("labelProductName", true).Single().Text);
+            // the host gives no custom view of the EP import plug-in here, so the grid has no feature rows
+            DataTable rows = (DataTable)Find<DevExpress.XtraGrid.GridControl>(view, "gcFeatures").DataSource;
+            Assert.Empty(rows.Rows);
+        }
+
+        [Fact]
+        public void WsusPatchWizardSavesThePatchPropertiesForThePackage()
+        {
+            ASCMPackage package = AddPackage("Editor", "Acme");
+            ASPatchService.ConnectionString = _cdl.ConnectionString;
+
+            string output = null;
+            ShowAndDrive(new WsusPatchWizard(package.RowID), f =>
+            {
+                Find<TextEdit>(f, "editTitle").Text = "Editor Fix";
+                Find<TextEdit>(f, "editVendor").Text = "Acme";
+                Find<TextEdit>(f, "editProduct").Text = "Editor";
+                Find<TextEdit>(f, "editDescription").Text = "Fixes the editor";
+                Find<TextEdit>(f, "editSuccessReturnCodes").Text = "0";
+                Find<TextEdit>(f, "editSuccessPendingReturnCodes").Text = "3010";
+                var wizard = Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
+                Button next = wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >");
+                for (int i = 0; i < 10 && wizard.SelectedPage.Name != "pgCreatingtheWSUSPatch"; i++)
+                    Click(next);
+                output = Find<RichTextBox>(f, "richTxtBoxOutput").Text;
+            });
+
+            Assert.Contains("Adding Patch Properties", output);
+            Dictionary<string, string> details = new ASPatchService().GetPatchDetails(package.RowID, false);
+            Assert.Equal("Editor Fix", details["Title"]);
+            Assert.Equal("3010", details["SuccessPendingReturnCodes"]);
+        }
+    }
+}
