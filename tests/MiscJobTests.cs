@@ -62,6 +62,7 @@ namespace AdminStudio.Tests
             finally
             {
                 Application.Idle -= idle;
+                form.Dispose();
             }
             if (failure != null)
                 throw new Xunit.Sdk.XunitException(failure.ToString());
