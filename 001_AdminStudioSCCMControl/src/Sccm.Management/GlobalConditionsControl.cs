@@ -125,7 +125,7 @@ namespace AdminStudio.SCCM.Control
             ASCMCustomRequirementTemplateMetaData globalCondition = gvGlobalCondition.GetFocusedRow() as ASCMCustomRequirementTemplateMetaData;
             GlobalConditionReference form = new GlobalConditionReference(_cdl);
             if (globalCondition != null)
-                form.LoadReferences(globalCondition.CustomRequirementTemplate.Oid);
+                form.LoadReferences(globalCondition.Oid);
             form.ShowDialog();            
         }
 

@@ -274,7 +274,7 @@ namespace DevExpress.Xpo
             foreach (XPMemberMap member in map.Members.Where(m => m.ReferenceMap != null))
             {
                 XPBaseObject reference = member.Property.GetValue(obj) as XPBaseObject;
-                if (reference != null && reference.IsNewObject)
+                if (reference != null && (reference.IsNewObject || reference.IsChangedObject))
                 {
                     SaveObject(reference, saving);
                 }

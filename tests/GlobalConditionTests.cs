@@ -1,0 +1,284 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Model;
+using AdminStudio.Utilities;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class GlobalConditionTests : IDisposable
+    {
+        readonly string _catalog = Path.GetTempFileName();
+        readonly ClientDataLayer _cdl;
+
+        public GlobalConditionTests()
+        {
+            _cdl = new ClientDataLayer("Data Source=" + _catalog);
+            // the catalog's reference rows of setting and data types
+            foreach (SettingType settingType in new[] { SettingType.RegistryKey, SettingType.SQLQuery })
+            {
+                ASCMSettingTypeDefinition definition = _cdl.CreateObject<ASCMSettingTypeDefinition>();
+                definition.SettingType = settingType;
+                definition.DisplayName = settingType.ToString();
+                definition.Save();
+            }
+            ASCMDataTypeDefinition dataType = _cdl.CreateObject<ASCMDataTypeDefinition>();
+            dataType.DataType = DataType.Numeric;
+            dataType.DisplayName = "Integer";
+            dataType.Save();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(_catalog);
+        }
+
+        /// <summary>
+        /// Shows the form modally and plays the steps: each waits until the top open form has the given type name
+        /// (MessageBoxForm for a message box), then acts on it.
+        /// </summary>
+        static DialogResult Drive(Form form, params (string formType, Action<Form> act)[] steps)
+        {
+            int next = 0;
+            Exception failure = null;
+            EventHandler idle = (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (next >= steps.Length || failure != null || top == null || top.GetType().Name != steps[next].formType)
+                    return;
+                try
+                {
+                    steps[next++].act(top);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        f.DialogResult = DialogResult.Abort;
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                DialogResult result = form.ShowDialog();
+                form.Dispose();
+                if (failure != null)
+                    throw new Xunit.Sdk.XunitException(failure.ToString());
+                Assert.Equal(steps.Length, next);
+                return result;
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        static void Click(Form form, string button)
+        {
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Find<Button>(form, button), new object[] { EventArgs.Empty });
+        }
+
+        static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        /// <summary>Right-clicks the grid's row (or its empty area when row is -1) and clicks the menu item.</summary>
+        static void ChooseFromMenu(GridControl grid, int row, string item)
+        {
+            GridView view = (GridView)grid.MainView;
+            DataGridView inner = grid.Controls.OfType<DataGridView>().Single();
+            Rectangle cell = row >= 0 ? inner.GetCellDisplayRectangle(0, row, false) : new Rectangle(5, inner.Height - 10, 0, 0);
+            PopupMenuShowingEventHandler pick = null;
+            pick = (s, e) =>
+            {
+                // once only: the click may open a dialog in which the next step right-clicks again
+                view.PopupMenuShowing -= pick;
+                ToolStripItem[] items = e.Menu.Items.Cast<ToolStripItem>()
+                    .SelectMany(i => new[] { i }.Concat(((ToolStripMenuItem)i).DropDownItems.Cast<ToolStripItem>())).ToArray();
+                items.Single(i => i.Text == item).PerformClick();
+                e.Menu.Items.Clear();
+            };
+            view.PopupMenuShowing += pick;
+            typeof(System.Windows.Forms.Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(inner, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+        }
+
+        ASCMCustomRequirementTemplateMetaData AddCondition(string name, ASCMCustomRequirementTemplate template, ConditionType conditionType)
+        {
+            ASCMCustomRequirementTemplateMetaData metaData = _cdl.CreateObject<ASCMCustomRequirementTemplateMetaData>();
+            metaData.Name = name;
+            metaData.ConditionType = conditionType;
+            metaData.SettingType = SettingType.RegistryKey;
+            metaData.CustomRequirementTemplate = template;
+            metaData.Save();
+            return metaData;
+        }
+
+        ASCMRequirement AddRequirement(ASCMCustomRequirementTemplateMetaData condition, string value, ConnectorOperator connector)
+        {
+            ASCMRequirement requirement = _cdl.CreateObject<ASCMRequirement>();
+            requirement.CustomRequirementTemplate = condition;
+            requirement.Value = value;
+            requirement.Connector = connector;
+            requirement.Save();
+            return requirement;
+        }
+
+        void AddGroupRow(int group, ASCMRequirement requirement, int subGroup)
+        {
+            ASCMRequirementGroup row = _cdl.CreateObject<ASCMRequirementGroup>();
+            row.Group = group;
+            row.Requirement = requirement;
+            row.RequirementGroup = subGroup;
+            row.Save();
+        }
+
+        [Fact]
+        public void GlobalConditionsRefusesToDeleteAConditionInUseAndCreatesANewOne()
+        {
+            ASCMCustomRequirementTemplateMetaData used = AddCondition("GC_Used", _cdl.CreateObject<ASCMRegistryRequirementTemplate>(), ConditionType.Setting);
+            AddRequirement(used, "1", ConnectorOperator.None);
+            string refusal = null;
+
+            DialogResult result = Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
+                ("GlobalConditions", f =>
+                {
+                    Assert.Equal("1 items", Find<LabelControl>(f, "lblCount").Text);
+                    ChooseFromMenu(Find<GridControl>(f, "gcGlobalCondition"), 0, "&Delete Condition");
+                }),
+                ("MessageBoxForm", f => { refusal = MessageText(f); f.Close(); }),
+                ("GlobalConditions", f => ChooseFromMenu(Find<GridControl>(f, "gcGlobalCondition"), -1, "&Create New Condition...")),
+                ("CustomRequirementTemplate", f =>
+                {
+                    Find<TextEdit>(f, "tbName").Text = "GC_AppKey";
+                    Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.RegistryKey;
+                    Find<ComboBoxEdit>(f, "cbHives").Text = "HKEY_LOCAL_MACHINE";
+                    Find<TextEdit>(f, "tbRegistryContents").Text = @"SOFTWARE\Acme\App";
+                    Click(f, "btnOK");
+                }),
+                ("GlobalConditions", f =>
+                {
+                    Assert.Equal("2 items", Find<LabelControl>(f, "lblCount").Text);
+                    f.Close();
+                }));
+
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.Equal("Global Condition is in use.Can not be deleted!", refusal);
+            ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);
+            Assert.Equal(new[] { "GC_AppKey", "GC_Used" }, other.FindObjects<ASCMCustomRequirementTemplateMetaData>().Select(c => c.Name).OrderBy(n => n));
+            ASCMCustomRequirementTemplateMetaData created = other.FindObject<ASCMCustomRequirementTemplateMetaData>(new BinaryOperator("Name", "GC_AppKey"));
+            Assert.Equal(SettingType.RegistryKey, created.SettingType);
+            ASCMRegistryRequirementTemplate key = Assert.IsType<ASCMRegistryRequirementTemplate>(created.CustomRequirementTemplate);
+            Assert.Equal(("HKEY_LOCAL_MACHINE", @"SOFTWARE\Acme\App"), (key.Hive, key.Key));
+        }
+
+        [Fact]
+        public void SqlQueryConditionIsSavedAndASecondOneOfTheSameNameIsRefused()
+        {
+            Action<Form> fill = f =>
+            {
+                Find<TextEdit>(f, "tbName").Text = "GC_Orders";
+                Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.SQLQuery;
+                Find<LookUpEdit>(f, "cbDataType").EditValue = DataType.Numeric;
+                Find<TextEdit>(f, "txtDB").Text = "Shop";
+                Find<TextEdit>(f, "txtColumn").Text = "Total";
+                Find<MemoEdit>(f, "memoEditSQLscript").Text = "SELECT COUNT(*) AS Total FROM Orders";
+                Click(f, "btnOK");
+            };
+            Assert.Equal(DialogResult.OK, Drive(new CustomRequirementTemplate(_cdl), ("CustomRequirementTemplate", fill)));
+
+            string refusal = null;
+            Assert.Equal(DialogResult.Cancel, Drive(new CustomRequirementTemplate(_cdl),
+                ("CustomRequirementTemplate", fill),
+                ("MessageBoxForm", f => { refusal = MessageText(f); f.Close(); }),
+                ("CustomRequirementTemplate", f => Click(f, "btnCancel"))));
+
+            Assert.StartsWith("Global Name", refusal);
+            ASCMCustomRequirementTemplateMetaData condition = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMCustomRequirementTemplateMetaData>().Single();
+            Assert.Equal((ConditionType.Setting, SettingType.SQLQuery, DataType.Numeric), (condition.ConditionType, condition.SettingType, condition.DataType));
+            ASCMSqlRequirementTemplate query = Assert.IsType<ASCMSqlRequirementTemplate>(condition.CustomRequirementTemplate);
+            Assert.Equal(("Shop", "Total", "SELECT COUNT(*) AS Total FROM Orders"), (query.Database_, query.Column_, query.SqlStatement));
+        }
+
+        [Fact]
+        public void ExpressionIsReadBackIntoTheBuilderAndSavedAgainOnOK()
+        {
+            ASCMCustomRequirementTemplateMetaData key = AddCondition("GC_Key", _cdl.CreateObject<ASCMRegistryRequirementTemplate>(), ConditionType.Setting);
+            // GC_Expr = GC_Key = 1 AND ( GC_Key = 2 OR GC_Key = 3 )
+            AddGroupRow(7, AddRequirement(key, "1", ConnectorOperator.None), -1);
+            AddGroupRow(7, null, 8);
+            AddGroupRow(8, AddRequirement(key, "2", ConnectorOperator.AND), -1);
+            AddGroupRow(8, AddRequirement(key, "3", ConnectorOperator.OR), -1);
+            ASCMRequirementExpression expression = _cdl.CreateObject<ASCMRequirementExpression>();
+            expression.Group = 7;
+            ASCMCustomRequirementTemplateMetaData metaData = AddCondition("GC_Expr", expression, ConditionType.Expression);
+            string preview = null;
+
+            CustomRequirementTemplate dialog = new CustomRequirementTemplate(_cdl);
+            dialog.UpdateCondition = true;
+            dialog.LoadGlobalCondition(metaData);
+            Assert.Equal(DialogResult.OK, Drive(dialog, ("CustomRequirementTemplate", f =>
+            {
+                preview = Find<RichTextBox>(f, "txtPreview").Text;
+                Click(f, "btnOK");
+            })));
+
+            Assert.Equal("GC_Key Equals 1 AND ( GC_Key Equals 2 OR GC_Key Equals 3 )", string.Join(" ", preview.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)));
+            ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);
+            int group = other.FindObject<ASCMCustomRequirementTemplateMetaData>(new BinaryOperator("Name", "GC_Expr")).CustomRequirementTemplate is ASCMRequirementExpression saved ? saved.Group : -1;
+            RequirementGroup tree = AdminStudio.SCCM.Service.ASCMApplicationService.LoadGroup(group, other, null);
+            Assert.Equal("1", ((ASCMRequirement)tree.requirementList[0]).Value);
+            Assert.Equal(new[] { "2", "3" }, ((RequirementGroup)tree.requirementList[1]).requirementList.Cast<ASCMRequirement>().Select(r => r.Value));
+            Assert.Equal(4, other.FindObjects<ASCMRequirementGroup>().Count);
+        }
+
+        [Fact]
+        public void ReferencesListTheDeploymentTypeAndTheExpressionUsingTheCondition()
+        {
+            // the expression's template is made first, so the condition's row and its template have other ids
+            ASCMRequirementExpression expression = _cdl.CreateObject<ASCMRequirementExpression>();
+            expression.Group = 1;
+            expression.Save();
+            ASCMCustomRequirementTemplateMetaData key = AddCondition("GC_Key", _cdl.CreateObject<ASCMRegistryRequirementTemplate>(), ConditionType.Setting);
+            AddCondition("GC_Expr", expression, ConditionType.Expression);
+            AddGroupRow(1, AddRequirement(key, "1", ConnectorOperator.None), -1);
+            ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+            deploymentType.Name = "App1 [MSI]";
+            deploymentType.Save();
+            ASCMRequirement requirement = AddRequirement(key, "2", ConnectorOperator.None);
+            requirement.DeploymentType = deploymentType;
+            requirement.Save();
+            string[] applications = null, conditions = null;
+
+            Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
+                ("GlobalConditions", f => ChooseFromMenu(Find<GridControl>(f, "gcGlobalCondition"), 0, "&References")),
+                ("GlobalConditionReference", f =>
+                {
+                    applications = ((System.Collections.IEnumerable)Find<GridControl>(f, "gcReferences").DataSource).Cast<ASCMDeploymentType>().Select(d => d.Name).ToArray();
+                    conditions = ((System.Collections.IEnumerable)Find<GridControl>(f, "gcConditionReferences").DataSource).Cast<ASCMCustomRequirementTemplateMetaData>().Select(c => c.Name).ToArray();
+                    f.Close();
+                }),
+                ("GlobalConditions", f => f.Close()));
+
+            Assert.Equal(new[] { "App1 [MSI]" }, applications);
+            Assert.Equal(new[] { "GC_Expr" }, conditions);
+        }
+    }
+}
