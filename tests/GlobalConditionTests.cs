@@ -250,6 +250,24 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
+        public void ExpressionWithoutClausesIsRefused()
+        {
+            string refusal = null;
+            Assert.Equal(DialogResult.Cancel, Drive(new CustomRequirementTemplate(_cdl),
+                ("CustomRequirementTemplate", f =>
+                {
+                    Find<TextEdit>(f, "tbName").Text = "GC_Empty";
+                    Find<ComboBoxEdit>(f, "cbConditionType").Text = "Expression";
+                    Click(f, "btnOK");
+                }),
+                ("MessageBoxForm", f => { refusal = MessageText(f); f.Close(); }),
+                ("CustomRequirementTemplate", f => Click(f, "btnCancel"))));
+
+            Assert.Equal("Configure at least one clause for this expression.", refusal);
+            Assert.Empty(new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMCustomRequirementTemplateMetaData>());
+        }
+
+        [Fact]
         public void ReferencesListTheDeploymentTypeAndTheExpressionUsingTheCondition()
         {
             // the expression's template is made first, so the condition's row and its template have other ids
