@@ -6,6 +6,7 @@ using AdminStudio;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Control.AppAttach;
+using AdminStudio.SCCM.Control.MsixSigning;
 using AdminStudio.SCCM.Control.PatchControls;
 using AdminStudio.SCCM.Model;
 using AdminStudio.SCCM.Service;
@@ -81,6 +82,8 @@ namespace Example
                     return ShowForApplication(catalog, args[2], (cdl, application) => new KeywordControl(cdl, application));
                 case "categories":
                     return ShowForApplication(catalog, args[2], (cdl, application) => new CategoryControl(cdl, application, false));
+                case "signpackage":
+                    return Show(new SignPackageControl(catalog, long.Parse(args[2])));
                 case "policyview":
                     var policyView = new EnterprisePolicyViewControl(catalog) { Dock = DockStyle.Fill };
                     policyView.LoadEnterprisePolicy(int.Parse(args[2]), args[3]);
