@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using AdminStudio.DataLayer;
+using AdminStudio.Utilities;
+using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Model;
+using AdminStudio.Services.Client;
+using DevExpress.XtraWizard;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class WizardTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "wizard-" + Guid.NewGuid().ToString("N"));
+        private readonly string _catalog;
+
+        public WizardTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _catalog = "Data Source=" + Path.Combine(_dir, "catalog.db");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        private static void Click(WizardControl wizard, string text)
+        {
+            wizard.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+        }
+
+        // Pumps the form's messages until the condition holds (the wizards answer the host's jobs through Invoke).
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60));
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void DistributionWizardPublishesACatalogPackageToTheWorkspaceOneGroup()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AirWatchServer.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var received = new List<string>();
+            var process = Process.Start(new ProcessStartInfo(mono ? "mono" : server, $"{(mono ? "\"" + server + "\" " : "")}{port} TENANT admin secret Global Acme")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            process.OutputDataReceived += (sender, e) => { lock (received) received.Add(e.Data ?? string.Empty); };
+            process.BeginOutputReadLine();
+            try
+            {
+                var framework = new ApplicationFrameworkInterface(_catalog);
+                var connectionXml = Path.Combine(_dir, "connection.xml");
+                File.WriteAllText(connectionXml, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "AirWatch", "connection.xml"))
+                    .Replace("SERVER", "http://127.0.0.1:" + port));
+                WaitFor(() => { lock (received) return received.Count > 0; });
+                framework.ImportSysConnection(connectionXml);
+                int packageId = new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork =>
+                {
+                    unitOfWork.ExecuteNonQuery("INSERT INTO cstblGroups (GroupCode, GroupName) VALUES (1, 'Applications'), (2, 'Acme App');"
+                        + " INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (2, 1);");
+                    var application = new ASCMApplication(unitOfWork) { GroupID = 2 };
+                    var package = new ASCMPackage(unitOfWork) { DisplayedProductName = "Acme App", Flags = PackageType.APKDeepLink };
+                    new ASCMDeploymentType(unitOfWork) { Name = "Acme App", Package = package, Application = application };
+                    new ASCMPackageData(unitOfWork) { PkgRowID_ = package, EntityKey = "ProductCode", EntityValue = "com.acme.app" };
+                    return package;
+                }).RowID;
+                framework.GenerateCustomPluginData(packageId);
+
+                using (var form = new DistributionWizard(_catalog, 2))
+                {
+                    form.Show();
+                    var wizard = (WizardControl)form.Controls.Find("wcDistributionWizard", true)[0];
+                    Assert.Equal("Workspace ONE", form.Controls.Find("cmbBoxNames", true)[0].Text);
+                    Click(wizard, "&Next >");
+                    Assert.Equal("pgSourceApps", wizard.SelectedPage.Name);
+                    Click(wizard, "&Next >");
+                    WaitFor(() => wizard.SelectedPage.Name == "pgDestinationGroup");
+                    var groups = (TreeView)form.Controls.Find("treeViewDeploySysGroups", true)[0];
+                    groups.SelectedNode = groups.Nodes.Cast<TreeNode>().Single(n => n.Text == "Acme");
+                    Click(wizard, "&Next >");
+                    Assert.Contains("Acme App", form.Controls.Find("rtxtBoxSummary", true)[0].Text);
+                    Click(wizard, "&Next >");
+                    WaitFor(() => form.Controls.Find("label2", true)[0].Text == "1 applications done, 0 remaining");
+                    lock (received)
+                    {
+                        Assert.Contains(received, line => line.StartsWith("POST /api/mam/apps/public 200") && line.Contains("<BundleId>com.acme.app</BundleId>") && line.Contains("<LocationGroupId>2</LocationGroupId>"));
+                    }
+                }
+            }
+            finally
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+        }
+    }
+}
