@@ -5,13 +5,18 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package;
+using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
 using AdminStudio.Utilities;
 using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Model;
 using AdminStudio.Services.Client;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraWizard;
 using Xunit;
 
@@ -47,6 +52,57 @@ namespace AdminStudio.Tests
                 Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60));
                 Application.DoEvents();
                 Thread.Sleep(20);
+            }
+        }
+
+        private ImportWizard StartImport()
+        {
+            new ClientDataLayer(_catalog).Execute(unitOfWork => unitOfWork.ExecuteNonQuery("INSERT OR IGNORE INTO cstblGroups (GroupCode, GroupName) VALUES (1, 'Applications'), (2, 'Office');"
+                + " INSERT OR IGNORE INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (2, 1);"));
+            var form = new ImportWizard(_catalog, 2);
+            form.Show();
+            ((RadioButton)form.Controls.Find("rdoBtnFile", true)[0]).Checked = true;
+            return form;
+        }
+
+        [Fact]
+        public void ImportWizardHandsASingleFileToTheHostAndReportsItImported()
+        {
+            string file = Path.Combine(_dir, "notepad.msi");
+            File.WriteAllText(file, string.Empty);
+            using (var form = StartImport())
+            {
+                var wizard = (WizardControl)form.Controls.Find("importWizardControl", true)[0];
+                Click(wizard, "&Next >");
+                var types = (ImageListBoxControl)form.Controls.Find("listBoxTypes", true)[0];
+                types.SelectedIndex = types.Items.Cast<ImageListBoxItem>().ToList().FindIndex(i => i.Description == "Windows Installer Package");
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+                Assert.Equal("pgFileSelection", wizard.SelectedPage.Name);
+                form.Controls.Find("txtBoxFileSelection", true)[0].Text = file;
+                Click(wizard, "&Next >");
+                Assert.Equal("pgGroupSelection", wizard.SelectedPage.Name);
+                Click(wizard, "&Next >");
+                Assert.Equal("pgSummary", wizard.SelectedPage.Name);
+                Click(wizard, "&Next >");
+                WaitFor(() => wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").Enabled);
+
+                Assert.Equal("Office", AFAsyncCommand.HostRequests.OfType<ImportRequest>().Single(r => r.Source == file).GroupPath);
+                Assert.Equal($"Import of {file} to Office requested.", form.Controls.Find("txtBoxOutput", true)[0].Text.Trim());
+                Assert.Equal("1 packages done, 0 remaining", form.Controls.Find("label2", true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void EvaluationRefusesASecondImportIntoACatalogHoldingAPackage()
+        {
+            new ClientDataLayer(_catalog).Execute(unitOfWork => unitOfWork.ExecuteNonQuery("INSERT INTO ASCMPackage (FileName) VALUES ('notepad.msi')"));
+            using (var form = StartImport())
+            {
+                var wizard = (WizardControl)form.Controls.Find("importWizardControl", true)[0];
+                Assert.False(wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >").Enabled);
+                Click(wizard, "&Next >");
+                Assert.Equal("pgSourceSelection", wizard.SelectedPage.Name);
+                Assert.StartsWith("You can only select one package file in the Evaluation version of AdminStudio (0 left).", form.Controls.Find("EvalRestrictionLinkLabelControl", true)[0].Text);
             }
         }
 
