@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Model;
+using AdminStudio.Utilities;
+using DevExpress.XtraEditors;
+using DevExpress.XtraWizard;
+using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
+using Xunit;
+
+namespace AdminStudio.Tests
+{
+    public class DeploymentViewTests : IDisposable
+    {
+        readonly string _catalog = Path.GetTempFileName();
+        readonly ClientDataLayer _cdl;
+
+        readonly List<string> _messages = new List<string>();
+        readonly Timer _boxCloser = new Timer { Interval = 50 };
+
+        public DeploymentViewTests()
+        {
+            _cdl = new ClientDataLayer("Data Source=" + _catalog);
+            // a message box the job shows is read and closed, as a user would
+            _boxCloser.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    _messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            _boxCloser.Start();
+        }
+
+        public void Dispose()
+        {
+            _boxCloser.Dispose();
+            File.Delete(_catalog);
+        }
+
+        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        {
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        static void Finish(WizardControl wizard)
+        {
+            wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+        }
+
+        /// <summary>An MSI application with one deployment type of its package, as the host's import stores it.</summary>
+        ASCMDeploymentType AddApplication()
+        {
+            ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
+            application.GroupID = 7;
+            application.Save();
+            ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+            deploymentType.Name = "Acme Editor MSI";
+            deploymentType.Type = "MSI";
+            deploymentType.Application = application;
+            deploymentType.Package = _cdl.CreateObject<ASCMPackage>();
+            deploymentType.Package.FileName = deploymentType.Package.OriginalMsiFileName = @"C:\pkgs\editor.msi";
+            deploymentType.Installer = _cdl.CreateObject<ASCMMsiInstaller>();
+            deploymentType.Save();
+            return deploymentType;
+        }
+
+        [Fact]
+        public void RequirementWizardSavesAMemoryRequirementOfTheDeploymentType()
+        {
+            ASCMDeploymentType deploymentType = AddApplication();
+            ASCMRequirementDefinition ram = _cdl.CreateObject<ASCMRequirementDefinition>();
+            ram.LogicalName = LogicalName.RAM;
+            ram.DisplayName = "Total physical memory";
+            ram.Save();
+
+            using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+            {
+                form.Show();
+                WizardControl wizard = Find<WizardControl>(form, "wcRequirement");
+                wizard.SetNextPage();
+                wizard.SetNextPage();
+                Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.RAM;
+                Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
+                Find<TextEdit>(form, "txtValue").Text = "4096";
+                wizard.SetNextPage();
+                Finish(wizard);
+            }
+
+            Assert.Equal("", string.Join("|", _messages));
+            ASCMRequirement saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().Single();
+            Assert.Equal("Device", saved.Category);
+            Assert.Equal(LogicalName.RAM, saved.RequirementDefinition.LogicalName);
+            Assert.Equal(ASExpressionOperator.GreaterThanEquals, saved.Operator);
+            Assert.Equal("4096", saved.Value);
+            Assert.Equal(deploymentType.Oid, saved.DeploymentType.Oid);
+        }
+
+        [Fact]
+        public void DetectionMethodWizardBuildsAFileVersionClause()
+        {
+            using (DetectionMethodWizardForm form = new DetectionMethodWizardForm(_cdl))
+            {
+                form.Show();
+                WizardControl wizard = Find<WizardControl>(form, "wcDetectionMethod");
+                wizard.SetNextPage();
+                Find<ComboBoxEdit>(form, "cbFileSystemType").Text = "File";
+                Find<TextEdit>(form, "tbFileSystemPath").Text = @"%ProgramFiles%\Acme";
+                Find<TextEdit>(form, "tbFileSystemFileOrFolderName").Text = "editor.exe";
+                Find<ComboBoxEdit>(form, "cbFileSystemProperties").Text = "Version";
+                Find<ComboBoxEdit>(form, "cbFileSystemOperator").Text = "Greater than or equal to";
+                Find<System.Windows.Forms.Control>(form, "tbFileSystemPropertyValue").Text = "2.0.0.0";
+                wizard.SetNextPage();
+                Finish(wizard);
+
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                ASCMDetectionClause clause = form.Clause;
+                Assert.Equal(DetectionTypes.FileSystem, clause.DetectionType);
+                Assert.Equal(FileSystemTypes.File, clause.FileSystemType);
+                Assert.Equal(@"%ProgramFiles%\Acme", clause.FileSystemPath);
+                Assert.Equal("editor.exe", clause.FileSystemName);
+                Assert.Equal(FileSystemProperties.Version, clause.FileSystemProperty);
+                Assert.Equal(ASExpressionOperator.GreaterThanEquals, clause.Operator);
+                Assert.Equal("2.0.0.0", clause.Value);
+            }
+        }
+    }
+}
