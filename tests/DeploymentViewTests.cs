@@ -136,5 +136,57 @@ namespace AdminStudio.Tests
                 Assert.Equal("2.0.0.0", clause.Value);
             }
         }
+        [Fact]
+        public void DeploymentTypeEditorAddsADetectionMethodFromTheWizard()
+        {
+            ASCMDeploymentType deploymentType = AddApplication();
+
+            using (Form host = new Form())
+            {
+                DeploymentTypeControl control = new DeploymentTypeControl { Dock = DockStyle.Fill };
+                host.Controls.Add(control);
+                host.Show();
+                control.LoadApplicationDeploymentData(7, deploymentType.Oid, _cdl);
+                // the user opens the Detection Method tab of the expanded deployment type and clicks Add
+                var tabs = All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).ToList();
+                TabPage tab = tabs.Single(p => p.Text == "Detection Method");
+                ((TabControl)tab.Parent).SelectedTab = tab;
+                tab.Controls[0].Focus();
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    DetectionMethodWizardForm wizardForm = Application.OpenForms.OfType<DetectionMethodWizardForm>().FirstOrDefault(f => f.Visible);
+                    if (wizardForm == null)
+                        return;
+                    Application.Idle -= idle;
+                    WizardControl wizard = Find<WizardControl>(wizardForm, "wcDetectionMethod");
+                    Find<RadioGroup>(wizardForm, "rgDetectionType").SelectedIndex = (int)DetectionTypes.Registry;
+                    wizard.SetNextPage();
+                    Find<ComboBoxEdit>(wizardForm, "cbRegistryHive").Text = "HKEY_LOCAL_MACHINE";
+                    Find<TextEdit>(wizardForm, "tbRegistryKey").Text = @"SOFTWARE\Acme\Editor";
+                    Find<TextEdit>(wizardForm, "tbRegistryValue").Text = "Version";
+                    Find<ComboBoxEdit>(wizardForm, "cbRegistryDataType").Text = "String";
+                    wizard.SetNextPage();
+                    Finish(wizard);
+                    if (wizardForm.Visible)
+                    {
+                        _messages.Add("wizard left open on " + wizard.SelectedPage.Name);
+                        wizardForm.DialogResult = DialogResult.Abort;
+                    }
+                };
+                Application.Idle += idle;
+                (All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddDetectionMethods"))).Items["btnAddDetectionMethods"].PerformClick();
+                Application.Idle -= idle;
+            }
+
+            Assert.Equal("", string.Join("|", _messages));
+            ASCMDetectionMethod saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMDetectionMethod>().Single();
+            Assert.Equal(DetectionTypes.Registry, saved.DetectionClause.DetectionType);
+            Assert.Equal(RegistryRootKey.LocalMachine, saved.DetectionClause.RegistryHive);
+            Assert.Equal(@"SOFTWARE\Acme\Editor", saved.DetectionClause.RegistryKey);
+            Assert.Equal("Version", saved.DetectionClause.RegistryValue);
+            Assert.True(saved.DetectionClause.CheckForExistenceOnly);
+            Assert.Equal(deploymentType.Oid, saved.DeploymentType.Oid);
+        }
     }
 }
