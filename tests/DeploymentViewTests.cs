@@ -188,5 +188,40 @@ namespace AdminStudio.Tests
             Assert.True(saved.DetectionClause.CheckForExistenceOnly);
             Assert.Equal(deploymentType.Oid, saved.DeploymentType.Oid);
         }
+        [Fact]
+        public void DeploymentViewShowsThePackageAndSavesAnEditedManufacturer()
+        {
+            ASCMDeploymentType deploymentType = AddApplication();
+            ASCMPackage package = deploymentType.Package;
+            package.DisplayedProductName = "Acme Editor 2.0";
+            package.Manufacturer = "Acme";
+            package.PkgType = _cdl.CreateObject<ASCMPackageType>();
+            package.PkgType.Type = PackageType.Msi;
+            package.PkgType.FileExtension = "msi";
+            package.Save();
+
+            using (Form host = new Form())
+            {
+                CatalogDeploymentViewControl view = new CatalogDeploymentViewControl { Dock = DockStyle.Fill };
+                host.Controls.Add(view);
+                host.Show();
+                view.LoadDeploymentView(7, package.RowID, _cdl.ConnectionString, IntPtr.Zero);
+                Assert.Equal("Acme Editor 2.0", Find<System.Windows.Forms.Control>(view, "labelProductName").Text);
+
+                Application.DoEvents();
+                // the user types the new manufacturer into the Value cell of the Manufacturer row
+                DataGridView properties = All(Find<System.Windows.Forms.Control>(view, "gcCatalogPackageView")).OfType<DataGridView>().First();
+                DataGridViewRow manufacturer = properties.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Manufacturer".Equals(c.Value)));
+                properties.CurrentCell = manufacturer.Cells.Cast<DataGridViewCell>().Single(c => "Acme".Equals(c.Value));
+                properties.BeginEdit(true);
+                properties.EditingControl.Text = "Acme Software";
+                properties.EndEdit();
+                view.SaveDeploymentView();
+            }
+
+            Assert.Equal("", string.Join("|", _messages));
+            ASCMPackage saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMPackage>().Single();
+            Assert.Equal("Acme Software", saved.Manufacturer);
+        }
     }
 }

@@ -28,7 +28,11 @@ namespace DevExpress.Utils
             get { return new ImageCollectionStreamer(_imageList.ImageStream); }
             set
             {
-                if (value != null)
+                if (value?.Strip != null)
+                {
+                    _imageList.Images.AddStrip(value.Strip);
+                }
+                else if (value != null)
                 {
                     _imageList.ImageStream = value.Stream;
                 }
