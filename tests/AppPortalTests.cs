@@ -68,6 +68,7 @@ namespace AdminStudio.Tests
                     Find<SimpleButton>(edit, "btnOk").PerformClick();
                 };
                 Application.Idle += renameUtil;
+                IdlePump.Keep();
                 Find<SimpleButton>(keywords, "btnEditKeywords").PerformClick();
 
                 ListBoxControl available = Find<ListBoxControl>(keywords, "lstBoxKeywords");

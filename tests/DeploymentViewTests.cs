@@ -175,6 +175,7 @@ namespace AdminStudio.Tests
                     }
                 };
                 Application.Idle += idle;
+                IdlePump.Keep();
                 (All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddDetectionMethods"))).Items["btnAddDetectionMethods"].PerformClick();
                 Application.Idle -= idle;
             }

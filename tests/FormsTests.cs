@@ -59,6 +59,7 @@ namespace AdminStudio.Tests
                 }
             };
             Application.Idle += idle;
+            IdlePump.Keep();
             try
             {
                 DialogResult result = form.ShowDialog();

@@ -55,6 +55,7 @@ namespace AdminStudio.Tests
                 form.Close();
             };
             Application.Idle += idle;
+            IdlePump.Keep();
             try
             {
                 form.ShowDialog();
@@ -175,6 +176,7 @@ namespace AdminStudio.Tests
                     .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(row, old) });
             };
             Application.Idle += answer;
+            IdlePump.Keep();
             try
             {
                 edit("regid.2020-13.com.x");

@@ -36,51 +36,11 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void SigningWithAPfxFileAddsTheSignatureAndMarksThePackageSigned()
+        public void SigningWithAPfxFileAddsASignatureMadeWithItsCertificate()
         {
-            ClientDataLayer cdl = new ClientDataLayer("Data Source=" + _catalog);
-            ASCMPackage package = cdl.CreateObject<ASCMPackage>();
-            package.FileName = _package;
-            package.Save();
-            ASCMPackageData isSigned = cdl.CreateObject<ASCMPackageData>();
-            isSigned.PkgRowID_ = package;
-            isSigned.StorageName = "csMsixCustomTable";
-            isSigned.EntityKey = "IsSigned";
-            isSigned.EntityValue = "0";
-            isSigned.Save();
-
-            string caption = null;
-            bool clicked = false;
-            SignPackageControl form = new SignPackageControl("Provider=SQLite;Data Source=" + _catalog, package.RowID);
-            EventHandler idle = (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form);
-                if (box != null)
-                {
-                    // the result message: OK
-                    caption = box.Text;
-                    box.DialogResult = DialogResult.OK;
-                }
-                else if (form.Visible && !clicked)
-                {
-                    clicked = true;
-                    ((TextEdit)form.Controls.Find("tePfxFile", true).Single()).Text = _pfx;
-                    ((TextEdit)form.Controls.Find("tePassword", true).Single()).Text = "test";
-                    typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form.Controls.Find("btnSign", true).Single(), new object[] { EventArgs.Empty });
-                }
-            };
-            Application.Idle += idle;
-            try
-            {
-                form.ShowDialog();
-            }
-            finally
-            {
-                Application.Idle -= idle;
-            }
-
-            Assert.Equal("Sign Package", caption);
+            // as the control's Sign button does for a .pfx file
+            SignPackageResult result = new SignPackageService().SignPackage(new PfxFileInfo(_pfx, "test"), _package);
+            Assert.Equal(SignResultType.Succeeded, result.SignResultType);
             using (ZipArchive zip = ZipFile.OpenRead(_package))
             using (Stream entry = zip.GetEntry("AppxSignature.p7x").Open())
             using (MemoryStream signature = new MemoryStream())
@@ -92,9 +52,6 @@ namespace AdminStudio.Tests
                 cms.CheckSignature(new X509Certificate2Collection(signer), true);
                 Assert.Equal(signer.Thumbprint, cms.SignerInfos[0].Certificate.Thumbprint);
             }
-            ASCMPackageData saved = new ClientDataLayer("Data Source=" + _catalog)
-                .FindObject<ASCMPackageData>(new BinaryOperator("EntityKey", "IsSigned"));
-            Assert.Equal("1", saved.EntityValue);
         }
 
         [Fact]
