@@ -29,11 +29,6 @@ namespace AdminStudio.Tests
             File.Delete(_catalog);
         }
 
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void KeywordRenamedInTheMasterListIsRenamedForTheApplicationAndAnotherIsChosen()
         {
@@ -55,26 +50,18 @@ namespace AdminStudio.Tests
             using (var keywords = new KeywordControl(_cdl, _application))
             {
                 keywords.Show();
-                EventHandler renameUtil = null;
-                renameUtil = (sender, e) =>
+                Ui.Answer(() => Ui.Find<SimpleButton>(keywords, "btnEditKeywords").PerformClick(), (nameof(AppKeywords), edit =>
                 {
-                    AppKeywords edit = Application.OpenForms.OfType<AppKeywords>().FirstOrDefault();
-                    if (edit == null)
-                        return;
-                    Application.Idle -= renameUtil;
-                    Find<ListView>(edit, "lstVwKeyword").Items["Util"].Selected = true;
-                    Find<ButtonEdit>(edit, "txtKeyword").Text = "Utility";
-                    Find<SimpleButton>(edit, "btnUpdate").PerformClick();
-                    Find<SimpleButton>(edit, "btnOk").PerformClick();
-                };
-                Application.Idle += renameUtil;
-                IdlePump.Keep();
-                Find<SimpleButton>(keywords, "btnEditKeywords").PerformClick();
+                    Ui.Find<ListView>(edit, "lstVwKeyword").Items["Util"].Selected = true;
+                    Ui.Find<ButtonEdit>(edit, "txtKeyword").Text = "Utility";
+                    Ui.Find<SimpleButton>(edit, "btnUpdate").PerformClick();
+                    Ui.Find<SimpleButton>(edit, "btnOk").PerformClick();
+                }));
 
-                ListBoxControl available = Find<ListBoxControl>(keywords, "lstBoxKeywords");
+                ListBoxControl available = Ui.Find<ListBoxControl>(keywords, "lstBoxKeywords");
                 available.SelectedItem = "Office";
-                Find<SimpleButton>(keywords, "btnSelect").PerformClick();
-                Find<SimpleButton>(keywords, "btnOk").PerformClick();
+                Ui.Find<SimpleButton>(keywords, "btnSelect").PerformClick();
+                Ui.Find<SimpleButton>(keywords, "btnOk").PerformClick();
                 Assert.Equal("Office,Utility", keywords.Keywords);
             }
 
@@ -101,18 +88,18 @@ namespace AdminStudio.Tests
             using (var categories = new CategoryControl(_cdl, _application, true))
             {
                 categories.Show();
-                TreeView tree = Find<TreeView>(categories, "tvCategories");
+                TreeView tree = Ui.Find<TreeView>(categories, "tvCategories");
                 Assert.True(tree.Nodes.Find("1", true).Single().Checked);
                 tree.Nodes.Find("1", true).Single().Checked = false;
                 tree.Nodes.Find("3", true).Single().Checked = true;
-                Find<SimpleButton>(categories, "btnOK").PerformClick();
+                Ui.Find<SimpleButton>(categories, "btnOK").PerformClick();
             }
 
             Assert.Equal(new[] { 3 }, _cdl.FindObjects<ASApplicationCategories>(new BinaryOperator("ApplicationID", _application), false).Select(c => c.CategoryID));
             using (var reopened = new CategoryControl(_cdl, _application, true))
             {
-                Assert.True(Find<CheckEdit>(reopened, "chkBoxCategoryPublish").Checked);
-                Assert.True(Find<TreeView>(reopened, "tvCategories").Nodes.Find("3", true).Single().Checked);
+                Assert.True(Ui.Find<CheckEdit>(reopened, "chkBoxCategoryPublish").Checked);
+                Assert.True(Ui.Find<TreeView>(reopened, "tvCategories").Nodes.Find("3", true).Single().Checked);
             }
         }
     }

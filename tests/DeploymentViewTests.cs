@@ -32,7 +32,7 @@ namespace AdminStudio.Tests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box != null)
                 {
-                    _messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    _messages.Add(Ui.MessageText(box));
                     box.Close();
                 }
             };
@@ -43,16 +43,6 @@ namespace AdminStudio.Tests
         {
             _boxCloser.Dispose();
             File.Delete(_catalog);
-        }
-
-        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
-        {
-            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         static void Finish(WizardControl wizard)
@@ -89,12 +79,12 @@ namespace AdminStudio.Tests
             using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
             {
                 form.Show();
-                WizardControl wizard = Find<WizardControl>(form, "wcRequirement");
+                WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
                 wizard.SetNextPage();
                 wizard.SetNextPage();
-                Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.RAM;
-                Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
-                Find<TextEdit>(form, "txtValue").Text = "4096";
+                Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.RAM;
+                Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
+                Ui.Find<TextEdit>(form, "txtValue").Text = "4096";
                 wizard.SetNextPage();
                 Finish(wizard);
             }
@@ -114,14 +104,14 @@ namespace AdminStudio.Tests
             using (DetectionMethodWizardForm form = new DetectionMethodWizardForm(_cdl))
             {
                 form.Show();
-                WizardControl wizard = Find<WizardControl>(form, "wcDetectionMethod");
+                WizardControl wizard = Ui.Find<WizardControl>(form, "wcDetectionMethod");
                 wizard.SetNextPage();
-                Find<ComboBoxEdit>(form, "cbFileSystemType").Text = "File";
-                Find<TextEdit>(form, "tbFileSystemPath").Text = @"%ProgramFiles%\Acme";
-                Find<TextEdit>(form, "tbFileSystemFileOrFolderName").Text = "editor.exe";
-                Find<ComboBoxEdit>(form, "cbFileSystemProperties").Text = "Version";
-                Find<ComboBoxEdit>(form, "cbFileSystemOperator").Text = "Greater than or equal to";
-                Find<System.Windows.Forms.Control>(form, "tbFileSystemPropertyValue").Text = "2.0.0.0";
+                Ui.Find<ComboBoxEdit>(form, "cbFileSystemType").Text = "File";
+                Ui.Find<TextEdit>(form, "tbFileSystemPath").Text = @"%ProgramFiles%\Acme";
+                Ui.Find<TextEdit>(form, "tbFileSystemFileOrFolderName").Text = "editor.exe";
+                Ui.Find<ComboBoxEdit>(form, "cbFileSystemProperties").Text = "Version";
+                Ui.Find<ComboBoxEdit>(form, "cbFileSystemOperator").Text = "Greater than or equal to";
+                Ui.Find<System.Windows.Forms.Control>(form, "tbFileSystemPropertyValue").Text = "2.0.0.0";
                 wizard.SetNextPage();
                 Finish(wizard);
 
@@ -148,36 +138,28 @@ namespace AdminStudio.Tests
                 host.Show();
                 control.LoadApplicationDeploymentData(7, deploymentType.Oid, _cdl);
                 // the user opens the Detection Method tab of the expanded deployment type and clicks Add
-                var tabs = All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).ToList();
+                var tabs = Ui.All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).ToList();
                 TabPage tab = tabs.Single(p => p.Text == "Detection Method");
                 ((TabControl)tab.Parent).SelectedTab = tab;
                 tab.Controls[0].Focus();
-                EventHandler idle = null;
-                idle = (s, e) =>
-                {
-                    DetectionMethodWizardForm wizardForm = Application.OpenForms.OfType<DetectionMethodWizardForm>().FirstOrDefault(f => f.Visible);
-                    if (wizardForm == null)
-                        return;
-                    Application.Idle -= idle;
-                    WizardControl wizard = Find<WizardControl>(wizardForm, "wcDetectionMethod");
-                    Find<RadioGroup>(wizardForm, "rgDetectionType").SelectedIndex = (int)DetectionTypes.Registry;
-                    wizard.SetNextPage();
-                    Find<ComboBoxEdit>(wizardForm, "cbRegistryHive").Text = "HKEY_LOCAL_MACHINE";
-                    Find<TextEdit>(wizardForm, "tbRegistryKey").Text = @"SOFTWARE\Acme\Editor";
-                    Find<TextEdit>(wizardForm, "tbRegistryValue").Text = "Version";
-                    Find<ComboBoxEdit>(wizardForm, "cbRegistryDataType").Text = "String";
-                    wizard.SetNextPage();
-                    Finish(wizard);
-                    if (wizardForm.Visible)
+                Ui.Answer(() => (Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddDetectionMethods"))).Items["btnAddDetectionMethods"].PerformClick(),
+                    (nameof(DetectionMethodWizardForm), wizardForm =>
                     {
-                        _messages.Add("wizard left open on " + wizard.SelectedPage.Name);
-                        wizardForm.DialogResult = DialogResult.Abort;
-                    }
-                };
-                Application.Idle += idle;
-                IdlePump.Keep();
-                (All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddDetectionMethods"))).Items["btnAddDetectionMethods"].PerformClick();
-                Application.Idle -= idle;
+                        WizardControl wizard = Ui.Find<WizardControl>(wizardForm, "wcDetectionMethod");
+                        Ui.Find<RadioGroup>(wizardForm, "rgDetectionType").SelectedIndex = (int)DetectionTypes.Registry;
+                        wizard.SetNextPage();
+                        Ui.Find<ComboBoxEdit>(wizardForm, "cbRegistryHive").Text = "HKEY_LOCAL_MACHINE";
+                        Ui.Find<TextEdit>(wizardForm, "tbRegistryKey").Text = @"SOFTWARE\Acme\Editor";
+                        Ui.Find<TextEdit>(wizardForm, "tbRegistryValue").Text = "Version";
+                        Ui.Find<ComboBoxEdit>(wizardForm, "cbRegistryDataType").Text = "String";
+                        wizard.SetNextPage();
+                        Finish(wizard);
+                        if (wizardForm.Visible)
+                        {
+                            _messages.Add("wizard left open on " + wizard.SelectedPage.Name);
+                            wizardForm.DialogResult = DialogResult.Abort;
+                        }
+                    }));
             }
 
             Assert.Equal("", string.Join("|", _messages));
@@ -207,11 +189,11 @@ namespace AdminStudio.Tests
                 host.Controls.Add(view);
                 host.Show();
                 view.LoadDeploymentView(7, package.RowID, _cdl.ConnectionString, IntPtr.Zero);
-                Assert.Equal("Acme Editor 2.0", Find<System.Windows.Forms.Control>(view, "labelProductName").Text);
+                Assert.Equal("Acme Editor 2.0", Ui.Find<System.Windows.Forms.Control>(view, "labelProductName").Text);
 
                 Application.DoEvents();
                 // the user types the new manufacturer into the Value cell of the Manufacturer row
-                DataGridView properties = All(Find<System.Windows.Forms.Control>(view, "gcCatalogPackageView")).OfType<DataGridView>().First();
+                DataGridView properties = Ui.All(Ui.Find<System.Windows.Forms.Control>(view, "gcCatalogPackageView")).OfType<DataGridView>().First();
                 DataGridViewRow manufacturer = properties.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Manufacturer".Equals(c.Value)));
                 properties.CurrentCell = manufacturer.Cells.Cast<DataGridViewCell>().Single(c => "Acme".Equals(c.Value));
                 properties.BeginEdit(true);

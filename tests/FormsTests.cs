@@ -26,65 +26,6 @@ namespace AdminStudio.Tests
             File.Delete(_catalog);
         }
 
-        /// <summary>
-        /// Shows the form modally and plays the steps as a user would: each step waits until a form of its type
-        /// is open, then acts on it (a step may open the next modal dialog).
-        /// </summary>
-        static DialogResult Drive(Form form, params (Type formType, Action<Form> act)[] steps)
-        {
-            int next = 0;
-            Exception failure = null;
-            List<Form> opened = new List<Form>();
-            EventHandler idle = (s, e) =>
-            {
-                if (next >= steps.Length || failure != null)
-                    return;
-                // the top dialog, once no dialog is still closing
-                opened.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Visible && !opened.Contains(f)).ToList());
-                opened.RemoveAll(f => !f.Visible);
-                List<Form> shown = opened;
-                if (shown.Count == 0 || shown.Any(f => f.DialogResult != DialogResult.None) || shown.Last().GetType() != steps[next].formType)
-                    return;
-                Form open = shown.Last();
-                try
-                {
-                    steps[next++].act(open);
-                }
-                catch (Exception ex)
-                {
-                    // leave every dialog so that the test ends with the failure
-                    failure = ex;
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        f.DialogResult = DialogResult.Abort;
-                }
-            };
-            Application.Idle += idle;
-            IdlePump.Keep();
-            try
-            {
-                DialogResult result = form.ShowDialog();
-                if (failure != null)
-                    throw new Xunit.Sdk.XunitException(failure.ToString());
-                return result;
-            }
-            finally
-            {
-                Application.Idle -= idle;
-            }
-        }
-
-        static T Find<T>(Form form, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        static void Click(Form form, string button)
-        {
-            // as a mouse click does (PerformClick skips a button of a dialog that is not active yet)
-            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(Find<Button>(form, button), new object[] { EventArgs.Empty });
-        }
-
         ASCMDeploymentType AddDeploymentType(string name, string file)
         {
             ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
@@ -101,18 +42,18 @@ namespace AdminStudio.Tests
             AddDeploymentType("Office App-V", @"C:\pkgs\office.appv");
             AddDeploymentType("Office MSI", @"C:\pkgs\office.msi");
 
-            DialogResult result = Drive(new AppvEnvironMentForm(_cdl, null),
-                (typeof(AppvEnvironMentForm), f => { Find<TextEdit>(f, "teEnvName").Text = "Office Env"; Click(f, "btnAddGroup"); }),
-                (typeof(AppVEnvGroupForm), f => { Find<TextEdit>(f, "teGrpName").Text = "Office Group"; Click(f, "btnAddGroupObject"); }),
-                (typeof(AppvEnvGroupObjectForm), f =>
+            DialogResult result = Ui.Drive(new AppvEnvironMentForm(_cdl, null),
+                (nameof(AppvEnvironMentForm), f => { Ui.Find<TextEdit>(f, "teEnvName").Text = "Office Env"; Ui.Click(f, "btnAddGroup"); }),
+                (nameof(AppVEnvGroupForm), f => { Ui.Find<TextEdit>(f, "teGrpName").Text = "Office Group"; Ui.Click(f, "btnAddGroupObject"); }),
+                (nameof(AppvEnvGroupObjectForm), f =>
                 {
-                    CheckedListBoxControl list = Find<CheckedListBoxControl>(f, "clbDeploymentTypes");
+                    CheckedListBoxControl list = Ui.Find<CheckedListBoxControl>(f, "clbDeploymentTypes");
                     Assert.Single(list.Items);
                     list.SetItemChecked(0, true);
-                    Click(f, "btnOK");
+                    Ui.Click(f, "btnOK");
                 }),
-                (typeof(AppVEnvGroupForm), f => Click(f, "btnOK")),
-                (typeof(AppvEnvironMentForm), f => Click(f, "btnOK")));
+                (nameof(AppVEnvGroupForm), f => Ui.Click(f, "btnOK")),
+                (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnOK")));
 
             Assert.Equal(DialogResult.OK, result);
             ASCMAppVEnv env = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMAppVEnv>().Single();
@@ -131,16 +72,16 @@ namespace AdminStudio.Tests
             AddDeploymentType("Visio", @"C:\pkgs\visio.appv");
             ASAppVServerConnectionGroup group = _cdl.CreateObject<ASAppVServerConnectionGroup>();
 
-            Drive(new AppVServerConfigureConnectionGroupForm(_cdl, group),
-                (typeof(AppVServerConfigureConnectionGroupForm), f => { Find<System.Windows.Forms.Control>(f, "txtGrpName").Text = "Office Suite"; Click(f, "btnAddPackage"); }),
-                (typeof(AppVServerConnectionGroupPackagesForm), f =>
+            Ui.Drive(new AppVServerConfigureConnectionGroupForm(_cdl, group),
+                (nameof(AppVServerConfigureConnectionGroupForm), f => { Ui.Find<System.Windows.Forms.Control>(f, "txtGrpName").Text = "Office Suite"; Ui.Click(f, "btnAddPackage"); }),
+                (nameof(AppVServerConnectionGroupPackagesForm), f =>
                 {
-                    CheckedListBoxControl list = Find<CheckedListBoxControl>(f, "clbPackages");
+                    CheckedListBoxControl list = Ui.Find<CheckedListBoxControl>(f, "clbPackages");
                     list.SetItemChecked(1, true);
                     list.SetItemChecked(0, true);
-                    Click(f, "btnOK");
+                    Ui.Click(f, "btnOK");
                 }),
-                (typeof(AppVServerConfigureConnectionGroupForm), f => Click(f, "btnOK")));
+                (nameof(AppVServerConfigureConnectionGroupForm), f => Ui.Click(f, "btnOK")));
 
             ASAppVServerConnectionGroup saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASAppVServerConnectionGroup>().Single();
             Assert.Equal("Office Suite", saved.Name);
@@ -156,12 +97,12 @@ namespace AdminStudio.Tests
             // as the deployment type editor's Add Return Code button does
             using (ReturnCodesForm form = new ReturnCodesForm(deploymentType.Package) { Session = deploymentType.Session })
             {
-                DialogResult result = Drive(form, (typeof(ReturnCodesForm), f =>
+                DialogResult result = Ui.Drive(form, (nameof(ReturnCodesForm), f =>
                 {
-                    Find<TextEdit>(f, "teValue").Text = "3010";
-                    Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
-                    Find<TextEdit>(f, "teName").Text = "Reboot required";
-                    Click(f, "btnOK");
+                    Ui.Find<TextEdit>(f, "teValue").Text = "3010";
+                    Ui.Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
+                    Ui.Find<TextEdit>(f, "teName").Text = "Reboot required";
+                    Ui.Click(f, "btnOK");
                 }));
                 Assert.Equal(DialogResult.OK, result);
                 form.Returncodes.Installer = deploymentType.Installer;
@@ -192,12 +133,12 @@ namespace AdminStudio.Tests
             }
             group.Save();
 
-            Drive(new DependencyEditControl(group), (typeof(DependencyEditControl), f =>
+            Ui.Drive(new DependencyEditControl(group), (nameof(DependencyEditControl), f =>
             {
-                Find<TextEdit>(f, "teGroupName").Text = "Frameworks";
-                Find<ListBoxControl>(f, "lbDependencies").SelectedIndex = 1;
-                Click(f, "btnIncreasePriority");
-                Click(f, "btnOK");
+                Ui.Find<TextEdit>(f, "teGroupName").Text = "Frameworks";
+                Ui.Find<ListBoxControl>(f, "lbDependencies").SelectedIndex = 1;
+                Ui.Click(f, "btnIncreasePriority");
+                Ui.Click(f, "btnOK");
             }));
 
             ASCMDependencyGroup saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMDependencyGroup>().Single();

@@ -43,63 +43,6 @@ namespace AdminStudio.Tests
             File.Delete(_catalog);
         }
 
-        /// <summary>
-        /// Shows the form modally and plays the steps: each waits until the top open form has the given type name
-        /// (MessageBoxForm for a message box), then acts on it.
-        /// </summary>
-        static DialogResult Drive(Form form, params (string formType, Action<Form> act)[] steps)
-        {
-            int next = 0;
-            Exception failure = null;
-            EventHandler idle = (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                if (next >= steps.Length || failure != null || top == null || top.GetType().Name != steps[next].formType)
-                    return;
-                try
-                {
-                    steps[next++].act(top);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        f.DialogResult = DialogResult.Abort;
-                }
-            };
-            Application.Idle += idle;
-            IdlePump.Keep();
-            try
-            {
-                DialogResult result = form.ShowDialog();
-                form.Dispose();
-                if (failure != null)
-                    throw new Xunit.Sdk.XunitException(failure.ToString());
-                Assert.Equal(steps.Length, next);
-                return result;
-            }
-            finally
-            {
-                Application.Idle -= idle;
-            }
-        }
-
-        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        static void Click(Form form, string button)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Find<Button>(form, button), new object[] { EventArgs.Empty });
-        }
-
-        static string MessageText(Form box)
-        {
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-        }
-
         /// <summary>Right-clicks the grid's row (or its empty area when row is -1) and clicks the menu item.</summary>
         static void ChooseFromMenu(GridControl grid, int row, string item)
         {
@@ -158,25 +101,25 @@ namespace AdminStudio.Tests
             AddRequirement(used, "1", ConnectorOperator.None);
             string refusal = null;
 
-            DialogResult result = Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
+            DialogResult result = Ui.Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
                 ("GlobalConditions", f =>
                 {
-                    Assert.Equal("1 items", Find<LabelControl>(f, "lblCount").Text);
-                    ChooseFromMenu(Find<GridControl>(f, "gcGlobalCondition"), 0, "&Delete Condition");
+                    Assert.Equal("1 items", Ui.Find<LabelControl>(f, "lblCount").Text);
+                    ChooseFromMenu(Ui.Find<GridControl>(f, "gcGlobalCondition"), 0, "&Delete Condition");
                 }),
-                ("MessageBoxForm", f => { refusal = MessageText(f); f.Close(); }),
-                ("GlobalConditions", f => ChooseFromMenu(Find<GridControl>(f, "gcGlobalCondition"), -1, "&Create New Condition...")),
+                ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }),
+                ("GlobalConditions", f => ChooseFromMenu(Ui.Find<GridControl>(f, "gcGlobalCondition"), -1, "&Create New Condition...")),
                 ("CustomRequirementTemplate", f =>
                 {
-                    Find<TextEdit>(f, "tbName").Text = "GC_AppKey";
-                    Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.RegistryKey;
-                    Find<ComboBoxEdit>(f, "cbHives").Text = "HKEY_LOCAL_MACHINE";
-                    Find<TextEdit>(f, "tbRegistryContents").Text = @"SOFTWARE\Acme\App";
-                    Click(f, "btnOK");
+                    Ui.Find<TextEdit>(f, "tbName").Text = "GC_AppKey";
+                    Ui.Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.RegistryKey;
+                    Ui.Find<ComboBoxEdit>(f, "cbHives").Text = "HKEY_LOCAL_MACHINE";
+                    Ui.Find<TextEdit>(f, "tbRegistryContents").Text = @"SOFTWARE\Acme\App";
+                    Ui.Click(f, "btnOK");
                 }),
                 ("GlobalConditions", f =>
                 {
-                    Assert.Equal("2 items", Find<LabelControl>(f, "lblCount").Text);
+                    Assert.Equal("2 items", Ui.Find<LabelControl>(f, "lblCount").Text);
                     f.Close();
                 }));
 
@@ -195,21 +138,21 @@ namespace AdminStudio.Tests
         {
             Action<Form> fill = f =>
             {
-                Find<TextEdit>(f, "tbName").Text = "GC_Orders";
-                Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.SQLQuery;
-                Find<LookUpEdit>(f, "cbDataType").EditValue = DataType.Numeric;
-                Find<TextEdit>(f, "txtDB").Text = "Shop";
-                Find<TextEdit>(f, "txtColumn").Text = "Total";
-                Find<MemoEdit>(f, "memoEditSQLscript").Text = "SELECT COUNT(*) AS Total FROM Orders";
-                Click(f, "btnOK");
+                Ui.Find<TextEdit>(f, "tbName").Text = "GC_Orders";
+                Ui.Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.SQLQuery;
+                Ui.Find<LookUpEdit>(f, "cbDataType").EditValue = DataType.Numeric;
+                Ui.Find<TextEdit>(f, "txtDB").Text = "Shop";
+                Ui.Find<TextEdit>(f, "txtColumn").Text = "Total";
+                Ui.Find<MemoEdit>(f, "memoEditSQLscript").Text = "SELECT COUNT(*) AS Total FROM Orders";
+                Ui.Click(f, "btnOK");
             };
-            Assert.Equal(DialogResult.OK, Drive(new CustomRequirementTemplate(_cdl), ("CustomRequirementTemplate", fill)));
+            Assert.Equal(DialogResult.OK, Ui.Drive(new CustomRequirementTemplate(_cdl), ("CustomRequirementTemplate", fill)));
 
             string refusal = null;
-            Assert.Equal(DialogResult.Cancel, Drive(new CustomRequirementTemplate(_cdl),
+            Assert.Equal(DialogResult.Cancel, Ui.Drive(new CustomRequirementTemplate(_cdl),
                 ("CustomRequirementTemplate", fill),
-                ("MessageBoxForm", f => { refusal = MessageText(f); f.Close(); }),
-                ("CustomRequirementTemplate", f => Click(f, "btnCancel"))));
+                ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }),
+                ("CustomRequirementTemplate", f => Ui.Click(f, "btnCancel"))));
 
             Assert.StartsWith("Global Name", refusal);
             ASCMCustomRequirementTemplateMetaData condition = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMCustomRequirementTemplateMetaData>().Single();
@@ -235,10 +178,10 @@ namespace AdminStudio.Tests
             CustomRequirementTemplate dialog = new CustomRequirementTemplate(_cdl);
             dialog.UpdateCondition = true;
             dialog.LoadGlobalCondition(metaData);
-            Assert.Equal(DialogResult.OK, Drive(dialog, ("CustomRequirementTemplate", f =>
+            Assert.Equal(DialogResult.OK, Ui.Drive(dialog, ("CustomRequirementTemplate", f =>
             {
-                preview = Find<RichTextBox>(f, "txtPreview").Text;
-                Click(f, "btnOK");
+                preview = Ui.Find<RichTextBox>(f, "txtPreview").Text;
+                Ui.Click(f, "btnOK");
             })));
 
             Assert.Equal("GC_Key Equals 1 AND ( GC_Key Equals 2 OR GC_Key Equals 3 )", string.Join(" ", preview.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)));
@@ -254,15 +197,15 @@ namespace AdminStudio.Tests
         public void ExpressionWithoutClausesIsRefused()
         {
             string refusal = null;
-            Assert.Equal(DialogResult.Cancel, Drive(new CustomRequirementTemplate(_cdl),
+            Assert.Equal(DialogResult.Cancel, Ui.Drive(new CustomRequirementTemplate(_cdl),
                 ("CustomRequirementTemplate", f =>
                 {
-                    Find<TextEdit>(f, "tbName").Text = "GC_Empty";
-                    Find<ComboBoxEdit>(f, "cbConditionType").Text = "Expression";
-                    Click(f, "btnOK");
+                    Ui.Find<TextEdit>(f, "tbName").Text = "GC_Empty";
+                    Ui.Find<ComboBoxEdit>(f, "cbConditionType").Text = "Expression";
+                    Ui.Click(f, "btnOK");
                 }),
-                ("MessageBoxForm", f => { refusal = MessageText(f); f.Close(); }),
-                ("CustomRequirementTemplate", f => Click(f, "btnCancel"))));
+                ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }),
+                ("CustomRequirementTemplate", f => Ui.Click(f, "btnCancel"))));
 
             Assert.Equal("Configure at least one clause for this expression.", refusal);
             Assert.Empty(new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMCustomRequirementTemplateMetaData>());
@@ -286,12 +229,12 @@ namespace AdminStudio.Tests
             requirement.Save();
             string[] applications = null, conditions = null;
 
-            Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
-                ("GlobalConditions", f => ChooseFromMenu(Find<GridControl>(f, "gcGlobalCondition"), 0, "&References")),
+            Ui.Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
+                ("GlobalConditions", f => ChooseFromMenu(Ui.Find<GridControl>(f, "gcGlobalCondition"), 0, "&References")),
                 ("GlobalConditionReference", f =>
                 {
-                    applications = ((System.Collections.IEnumerable)Find<GridControl>(f, "gcReferences").DataSource).Cast<ASCMDeploymentType>().Select(d => d.Name).ToArray();
-                    conditions = ((System.Collections.IEnumerable)Find<GridControl>(f, "gcConditionReferences").DataSource).Cast<ASCMCustomRequirementTemplateMetaData>().Select(c => c.Name).ToArray();
+                    applications = ((System.Collections.IEnumerable)Ui.Find<GridControl>(f, "gcReferences").DataSource).Cast<ASCMDeploymentType>().Select(d => d.Name).ToArray();
+                    conditions = ((System.Collections.IEnumerable)Ui.Find<GridControl>(f, "gcConditionReferences").DataSource).Cast<ASCMCustomRequirementTemplateMetaData>().Select(c => c.Name).ToArray();
                     f.Close();
                 }),
                 ("GlobalConditions", f => f.Close()));

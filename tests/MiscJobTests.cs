@@ -34,51 +34,6 @@ namespace AdminStudio.Tests
             File.Delete(_catalog);
         }
 
-        /// <summary>Shows the form modally and runs <paramref name="act"/> on it once it is shown; closes it after.</summary>
-        static void ShowAndDrive(Form form, Action<Form> act)
-        {
-            Exception failure = null;
-            bool done = false;
-            EventHandler idle = (s, e) =>
-            {
-                if (done || !form.Visible)
-                    return;
-                done = true;
-                try
-                {
-                    act(form);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-                form.Close();
-            };
-            Application.Idle += idle;
-            IdlePump.Keep();
-            try
-            {
-                form.ShowDialog();
-            }
-            finally
-            {
-                Application.Idle -= idle;
-                form.Dispose();
-            }
-            if (failure != null)
-                throw new Xunit.Sdk.XunitException(failure.ToString());
-        }
-
-        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        static void Click(Button button)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
         ASCMPackage AddPackage(string product, string manufacturer)
         {
             ASCMPackage package = _cdl.CreateObject<ASCMPackage>();
@@ -130,12 +85,13 @@ namespace AdminStudio.Tests
 
             Form form = (Form)WelrotecApplicationSearchFactory.CreateApplicationSearchControl(_cdl.ConnectionString, 7);
             List<ASCMPackage> found = null;
-            ShowAndDrive(form, f =>
+            Ui.Drive(form, ("WelrotecApplicationSearchControl", f =>
             {
-                Find<TextEdit>(f, "teSearch").Text = "don ho";
-                Click(Find<Button>(f, "btnSearch"));
-                found = ((IEnumerable<ASCMPackage>)Find<DevExpress.XtraGrid.GridControl>(f, "gcPackages").DataSource).ToList();
-            });
+                Ui.Find<TextEdit>(f, "teSearch").Text = "don ho";
+                Ui.Click(Ui.Find<Button>(f, "btnSearch"));
+                found = ((IEnumerable<ASCMPackage>)Ui.Find<DevExpress.XtraGrid.GridControl>(f, "gcPackages").DataSource).ToList();
+                f.Close();
+            }));
 
             Assert.Equal(new[] { "Notepad++" }, found.Select(p => p.ProductName));
         }
@@ -158,11 +114,6 @@ namespace AdminStudio.Tests
             Assert.False(control.UpdateSoftTags.Enabled);
 
             // as the grid does when the user types into the RegID row; the refusal's message box is answered
-            EventHandler answer = (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    box.Close();
-            };
             Action<string> edit = value =>
             {
                 GridItem root = grid.SelectedGridItem;
@@ -175,16 +126,7 @@ namespace AdminStudio.Tests
                 typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(row, old) });
             };
-            Application.Idle += answer;
-            IdlePump.Keep();
-            try
-            {
-                edit("regid.2020-13.com.x");
-            }
-            finally
-            {
-                Application.Idle -= answer;
-            }
+            Ui.Answer(() => edit("regid.2020-13.com.x"), ("MessageBoxForm", f => f.Close()));
             Assert.False(control.UpdateSoftTags.Enabled);
             ASCMSoftwareTag saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMSoftwareTag>().Single();
             Assert.Equal("unknown", saved.SwCreatorRegId);
@@ -217,7 +159,7 @@ namespace AdminStudio.Tests
 
             Assert.Equal("iOS Baseline", view.Controls.Find("labelProductName", true).Single().Text);
             // the host gives no custom view of the EP import plug-in here, so the grid has no feature rows
-            DataTable rows = (DataTable)Find<DevExpress.XtraGrid.GridControl>(view, "gcFeatures").DataSource;
+            DataTable rows = (DataTable)Ui.Find<DevExpress.XtraGrid.GridControl>(view, "gcFeatures").DataSource;
             Assert.Empty(rows.Rows);
         }
 
@@ -228,20 +170,21 @@ namespace AdminStudio.Tests
             ASPatchService.ConnectionString = _cdl.ConnectionString;
 
             string output = null;
-            ShowAndDrive(new WsusPatchWizard(package.RowID), f =>
+            Ui.Drive(new WsusPatchWizard(package.RowID), (nameof(WsusPatchWizard), f =>
             {
-                Find<TextEdit>(f, "editTitle").Text = "Editor Fix";
-                Find<TextEdit>(f, "editVendor").Text = "Acme";
-                Find<TextEdit>(f, "editProduct").Text = "Editor";
-                Find<TextEdit>(f, "editDescription").Text = "Fixes the editor";
-                Find<TextEdit>(f, "editSuccessReturnCodes").Text = "0";
-                Find<TextEdit>(f, "editSuccessPendingReturnCodes").Text = "3010";
-                var wizard = Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
+                Ui.Find<TextEdit>(f, "editTitle").Text = "Editor Fix";
+                Ui.Find<TextEdit>(f, "editVendor").Text = "Acme";
+                Ui.Find<TextEdit>(f, "editProduct").Text = "Editor";
+                Ui.Find<TextEdit>(f, "editDescription").Text = "Fixes the editor";
+                Ui.Find<TextEdit>(f, "editSuccessReturnCodes").Text = "0";
+                Ui.Find<TextEdit>(f, "editSuccessPendingReturnCodes").Text = "3010";
+                var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
                 Button next = wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >");
                 for (int i = 0; i < 10 && wizard.SelectedPage.Name != "pgCreatingtheWSUSPatch"; i++)
-                    Click(next);
-                output = Find<RichTextBox>(f, "richTxtBoxOutput").Text;
-            });
+                    Ui.Click(next);
+                output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;
+                f.Close();
+            }));
 
             Assert.Contains("Adding Patch Properties", output);
             Dictionary<string, string> details = new ASPatchService().GetPatchDetails(package.RowID, false);

@@ -33,7 +33,7 @@ namespace AdminStudio.Tests
                 if (box != null)
                 {
                     timer.Stop();
-                    message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    message = Ui.MessageText(box);
                     box.Close();
                 }
             };

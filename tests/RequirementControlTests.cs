@@ -30,11 +30,6 @@ namespace AdminStudio.Tests
             File.Delete(_catalog);
         }
 
-        static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         ASCMDeploymentType AddDeploymentType(ASCMApplication application, string name, int priority)
         {
             ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
@@ -57,11 +52,11 @@ namespace AdminStudio.Tests
             using (DeploymentTypeList list = new DeploymentTypeList(application.Oid, _cdl.ConnectionString))
             {
                 list.Show();
-                Find<ListBoxControl>(list, "lbDeploymentTypes").SelectedIndex = 2;
-                Find<SimpleButton>(list, "btnIncrease").PerformClick();
-                Find<SimpleButton>(list, "btnIncrease").PerformClick();
-                Find<SimpleButton>(list, "btnIncrease").PerformClick();
-                Find<SimpleButton>(list, "btnOK").PerformClick();
+                Ui.Find<ListBoxControl>(list, "lbDeploymentTypes").SelectedIndex = 2;
+                Ui.Find<SimpleButton>(list, "btnIncrease").PerformClick();
+                Ui.Find<SimpleButton>(list, "btnIncrease").PerformClick();
+                Ui.Find<SimpleButton>(list, "btnIncrease").PerformClick();
+                Ui.Find<SimpleButton>(list, "btnOK").PerformClick();
             }
 
             ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);
@@ -79,13 +74,13 @@ namespace AdminStudio.Tests
                 form.Show();
                 foreach (string[] permission in new[] { new[] { "Users", "Read" }, new[] { "Admins", "Full Control" } })
                 {
-                    Find<TextEdit>(control, "tbGroupName").Text = permission[0];
-                    Find<ComboBoxEdit>(control, "cbPermissionType").Text = permission[1];
-                    Find<SimpleButton>(control, "btnAdd").PerformClick();
+                    Ui.Find<TextEdit>(control, "tbGroupName").Text = permission[0];
+                    Ui.Find<ComboBoxEdit>(control, "cbPermissionType").Text = permission[1];
+                    Ui.Find<SimpleButton>(control, "btnAdd").PerformClick();
                 }
-                ListView list = Find<ListView>(control, "lvPermissions");
+                ListView list = Ui.Find<ListView>(control, "lvPermissions");
                 list.Items[0].Selected = true;
-                Find<SimpleButton>(control, "btnRemove").PerformClick();
+                Ui.Find<SimpleButton>(control, "btnRemove").PerformClick();
 
                 control.filePermissionGroup.Exclusive = control.rbExclusive.Checked;
                 foreach (ASCMFilePermission item in control.filePermissionGroup.FilePermissions)
@@ -109,7 +104,7 @@ namespace AdminStudio.Tests
             {
                 grid.LoadView(view, new Dictionary<string, string> { { "Camera", "false" } });
 
-                DataTable rows = (DataTable)Find<GridControl>(grid, "gcFeatures").DataSource;
+                DataTable rows = (DataTable)Ui.Find<GridControl>(grid, "gcFeatures").DataSource;
                 Assert.Equal(new[] { "Password Simple passcode Not Set", "Restrictions Camera false" },
                     rows.Rows.Cast<DataRow>().Select(r => r["Category"] + " " + r["Name"] + " " + r["Value"]));
             }
@@ -133,7 +128,7 @@ namespace AdminStudio.Tests
                 control.FillPropertyTables(null, tables);
                 _cdl.Execute(session => control.CreateDefaultCustomTableProperties(session, deploymentType.Oid));
                 control.LoadApplicationDeploymentData(_cdl.ConnectionString, application.GroupID, deploymentType.Oid);
-                DataTable values = (DataTable)Find<GridControl>(control, "gcProperties").DataSource;
+                DataTable values = (DataTable)Ui.Find<GridControl>(control, "gcProperties").DataSource;
                 values.Rows.Cast<DataRow>().Single(r => (string)r["Name"] == "Developer")["Value"] = "O'Neil Ltd";
                 control.SaveDeploymentView();
             }
