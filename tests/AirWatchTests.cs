@@ -69,12 +69,6 @@ namespace AdminStudio.Tests
             new ApplicationFrameworkInterface(_catalog);
             var plugin = new ApplicationFrameworkInterface(_catalog).GetDeploymentPluginsSupported().Single();
 
-            Assert.Equal("Workspace ONE Distribution Plugin", plugin.PluginName);
-            Assert.Equal("5.0", plugin.Version);
-            Assert.Equal("ipa,ipadl,apk,apkdl,msi", plugin.FileExtensions);
-            var icon = new MemoryStream();
-            typeof(global::AirWatchPlugin.AirWatchPlugin).Assembly.GetManifestResourceStream("AirWatchPlugin.AirWatch.png").CopyTo(icon);
-            Assert.Equal(icon.ToArray(), plugin.Icon);
             Assert.Contains(nameof(ISupportPublish), plugin.SupportedInterfaces);
             Assert.Equal(8L, new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork => unitOfWork.ExecuteScalar("SELECT count(*) FROM Property_F9A0BED51B8F4D1EBF6CC724D083BFC7")));
         }

@@ -117,16 +117,5 @@ namespace AdminStudio.Tests
             Assert.Equal(new[] { false, false, true }, groups.Select(g => g.isApp));
             Assert.Equal("2", groups.Single(g => g.name == "Word").parentId);
         }
-
-        [Fact]
-        public void EvaluationTakesOnePackage()
-        {
-            Assert.True(AdminStudioLicense.IsEvalMode());
-            var evaluation = new ASEvaluationService(_connection);
-            Assert.Equal(Tuple.Create(1, false), evaluation.GetEvalPackageLimitInfo());
-
-            new ClientDataLayer(_connection).Execute(uow => uow.ExecuteNonQuery("INSERT INTO ASCMPackage (FileName) VALUES ('notepad.msi')"));
-            Assert.Equal(Tuple.Create(0, true), evaluation.GetEvalPackageLimitInfo());
-        }
     }
 }

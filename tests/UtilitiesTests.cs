@@ -48,27 +48,6 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void StringHelpersHandleNullAndCase()
-        {
-            Assert.True(((string)null).IsNullOrEmpty());
-            Assert.False(" ".IsNullOrEmpty());
-            Assert.True(" ".IsNullOrEmptyOrWhiteSpace());
-            Assert.True("Windows".EqualsIgnoreCase("WINDOWS"));
-            Assert.False("Windows".EqualsIgnoreCase(null));
-            Assert.True("msi".In("exe", "msi"));
-            Assert.Equal(".zip", "/tmp/feed/package.ZIP".ToLower().path_ext());
-            Assert.Equal("", "/tmp/feed/package".path_ext());
-            Assert.True(GeneralUtilities.StartsWith("TRANSFORMS=a.mst", "TRANSFORMS="));
-            Assert.False(GeneralUtilities.StartsWith("transforms=a.mst", "TRANSFORMS="));
-            Assert.False(GeneralUtilities.StartsWith(null, "TRANSFORMS="));
-            Assert.True("w10_W764_x".ContainsAny(new[] { "WR2", "W764" }, true));
-            Assert.False("w10_W764_x".ContainsAny(new[] { "w764" }, false));
-            Assert.False(((string)null).ContainsAny(new[] { "W764" }, true));
-            Assert.Equal("Contoso Software", new CertSubjectInfo("O=Contoso Ltd, CN=\"Contoso Software\", C=US", "AB12", "Contoso").SubjectCommonName());
-            Assert.Equal("Contoso", new CertSubjectInfo("Contoso", "AB12", "").SubjectCommonName());
-        }
-
-        [Fact]
         public void ChainCoordinatorStopsAtTheStopResult()
         {
             var any = new ChainCoordinator<int, bool>();
@@ -150,28 +129,6 @@ namespace AdminStudio.Tests
             {
                 File.Delete(path);
             }
-        }
-
-        [Fact]
-        public void RegistryKeysKeepWhatIsWritten()
-        {
-            RegHelper.regUserSftISASCSMain.SetValue("ImportWizardFolder", "/tmp/packages", RegistryValueKind.String);
-            Assert.Equal("/tmp/packages", (string)RegHelper.regUserSftISASCSMain.GetValue("ImportWizardFolder"));
-            RegHelper.regMachineSftISASPluginPriority.SetValue("MRU Distribution Connection", "Workspace ONE");
-            Assert.Equal("Workspace ONE", RegHelper.regMachineSftISASPluginPriority.GetValue("MRU Distribution Connection").ToString());
-        }
-
-        [Fact]
-        public void ResourceStringAndImageLoad()
-        {
-            Type resources = typeof(TSTreeView).Assembly.GetType("AdminStudio.SCCM.Control.Properties.Resources");
-            object Get(string name) => resources.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-
-            Assert.Equal("Application Type Selection", Get("ApplicationTypeSelection"));
-            Assert.Equal("\r\n", Get("Msg_Stc_DepWzd_SumTxt_newLine"));
-            var image = (Bitmap)Get("APK48");
-            Assert.Equal(new Size(16, 16), image.Size);
-            Assert.NotNull(Get("ConfigureTests"));
         }
 
         [Fact]

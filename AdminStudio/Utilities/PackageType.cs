@@ -66,7 +66,6 @@ namespace AdminStudio.Utilities
         Msix = 1L << 32,
         [Description("msix")]
         ArmMsix = 1L << 33,
-        Intune = 1L << 34,
-        Native = 1L << 35
+        Intune = 1L << 34
     }
 }
