@@ -90,12 +90,17 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void ApplicationTreeListsTheServersGroups()
+        public void ApplicationTreeListsTheServersGroupsAndFailsWithAWrongPassword()
         {
             var result = Run(ConnectionXml(), (command, name) => command.GetDeployAppTree(name));
 
             Assert.True(result.Item1);
             Assert.Equal("<root><Group name=\"Global\" id=\"1\" /><Group name=\"Acme\" id=\"2\" /></root>", result.Item3.Replace(Environment.NewLine, "").Replace("  ", ""));
+
+            // the refused server's empty tree is no answer, as for the distribution wizard
+            var refused = Run(ConnectionXml("wrong"), (command, name) => command.GetDeployAppTree(name));
+            Assert.False(refused.Item1);
+            Assert.Equal("<root />", refused.Item3);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using AdminStudio.ApplicationFramework.Shared.Classes;
 using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package;
 using AdminStudio.ApplicationFramework.SharedObjects;
@@ -47,7 +48,16 @@ namespace AdminStudio
         public void GetDeployAppTree(string connectionName)
         {
             Run(new ActionData(), (plugin, credentials, data, receipt) =>
-                !string.IsNullOrEmpty(((ISupportApplicationTree)plugin).ApplicationTree(credentials, data)), connectionName);
+            {
+                // A tree without groups (as a server that refuses the credentials answers) is no answer, as for the distribution wizard.
+                string tree = ((ISupportApplicationTree)plugin).ApplicationTree(credentials, data);
+                if (string.IsNullOrEmpty(tree) || !XElement.Parse(tree).HasElements)
+                {
+                    data.Report("The deployment system answered no groups or applications.", TransactionMessageType.Error);
+                    return false;
+                }
+                return true;
+            }, connectionName);
         }
 
         public void TestConnection(string connectionName)
@@ -99,7 +109,7 @@ namespace AdminStudio
 
         public void DoPackageWrap(string connection, IWrapData wrapData)
         {
-            RunHostRequest(wrapData, $"Wrapping of package {wrapData.SourcePackageId} to {wrapData.TargetPath} requested.", wrapData.SourcePackageId, null);
+            RunHostRequest(wrapData, $"Wrapping of package {wrapData.SourcePackageId} to {wrapData.TargetPath} with template {wrapData.TemplatePath} requested.", wrapData.SourcePackageId, null);
         }
 
         public void CreateAppAttach(string connection, IAppAttachData appAttachData)
