@@ -55,24 +55,23 @@ namespace AdminStudio.Tests
                     dialog.Show();
                     var create = (SimpleButton)dialog.Controls.Find("btnCreate", true)[0];
 
-                    FlexNetManagerServer.Current = null;
+                    Environment.SetEnvironmentVariable("FLEXNET_SERVER", null);
                     Assert.Equal(IntegrationService.UnreachableMessage, ReadMessage(create.PerformClick));
                     Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
                     Assert.Null(dialog.GetFID());
 
-                    var server = new FlexNetManagerServer("Freeware", "Commercial");
-                    FlexNetManagerServer.Current = server;
+                    Environment.SetEnvironmentVariable("FLEXNET_SERVER", "fnms01;Freeware;Commercial");
                     var classifications = (ComboBoxEdit)dialog.Controls.Find("cmbSoftwareClassifications", true)[0];
                     classifications.Focus();
                     classifications.SelectedIndex = 1;
                     Assert.Equal("A new local application with the Welrotec Identifier (LOCAL-1) is created successfully.", ReadMessage(create.PerformClick));
                     Assert.Equal("LOCAL-1", dialog.GetFID());
-                    Assert.Equal(new[] { "Editor|Acme|2|LOCAL-1" }, server.Applications.Select(a => $"{a.NormalizedProductName}|{a.Publisher}|{a.ClassificationID}|{a.WelrotecID}"));
+                    Assert.Equal(new[] { "Editor|Acme|2|LOCAL-1" }, FlexNetManagerServer.Current.Applications.Select(a => $"{a.NormalizedProductName}|{a.Publisher}|{a.ClassificationID}|{a.WelrotecID}"));
                 }
             }
             finally
             {
-                FlexNetManagerServer.Current = null;
+                Environment.SetEnvironmentVariable("FLEXNET_SERVER", null);
                 File.Delete(catalog);
             }
         }

@@ -1,5 +1,5 @@
 // Stands in for the ESB integration service (FlexNet Manager Platform / Welrotec web service): answers from
-// FlexNetManagerServer.Current, "unreachable" when none is configured.
+// FlexNetManagerServer.Current (the FLEXNET_SERVER setting), "unreachable" when none is configured.
 using System.Collections.Generic;
 using System.Linq;
 using AdminStudio.ESBIntegration;
