@@ -107,6 +107,29 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
+        public void PackageFeedPageListsTheFeedsPackagesInTheEvaluation()
+        {
+            File.WriteAllText(Path.Combine(_dir, "packages.json"), "[{ \"PackageFeedId\": 101, \"ProductName\": \"7-Zip\", \"Version\": \"23.01\", \"Platform\": \"x64\" }]");
+            Environment.SetEnvironmentVariable("PACKAGE_FEED", _dir);
+            try
+            {
+                using (var form = StartImport())
+                {
+                    ((RadioButton)form.Controls.Find("rdoBtnPackageFeed", true)[0]).Checked = true;
+                    var wizard = (WizardControl)form.Controls.Find("importWizardControl", true)[0];
+                    Click(wizard, "&Next >");
+                    Assert.Equal("pgSearchPackageFeed", wizard.SelectedPage.Name);
+                    var listed = (IEnumerable<ASPackageFeedViewModel>)((DevExpress.XtraGrid.GridControl)form.Controls.Find("gridControlPackageFeed", true)[0]).DataSource;
+                    Assert.Equal("101 7-Zip 23.01 x64", string.Join(", ", listed.Select(p => $"{p.PackageFeedId} {p.ProductName} {p.Version} {p.Platform}")));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PACKAGE_FEED", null);
+            }
+        }
+
+        [Fact]
         public void DistributionWizardPublishesACatalogPackageToTheWorkspaceOneGroup()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);

@@ -11,6 +11,12 @@ namespace AdminStudio.SCCM.Model
 
         public string Manufacturer { get; set; }
 
+        public string Platform { get; set; }
+
+        public string Type { get; set; }
+
+        public string Language { get; set; }
+
         public string IconData { get; set; }
     }
 }

@@ -1,5 +1,5 @@
-// Stands in for the package feed web service: the feed is a local folder (FeedFolder) holding packages.json (the
-// packages' details) and <id>/<file> for each package's files; with no folder set the feed answers nothing.
+// Stands in for the package feed web service: the feed is a local folder (FeedFolder, the PACKAGE_FEED setting) holding
+// packages.json (the packages' details) and <id>/<file> for each package's files; with no folder set the feed answers nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,8 +17,14 @@ namespace AdminStudio.PackageFeed.Service
     {
         private List<PackageFeedViewModel> _packages;
 
-        /// <summary>The folder that stands for the package feed service; null when the service cannot be reached.</summary>
-        public static string FeedFolder { get; set; }
+        /// <summary>
+        /// The folder that stands for the package feed service: the PACKAGE_FEED environment variable; null (unset) when
+        /// the service cannot be reached.
+        /// </summary>
+        public static string FeedFolder
+        {
+            get { return Environment.GetEnvironmentVariable("PACKAGE_FEED"); }
+        }
 
         /// <summary>True until the feed's data has been synced into this gateway.</summary>
         public bool RequiresSync
@@ -29,19 +35,14 @@ namespace AdminStudio.PackageFeed.Service
         /// <summary>Reads the feed's package list; false when the feed cannot be reached.</summary>
         public bool SyncPackageFeedData()
         {
-            string list = FeedFolder == null ? null : Path.Combine(FeedFolder, "packages.json");
-            if (list == null || !File.Exists(list))
-            {
-                return false;
-            }
-            _packages = JsonConvert.DeserializeObject<List<PackageFeedViewModel>>(File.ReadAllText(list));
-            return true;
+            _packages = ReadFeed();
+            return _packages != null;
         }
 
-        /// <summary>The packages an evaluation may see: those of the synced feed, null before a sync.</summary>
+        /// <summary>The packages an evaluation may see, read from the feed with no sync: those it lists (none when it cannot be read).</summary>
         public IEnumerable<ASPackageFeedViewModel> GetEvalData()
         {
-            return _packages?.Select(ToSearchResult).ToList();
+            return (ReadFeed() ?? new List<PackageFeedViewModel>()).Select(ToSearchResult).ToList();
         }
 
         /// <summary>The synced packages whose fields contain every criterion's text (ignoring case).</summary>
@@ -89,6 +90,12 @@ namespace AdminStudio.PackageFeed.Service
             }, cancellation.Token);
         }
 
+        private static List<PackageFeedViewModel> ReadFeed()
+        {
+            string list = FeedFolder == null ? null : Path.Combine(FeedFolder, "packages.json");
+            return list == null || !File.Exists(list) ? null : JsonConvert.DeserializeObject<List<PackageFeedViewModel>>(File.ReadAllText(list));
+        }
+
         private static ASPackageFeedViewModel ToSearchResult(PackageFeedViewModel package)
         {
             return new ASPackageFeedViewModel
@@ -97,6 +104,9 @@ namespace AdminStudio.PackageFeed.Service
                 ProductName = package.ProductName,
                 Version = package.Version,
                 Manufacturer = package.Manufacturer,
+                Platform = package.Platform,
+                Type = package.Type,
+                Language = package.Language,
                 IconData = package.IconData
             };
         }
