@@ -1,4 +1,5 @@
 // Stands in for a ConfigMgr site server: the WMI class instances of one site kept in memory and selected by simple WQL.
+// The CONFIGMGR_SITE setting ("server;site code[;user;password]") names a site with no instances.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,12 +43,15 @@ namespace AdminStudio.SCCM.Integrator
         }
 
         /// <summary>
-        /// The reachable site of that server and site code that takes the credentials (an empty user name is the
-        /// Windows account, which the site takes); null when there is none.
+        /// The reachable site (one added or the one of the CONFIGMGR_SITE environment variable) of that server and site
+        /// code that takes the credentials (an empty user name is the Windows account, which the site takes); null when
+        /// there is none.
         /// </summary>
         public static ConfigMgrSite Connect(string server, string siteCode, string userName, string password)
         {
-            return _sites.FirstOrDefault(s => string.Equals(s.Server, server, StringComparison.OrdinalIgnoreCase)
+            string[] setting = (Environment.GetEnvironmentVariable("CONFIGMGR_SITE") ?? string.Empty).Split(';');
+            var settingSite = setting.Length < 2 ? new ConfigMgrSite[0] : new[] { new ConfigMgrSite(setting[0], setting[1], setting.ElementAtOrDefault(2), setting.ElementAtOrDefault(3) ?? string.Empty) };
+            return _sites.Concat(settingSite).FirstOrDefault(s => string.Equals(s.Server, server, StringComparison.OrdinalIgnoreCase)
                 && string.Equals(s.SiteCode, siteCode, StringComparison.OrdinalIgnoreCase)
                 && (string.IsNullOrEmpty(userName) || (string.Equals(s.UserName, userName, StringComparison.OrdinalIgnoreCase) && s.Password == password)));
         }
