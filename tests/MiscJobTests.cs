@@ -158,9 +158,10 @@ namespace AdminStudio.Tests
             view.LoadEnterprisePolicy(policy.Oid, "iOS Baseline");
 
             Assert.Equal("iOS Baseline", view.Controls.Find("labelProductName", true).Single().Text);
-            // the host gives no custom view of the EP import plug-in here, so the grid has no feature rows
+            // the host's EP import plug-in view lays out the features; those the policy does not set show "Not Set"
             DataTable rows = (DataTable)Ui.Find<DevExpress.XtraGrid.GridControl>(view, "gcFeatures").DataSource;
-            Assert.Empty(rows.Rows);
+            Assert.Equal("Camera|Camera|false", string.Join("|", rows.Select("Name = 'Camera'").Single().ItemArray));
+            Assert.Equal("Not Set", rows.Select("Name = 'Cloud backup'").Single()["Value"]);
         }
 
         [Fact]

@@ -88,11 +88,13 @@ namespace AdminStudio.Services.Client
         }
 
         /// <summary>
-        /// The custom view a plug-in gives for its data; no plug-in the stand-in loads has one.
+        /// The custom view a host plug-in gives for its data: CustomViews/&lt;plug-in id&gt;.xml beside the program (the
+        /// enterprise-policy import plug-in's ships with the stand-in); null for a plug-in without one.
         /// </summary>
         public string GetCustomView(string pluginId)
         {
-            return null;
+            string view = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CustomViews", pluginId + ".xml");
+            return File.Exists(view) ? File.ReadAllText(view) : null;
         }
 
         /// <summary>
