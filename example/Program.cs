@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using AdminStudio;
+using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Control.AppAttach;
@@ -25,6 +26,7 @@ namespace Example
                 return 1;
             }
             var catalog = "Data Source=" + args[0];
+            log4net.Config.BasicConfigurator.Configure(new log4net.Appender.ConsoleAppender { Threshold = log4net.Core.Level.Info, Layout = new log4net.Layout.PatternLayout("%level %message%newline"), Target = "Console.Error" });
             try
             {
                 return RunJob(catalog, args);
@@ -64,6 +66,7 @@ namespace Example
                 case "import":
                     return Show(new ImportWizard(catalog, long.Parse(args[2])));
                 case "distribute":
+                    new ApplicationFrameworkInterface(catalog).ImportSysConnection(args[3]);
                     return Show(new DistributionWizard(catalog, long.Parse(args[2])));
                 case "deploymentview":
                     var deploymentView = new CatalogDeploymentViewControl { Dock = DockStyle.Fill };
@@ -84,6 +87,9 @@ namespace Example
                     return ShowForApplication(catalog, args[2], (cdl, application) => new CategoryControl(cdl, application, false));
                 case "signpackage":
                     return Show(new SignPackageControl(catalog, long.Parse(args[2])));
+                case "wrap":
+                    var wrap = new PackageWrapUIService(catalog);
+                    return RunService(wrap, () => wrap.DoPackageWrap(long.Parse(args[2]), args[3], string.Empty, default(Enumerations.TargetType)));
                 case "policyview":
                     var policyView = new EnterprisePolicyViewControl(catalog) { Dock = DockStyle.Fill };
                     policyView.LoadEnterprisePolicy(int.Parse(args[2]), args[3]);
@@ -140,6 +146,22 @@ namespace Example
                 }
             }
             return 0;
+        }
+
+        static int RunService(BaseUIService service, Action start)
+        {
+            var finished = new ManualResetEvent(false);
+            bool failed = false;
+            service.JobStartingEvent += total => { };
+            service.JobStatusEvent += text => Console.WriteLine(text);
+            service.JobDataEvent += data => Console.WriteLine(data);
+            service.JobErrorEvent += (text, nFailed) => { failed = true; Console.WriteLine(text); };
+            service.JobCompletedEvent += (nDone, nRemaining) => Console.WriteLine($"{nDone} done, {nRemaining} remaining");
+            service.JobFinishedEvent += (failedFiles, ids) => finished.Set();
+            start();
+            finished.WaitOne();
+            Console.WriteLine(failed ? "failed" : "completed");
+            return failed ? 1 : 0;
         }
 
         static int RunCommand(string catalog, string connectionXml, Action<AFAsyncCommand, string> start)
