@@ -83,6 +83,7 @@ namespace AdminStudio.Tests
                 Assert.Equal("pgGroupSelection", wizard.SelectedPage.Name);
                 Click(wizard, "&Next >");
                 Assert.Equal("pgSummary", wizard.SelectedPage.Name);
+                Assert.Matches(@"will be available in\s+Office", form.Controls.Find("rtxtBoxSummary", true)[0].Text);
                 Click(wizard, "&Next >");
                 WaitFor(() => wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").Enabled);
 
