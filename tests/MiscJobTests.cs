@@ -70,10 +70,11 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void WelrotecSearchFindsTheGroupsPackagesByPublisher()
+        public void WelrotecSearchFindsThePackagesOfTheGroupAndItsSubGroupsByPublisher()
         {
-            _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (7, 'Tools');"));
-            foreach (var p in new[] { ("Notepad++", "Don Ho", 7), ("7-Zip", "Igor Pavlov", 7), ("WinZip", "Don Ho Inc", 8) })
+            _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (7, 'Tools'), (9, 'Editors');"
+                + " INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (9, 7);"));
+            foreach (var p in new[] { ("Notepad++", "Don Ho", 9), ("7-Zip", "Igor Pavlov", 7), ("WinZip", "Don Ho Inc", 8) })
             {
                 ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
                 application.GroupID = p.Item3;

@@ -12,8 +12,8 @@ using DevExpress.XtraEditors;
 namespace AdminStudio.Platform.Core.InventoryAdapter
 {
     /// <summary>
-    /// Searches the packages of a catalog group by product name or publisher and creates a Welrotec (FlexNet)
-    /// local identifier for the selected one.
+    /// Searches the packages of a catalog group and the groups below it by product name or publisher and creates a
+    /// Welrotec (FlexNet) local identifier for the selected one.
     /// </summary>
     public partial class WelrotecApplicationSearchControl : XtraForm, IWelrotecApplicationSearchControl
     {
@@ -24,7 +24,12 @@ namespace AdminStudio.Platform.Core.InventoryAdapter
         {
             InitializeComponent();
             _cdl = new ClientDataLayer(connectionString);
-            _packages = _cdl.FindObjects<ASCMApplication>(new BinaryOperator("GroupID", (int)groupID))
+            // the group and the groups below it, as the catalog tree holds them
+            List<ASAppPackageGroupTree> tree = _cdl.Execute(session => ASGetAppPackageGroupTree.ExecASGetAppPackageGroupTreeIntoObjects(session)).ToList();
+            List<int> groups = new List<int> { (int)groupID };
+            for (int i = 0; i < groups.Count; i++)
+                groups.AddRange(tree.Where(node => !node.IsPackage() && node.ParentId == groups[i]).Select(node => node.MemberGroupId).Except(groups).ToList());
+            _packages = _cdl.FindObjects<ASCMApplication>(new InOperator("GroupID", groups))
                 .SelectMany(application => application.DeploymentTypes)
                 .Select(deploymentType => deploymentType.Package)
                 .Where(package => package != null)
