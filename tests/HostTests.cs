@@ -104,6 +104,15 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
+        public void ImportServiceHandsAWebSitesUserAndPasswordToTheHost()
+        {
+            var service = new ImportUIService(_connection);
+            RunJob(service, () => service.DoImportFromWebSite("http://intranet/crm", @"Applications\Office", "webuser", "secret"));
+            ImportRequest request = AFAsyncCommand.HostRequests.OfType<ImportRequest>().Single(r => r.Source == "http://intranet/crm");
+            Assert.Equal(new[] { "webuser", "secret", null }, new[] { request.WebUserName, request.WebPassword, request.ConnectionName });
+        }
+
+        [Fact]
         public void ImportServiceListsTheCatalogGroupsBelowTheRoot()
         {
             var cdl = new ClientDataLayer(_connection);

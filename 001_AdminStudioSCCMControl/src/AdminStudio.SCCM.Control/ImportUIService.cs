@@ -68,7 +68,7 @@ namespace AdminStudio.SCCM.Control
         /// </summary>
         public void DoImportFromWebSite(string url, string groupPath, string webUserName, string webPassword)
         {
-            _queueImportRequests.Enqueue(new ImportRequest { Source = url, GroupPath = normalizeGroupPath(groupPath), ConnectionName = webUserName });
+            _queueImportRequests.Enqueue(new ImportRequest { Source = url, GroupPath = normalizeGroupPath(groupPath), WebUserName = webUserName, WebPassword = webPassword });
             StartJob(_queueImportRequests.Count);
         }
 

@@ -14,8 +14,13 @@ namespace AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Reposit
 
         public List<string> SupportFiles { get; set; } = new List<string>();
 
-        /// <summary>The deployment system connection or web user the import reads with; null for a file.</summary>
+        /// <summary>The deployment system connection the import reads with; null otherwise.</summary>
         public string ConnectionName { get; set; }
+
+        /// <summary>The user and password a web site is read with; null otherwise.</summary>
+        public string WebUserName { get; set; }
+
+        public string WebPassword { get; set; }
 
         /// <summary>The package feed's data of a package downloaded from the feed; null otherwise.</summary>
         public PackageFeedContext PackageFeedContext { get; set; }
