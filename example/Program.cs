@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using AdminStudio;
+using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Control.AppAttach;
@@ -11,6 +14,8 @@ using AdminStudio.SCCM.Control.PatchControls;
 using AdminStudio.SCCM.Model;
 using AdminStudio.SCCM.Service;
 using AdminStudio.Services.Client;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
 
 namespace Example
 {
@@ -88,6 +93,16 @@ namespace Example
                     var policyView = new EnterprisePolicyViewControl(catalog) { Dock = DockStyle.Fill };
                     policyView.LoadEnterprisePolicy(int.Parse(args[2]), args[3]);
                     return Show(new Form { Text = args[3], Width = 800, Height = 600, Controls = { policyView } });
+                case "citrixprofiles":
+                    var profiles = new CitrixAlternateProfileForm { dataSource = Table(args, "IP", "Profile") };
+                    profiles.SetDataSource();
+                    return ShowTable(profiles, profiles.dataSource);
+                case "citrixfilters":
+                    var filters = new CitrixAccessGatewayFiltersForm { dataSource = Table(args, "FarmName", "Filter") };
+                    filters.SetDataSource();
+                    return ShowTable(filters, filters.dataSource);
+                case "caspersubstitute":
+                    return ChooseCasperSubstitute(new Session(new ClientDataLayer(catalog).ConnectionString), int.Parse(args[2]), args.Skip(3).ToList());
             }
             Console.Error.WriteLine("unknown job " + args[1]);
             return 1;
@@ -111,6 +126,40 @@ namespace Example
                 return 1;
             }
             return Show(open(cdl, application));
+        }
+
+        // a table of the columns with the rows given as arguments, a value each column
+        static DataTable Table(string[] args, params string[] columns)
+        {
+            var table = new DataTable();
+            Array.ForEach(columns, column => table.Columns.Add(column));
+            for (int i = 2; i + columns.Length <= args.Length; i += columns.Length)
+                table.Rows.Add(args.Skip(i).Take(columns.Length).ToArray());
+            return table;
+        }
+
+        static int ShowTable(Form form, DataTable table)
+        {
+            int result = Show(form);
+            foreach (DataRow row in table.Select())
+                Console.WriteLine(string.Join(" | ", row.ItemArray));
+            return result;
+        }
+
+        static int ChooseCasperSubstitute(Session session, int deploymentTypeOid, List<string> casperPackages)
+        {
+            // the Casper plug-in (its id names its dependency table) with its package type, as the host registers it
+            var plugin = new SupportedPlugin { PluginID = new Guid("D66C6D17-8DD5-4941-9D12-9CED61BA4C9E"), PluginName = "Casper", FileExtensions = "pkg,dmg" };
+            if (session.FindObject<ASCMSupportedPackageTypes>(new BinaryOperator("PluginID", plugin.PluginID)) == null)
+                new ASCMSupportedPackageTypes(session) { PluginID = plugin.PluginID }.Save();
+            var deploymentType = session.GetObjectByKey<ASCMDeploymentType>(deploymentTypeOid) ?? throw new InvalidOperationException("no deployment type " + deploymentTypeOid);
+            using (var dialog = new CasperSubstitutePackage(session, deploymentType, plugin, casperPackages, 1))
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return 1;
+                Console.WriteLine(dialog.SubstitutePackage);
+                return 0;
+            }
         }
 
         static int ListDeployPlugins(string catalog)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,6 +64,60 @@ namespace AdminStudio.Tests
             ASCMAppVEnvGroupObject groupObject = group.GroupDeploymentTypes.Single();
             Assert.Equal("Office App-V", groupObject.PackageName);
             Assert.Equal(1, groupObject.DTOrder);
+        }
+
+        [Fact]
+        public void CitrixProfileFormKeepsAValidAddressRangeAndRefusesABadOne()
+        {
+            // as the example's citrixprofiles job (the host) opens it
+            var form = new CitrixAlternateProfileForm { dataSource = new DataTable { Columns = { "IP", "Profile" } } };
+            form.dataSource.Rows.Add("10.0.0.1-10.0.0.255", @"\\srv\a.profile");
+            form.SetDataSource();
+            string refusal = null;
+
+            DialogResult result = Ui.Drive(form, (nameof(CitrixAlternateProfileForm), f =>
+            {
+                // the user types into the address cell and leaves it
+                DataGridView grid = Ui.All(f).OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "10.0.0.1-10.0.0.256";
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Assert.Equal(0, grid.CurrentCell.ColumnIndex);
+                grid.EditingControl.Text = "10.0.0.1-10.0.0.99";
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Ui.Click(f, "btnOK");
+            }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }));
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("Provide a valid IP range in the format FromIP-ToIP (1.0.0.0-255.255.255.255)", refusal);
+            Assert.Equal(new object[] { "10.0.0.1-10.0.0.99", @"\\srv\a.profile" }, form.dataSource.Rows.Cast<DataRow>().Single().ItemArray);
+        }
+
+        [Fact]
+        public void CitrixFiltersFormRemovesARowAndRefusesAnEmptyFarmName()
+        {
+            var form = new CitrixAccessGatewayFiltersForm { dataSource = new DataTable { Columns = { "FarmName", "Filter" } } };
+            form.dataSource.Rows.Add("Farm A", "Filter A");
+            form.dataSource.Rows.Add("Farm B", "Filter B");
+            form.SetDataSource();
+            string refusal = null;
+
+            Ui.Drive(form, (nameof(CitrixAccessGatewayFiltersForm), f =>
+            {
+                DataGridView grid = Ui.All(f).OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Ui.Click(f, "btnDelete");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "";
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.CancelEdit();
+                Ui.Click(f, "btnOK");
+            }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }));
+
+            Assert.Equal("Please enter a Farm name", refusal);
+            Assert.Equal(new object[] { "Farm B", "Filter B" }, form.dataSource.Rows.Cast<DataRow>().Single().ItemArray);
         }
 
         [Fact]
