@@ -13,6 +13,9 @@ namespace AdminStudio.SCCM.Model
         private int _groupID;
         public int GroupID { get => _groupID; set => SetPropertyValue(nameof(GroupID), ref _groupID, value); }
 
+        /// <summary>The application's name: the name of its catalog group.</summary>
+        public string Name => Session.ExecuteScalar("SELECT GroupName FROM cstblGroups WHERE GroupCode = " + GroupID) as string;
+
         [Association("ASCMApplication-DeploymentTypes")]
         public XPCollection<ASCMDeploymentType> DeploymentTypes => GetCollection<ASCMDeploymentType>(nameof(DeploymentTypes));
 
@@ -30,6 +33,6 @@ namespace AdminStudio.SCCM.Model
         }
 
         /// <summary>The deployment types as rows for the deployment type grid.</summary>
-        public List<ASCMDeploymentTypeForUI> DeploymentTypesForUI => DeploymentTypes.Select(dt => new ASCMDeploymentTypeForUI { Oid = dt.Oid, Name = dt.Name, Priority = dt.Priority }).ToList();
+        public List<ASCMDeploymentTypeForUI> DeploymentTypesForUI => DeploymentTypes.Select(dt => new ASCMDeploymentTypeForUI { Oid = dt.Oid, Name = dt.Name, Type = dt.Type, Priority = dt.Priority }).ToList();
     }
 }

@@ -28,6 +28,15 @@ namespace AdminStudio.SCCM.Model
         private int _priority;
         public int Priority { get => _priority; set => SetPropertyValue(nameof(Priority), ref _priority, value); }
 
+        private bool _autoInstall;
+        public bool AutoInstall { get => _autoInstall; set => SetPropertyValue(nameof(AutoInstall), ref _autoInstall, value); }
+
         public string GroupName => DependencyGroup?.GroupName;
+
+        /// <summary>The deployment type depended on: its name (catalog) or its ConfigMgr id.</summary>
+        public string ApplicationName => DependentDT != null ? DependentDT.Name : DependencyID;
+
+        /// <summary>The technology of the deployment type depended on (catalog).</summary>
+        public string Type => DependentDT?.Type;
     }
 }

@@ -9,6 +9,8 @@ namespace AdminStudio.SCCM.Model
 
         public string Application { get; set; }
 
+        public string Type { get; set; }
+
         public int Priority { get; set; }
 
         public bool Selected { get; set; }

@@ -10,5 +10,8 @@ namespace AdminStudio.SCCM.Model
 
         private DetectionMethod _detectionMethodType;
         public DetectionMethod DetectionMethodType { get => _detectionMethodType; set => SetPropertyValue(nameof(DetectionMethodType), ref _detectionMethodType, value); }
+
+        [Association("ASCMInstaller-ReturnCodes")]
+        public XPCollection<ASCMReturnCodes> ReturnCodes => GetCollection<ASCMReturnCodes>(nameof(ReturnCodes));
     }
 }

@@ -30,5 +30,8 @@ namespace AdminStudio.SCCM.Model
         public string FormattedValue { get => Value; set => Value = value; }
 
         public string PropertyName => Property?.Name;
+
+        /// <summary>The property's name as the grids' Property column shows it.</summary>
+        public string DisplayName => Property?.Name;
     }
 }

@@ -8,6 +8,7 @@ namespace AdminStudio.SCCM.Model
         public ASCMReturnCodes(Session session) : base(session) { }
 
         private ASCMInstaller _installer;
+        [Association("ASCMInstaller-ReturnCodes")]
         public ASCMInstaller Installer { get => _installer; set => SetPropertyValue(nameof(Installer), ref _installer, value); }
 
         private int _value;

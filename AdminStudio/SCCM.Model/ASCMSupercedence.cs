@@ -36,6 +36,15 @@ namespace AdminStudio.SCCM.Model
         private string _supercedenceScopeID;
         public string SupercedenceScopeID { get => _supercedenceScopeID; set => SetPropertyValue(nameof(SupercedenceScopeID), ref _supercedenceScopeID, value); }
 
+        private bool _uninstall;
+        public bool Uninstall { get => _uninstall; set => SetPropertyValue(nameof(Uninstall), ref _uninstall, value); }
+
+        /// <summary>The superseded deployment type's application (catalog) or the name part of its ConfigMgr id ("id|name").</summary>
+        public string Application => SupercededDT != null ? SupercededDT.Application?.Name : ApplicationID?.Substring(ApplicationID.IndexOf('|') + 1) ?? string.Empty;
+
+        /// <summary>The deployment type that supersedes: the owner.</summary>
+        public string ReplacementDeploymentType => DeploymentType?.Name;
+
         /// <summary>The superseded deployment type's name (catalog) or the name part of its ConfigMgr scope id ("scope|name").</summary>
         public string OldDeploymentType => SupercededDT != null ? SupercededDT.Name : ApplicationScopeID?.Substring(ApplicationScopeID.IndexOf('|') + 1) ?? string.Empty;
     }

@@ -5,6 +5,7 @@ using System.Linq;
 using AdminStudio.SCCM.Model;
 using AdminStudio.Utilities;
 using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -31,6 +32,7 @@ namespace AdminStudio.SCCM.Control
             foreach (ASCMDeploymentType deploymentType in _application.DeploymentTypes)
             {
                 _cdl.SaveObjects(deploymentType.Programs);
+                _cdl.SaveObjects(deploymentType.Supersedes);
                 foreach (ASCMContent content in deploymentType.Contents)
                     _cdl.SaveObjects(content.Properties);
             }
@@ -59,7 +61,10 @@ namespace AdminStudio.SCCM.Control
                     e.ChildList = deploymentType.Contents.Count > 0 ? deploymentType.Contents[0].Properties : null;
                     break;
                 case "Programs":
-                    e.ChildList = deploymentType.Programs;
+                    e.ChildList = GetProgramProperties(deploymentType, false);
+                    break;
+                case "User Experience":
+                    e.ChildList = GetProgramProperties(deploymentType, true);
                     break;
                 case "Detection Method":
                     e.ChildList = deploymentType.DetectionMethods;
@@ -74,12 +79,23 @@ namespace AdminStudio.SCCM.Control
                     e.ChildList = deploymentType.Supersedes;
                     break;
                 case "Return Codes":
-                    e.ChildList = _cdl.FindObjects<ASCMReturnCodes>(new BinaryOperator("Installer", deploymentType.Installer));
+                    e.ChildList = deploymentType.Installer?.ReturnCodes;
                     break;
                 case "Install Behavior":
                     e.ChildList = deploymentType.InstallBehaviors;
                     break;
             }
+        }
+
+        /// <summary>The program settings that ConfigMgr shows on a deployment type's User Experience tab.</summary>
+        private static readonly string[] UserExperienceProperties = { "InstallBehaviour", "LogonRequirement", "ProgramVisibility", "EnforceBehaviour",
+            "ExecuteTime", "MaxExecuteTime", "RequiresUserInteraction", "ProvisionForAllUsers" };
+
+        /// <summary>The deployment type's program property values of the User Experience tab, or those of the Programs tab.</summary>
+        private XPCollection<ASCMPropertyValue> GetProgramProperties(ASCMDeploymentType deploymentType, bool userExperience)
+        {
+            CriteriaOperator category = new InOperator("Property.Name", UserExperienceProperties);
+            return _cdl.FindObjects<ASCMPropertyValue>(new BinaryOperator("DeploymentType", deploymentType) & (userExperience ? category : new NotOperator(category)));
         }
 
         /// <summary>
