@@ -533,12 +533,10 @@ namespace AdminStudio.SCCM.Control
         {
             var sb = new StringBuilder();
             sb.Append(Resources.Msg_Stc_DepWzd_SumTxt);
-            sb.Append(Resources.Msg_Stc_DepWzd_SumTxt_TarDT);
-            sb.Append(CurrentDeployment);
+            sb.AppendFormat(Resources.Msg_Stc_DepWzd_SumTxt_TarDT, CurrentDeploymentName, CurrentDeploymentFriendlyString);
             sb.AppendLine();
             sb.AppendLine();
-            sb.Append(Resources.Msg_Stc_DepWzd_SumTxt_GrpName);
-            sb.Append(GroupName);
+            sb.AppendFormat(Resources.Msg_Stc_DepWzd_SumTxt_GrpName, GroupName);
             sb.AppendLine();
             sb.AppendLine();
             sb.Append(Resources.Msg_Stc_DepWzd_SumTxt_Dep);
