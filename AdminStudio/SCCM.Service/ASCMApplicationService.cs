@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -150,7 +152,8 @@ namespace AdminStudio.SCCM.Service
 
         /// <summary>
         /// The properties of the Windows Installer package (ProductCode, ProductVersion, UpgradeCode ...) read with
-        /// the Windows Installer; empty when the file cannot be read.
+        /// the Windows Installer, or with msitools' msiinfo where there is no msi.dll (Mono); empty when the file
+        /// cannot be read.
         /// </summary>
         public static Dictionary<string, string> GetProductCode(string msiPath)
         {
@@ -170,7 +173,7 @@ namespace AdminStudio.SCCM.Service
             }
             catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
             {
-                Logging.logger.Error("Windows Installer is not available to read " + msiPath, ex);
+                properties = GetPropertiesWithMsiinfo(msiPath);
             }
             finally
             {
@@ -182,6 +185,38 @@ namespace AdminStudio.SCCM.Service
                 {
                     MsiCloseHandle(database);
                 }
+            }
+            return properties;
+        }
+
+        /// <summary>The Property table as "msiinfo export file Property" writes it: three header lines, then "name TAB value" lines.</summary>
+        private static Dictionary<string, string> GetPropertiesWithMsiinfo(string msiPath)
+        {
+            Dictionary<string, string> properties = new Dictionary<string, string>();
+            try
+            {
+                ProcessStartInfo startInfo = new ProcessStartInfo("msiinfo", "export \"" + msiPath + "\" Property")
+                {
+                    UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8
+                };
+                using (Process msiinfo = Process.Start(startInfo))
+                {
+                    string[] lines = msiinfo.StandardOutput.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+                    msiinfo.WaitForExit();
+                    if (msiinfo.ExitCode != 0)
+                    {
+                        Logging.logger.Error("msiinfo cannot read " + msiPath);
+                        return properties;
+                    }
+                    foreach (string[] row in lines.Skip(3).Select(line => line.Split(new[] { '\t' }, 2)).Where(row => row.Length == 2))
+                    {
+                        properties[row[0]] = row[1];
+                    }
+                }
+            }
+            catch (Win32Exception ex)
+            {
+                Logging.logger.Error("Neither the Windows Installer nor msiinfo (msitools) is available to read " + msiPath, ex);
             }
             return properties;
         }
