@@ -98,6 +98,101 @@ namespace AdminStudio.Tests
             Assert.Equal(deploymentType.Oid, saved.DeploymentType.Oid);
         }
 
+        /// <summary>A small MSI built with wixl (msitools): Acme Editor 2.1.0.</summary>
+        static readonly string EditorMsi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "editor.msi");
+        const string EditorProductCode = "{8E3C1A2B-4D5F-4A6B-9C7D-1E2F3A4B5C6D}";
+
+        [Fact]
+        public void DetectionMethodWizardReadsProductCodeAndVersionOfTheBrowsedMsi()
+        {
+            using (DetectionMethodWizardForm form = new DetectionMethodWizardForm(_cdl))
+            {
+                form.Show();
+                WizardControl wizard = Ui.Find<WizardControl>(form, "wcDetectionMethod");
+                Ui.Find<RadioGroup>(form, "rgDetectionType").SelectedIndex = (int)DetectionTypes.MsiProductCode;
+                wizard.SetNextPage();
+                Ui.Answer(() => Ui.Click(form, "btnBrowseMSI"), ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
+                Assert.Equal(EditorProductCode, Ui.Find<TextEdit>(form, "tbMsiProductCode").Text);
+                Ui.Find<ComboBoxEdit>(form, "cbMsiProperty").Text = "Version";
+                Assert.Equal("2.1.0", Ui.Find<TextEdit>(form, "tbMsiValue").Text);
+                Ui.Find<ComboBoxEdit>(form, "cbMsiOperator").Text = "Greater than or equal to";
+                wizard.SetNextPage();
+                Finish(wizard);
+
+                Assert.Equal("", string.Join("|", _messages));
+                Assert.Equal(EditorProductCode, form.Clause.MsiProductCode);
+                Assert.Equal(MsiProperties.Version, form.Clause.MsiProperty);
+                Assert.Equal("2.1.0", form.Clause.Value);
+            }
+        }
+
+        /// <summary>Opens the tab of the expanded deployment type; its rows as the cells show them.</summary>
+        static List<string> ShowTab(DeploymentTypeControl control, string name)
+        {
+            TabPage tab = Ui.All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).Single(p => p.Text == name);
+            ((TabControl)tab.Parent).SelectedTab = tab;
+            DataGridView grid = (DataGridView)tab.Controls[0];
+            grid.Focus();
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", grid.Columns.Cast<DataGridViewColumn>().Select(c => r.Cells[c.Index].FormattedValue))).ToList();
+        }
+
+        [Fact]
+        public void DeploymentTypeEditorShowsTheCatalogAndSavesAReturnCodeAndAProductCode()
+        {
+            ASCMDeploymentType deploymentType = AddApplication();
+            _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (7, 'Acme Editor'); INSERT INTO cstblGroups VALUES (8, 'Acme Tools');"));
+            ASCMDeploymentType tools = _cdl.CreateObject<ASCMDeploymentType>();
+            tools.Name = "Acme Tools MSI";
+            tools.Type = "MSI";
+            tools.Application = _cdl.CreateObject<ASCMApplication>();
+            tools.Application.GroupID = 8;
+            tools.Save();
+            // as the host's import stores them: program settings, User Experience settings last
+            foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "SourceUpdateProductCode=", "ExecuteTime=10", "MaxExecuteTime=120" })
+            {
+                ASCMPropertyValue value = _cdl.CreateObject<ASCMPropertyValue>();
+                value.Property = _cdl.CreateObject<ASCMProperty>();
+                value.Property.Name = setting.Split('=')[0];
+                value.Value = setting.Split('=')[1];
+                value.DeploymentType = deploymentType;
+                value.Save();
+            }
+            ASCMDependencyGroup group = new ASCMDependencyGroup(deploymentType.Session) { GroupName = "Runtimes", DeploymentType = deploymentType };
+            new ASCMDependency(deploymentType.Session) { DeploymentType = deploymentType, DependencyGroup = group, DependentDT = tools, Source = PackageSource.Catalog, AutoInstall = true }.Save();
+            new ASCMSupercedence(deploymentType.Session) { DeploymentType = deploymentType, SupercededDT = tools, Source = PackageSource.Catalog, Uninstall = true }.Save();
+
+            using (Form host = new Form())
+            {
+                DeploymentTypeControl control = new DeploymentTypeControl { Dock = DockStyle.Fill };
+                host.Controls.Add(control);
+                host.Show();
+                control.LoadApplicationDeploymentData(7, deploymentType.Oid, _cdl);
+
+                Assert.Equal("Acme Editor MSI|MSI|0", string.Join("|", Ui.All(control).OfType<DataGridView>().First().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
+                Assert.Equal(new[] { "ExecuteTime|10", "MaxExecuteTime|120" }, ShowTab(control, "User Experience"));
+                Assert.Equal(new[] { "Runtimes|Acme Tools MSI|MSI|True|Catalog" }, ShowTab(control, "Dependencies"));
+                Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));
+                Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" }, ShowTab(control, "Programs"));
+
+                ShowTab(control, "Return Codes");
+                ToolStrip strip = Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddReturnCode"));
+                Ui.Answer(() => strip.Items["btnAddReturnCode"].PerformClick(), (nameof(ReturnCodesForm), f =>
+                {
+                    Ui.Find<TextEdit>(f, "teValue").Text = "3010";
+                    Ui.Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
+                    Ui.Find<TextEdit>(f, "teName").Text = "Reboot required";
+                    Ui.Click(f, "btnOK");
+                }));
+                Assert.Equal(new[] { "3010|Soft Reboot|Reboot required|" }, ShowTab(control, "Return Codes"));
+            }
+
+            Assert.Equal("", string.Join("|", _messages));
+            ClientDataLayer catalog = new ClientDataLayer(_cdl.ConnectionString);
+            ASCMReturnCodes saved = catalog.FindObjects<ASCMReturnCodes>().Single();
+            Assert.Equal(new object[] { 3010, "Soft Reboot", "Reboot required", deploymentType.Package.RowID }, new object[] { saved.Value, saved.CodeType, saved.Name, saved.Package.RowID });
+            Assert.Equal(deploymentType.Installer.Oid, saved.Installer.Oid);
+        }
+
         [Fact]
         public void DetectionMethodWizardBuildsAFileVersionClause()
         {

@@ -90,34 +90,6 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void ReturnCodeIsSavedForTheDeploymentType()
-        {
-            ASCMDeploymentType deploymentType = AddDeploymentType("Office MSI", @"C:\pkgs\office.msi");
-
-            // as the deployment type editor's Add Return Code button does
-            using (ReturnCodesForm form = new ReturnCodesForm(deploymentType.Package) { Session = deploymentType.Session })
-            {
-                DialogResult result = Ui.Drive(form, (nameof(ReturnCodesForm), f =>
-                {
-                    Ui.Find<TextEdit>(f, "teValue").Text = "3010";
-                    Ui.Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
-                    Ui.Find<TextEdit>(f, "teName").Text = "Reboot required";
-                    Ui.Click(f, "btnOK");
-                }));
-                Assert.Equal(DialogResult.OK, result);
-                form.Returncodes.Installer = deploymentType.Installer;
-                form.Returncodes.Package = deploymentType.Package;
-                form.Returncodes.Save();
-            }
-
-            ASCMReturnCodes saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMReturnCodes>().Single();
-            Assert.Equal(3010, saved.Value);
-            Assert.Equal("Soft Reboot", saved.CodeType);
-            Assert.Equal("Reboot required", saved.Name);
-            Assert.Equal(deploymentType.Package.RowID, saved.Package.RowID);
-        }
-
-        [Fact]
         public void DependencyGroupEditSavesNameAndPriorityOrder()
         {
             ASCMDeploymentType deploymentType = AddDeploymentType("App", @"C:\pkgs\app.msi");

@@ -157,6 +157,9 @@ namespace AdminStudio.Tests
                     Assert.Equal("Runtimes - .NET 4.8", dotNet.Application + " - " + dotNet.Name);
                     dotNet.Selected = true;
                     control.SetNextPage();
+                    string summary = wizard.Controls.Find("labelConfirmationMessage", true)[0].Text;
+                    Assert.Contains("Dependency Added to: Editor - MSI", summary);
+                    Assert.Contains("Selected Dependency Group : Runtimes", summary);
                     control.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
                     Assert.Equal(new[] { "Runtimes", "SCCM", "DeploymentType_10" }, new[] { wizard.GroupName, wizard.Source.ToString(), Assert.Single(wizard.SelectedDeploymentTypesForUI).SccmDeploymentID });
                 }

@@ -31,6 +31,13 @@ namespace AdminStudio.Tests
             Click(Find<Button>(parent, button));
         }
 
+        /// <summary>Answers Mono's file dialog: types the path into its File name box and clicks Open.</summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            All(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Click((Button)dialog.AcceptButton);
+        }
+
         public static string MessageText(Form box)
         {
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
