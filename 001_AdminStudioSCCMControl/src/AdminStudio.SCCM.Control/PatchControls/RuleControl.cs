@@ -11,8 +11,6 @@ namespace AdminStudio.SCCM.Control.PatchControls
     /// </summary>
     public partial class RuleControl : XtraUserControl
     {
-        private static RuleControl _instance;
-
         private readonly Type[] _ruleTypes;
 
         public RuleControl()
@@ -28,9 +26,10 @@ namespace AdminStudio.SCCM.Control.PatchControls
             }
         }
 
+        /// <summary>A new rule list for each page that shows one.</summary>
         public static RuleControl Instance
         {
-            get { return _instance ?? (_instance = new RuleControl { Dock = DockStyle.Fill }); }
+            get { return new RuleControl { Dock = DockStyle.Fill }; }
         }
 
         private static string RuleName(Type ruleType)
@@ -71,7 +70,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
 
         private bool EditRule(System.Windows.Forms.Control rule)
         {
-            using (RuleTypeControl dialog = new RuleTypeControl(rule, cbRuleType.Text + " Rule"))
+            using (RuleTypeControl dialog = new RuleTypeControl(rule, RuleName(rule.GetType()) + " Rule"))
             {
                 return dialog.ShowDialog(this) == DialogResult.OK;
             }

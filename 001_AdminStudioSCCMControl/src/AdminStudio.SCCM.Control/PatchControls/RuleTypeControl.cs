@@ -17,6 +17,9 @@ namespace AdminStudio.SCCM.Control.PatchControls
             InitializeComponent();
             _ruleControl = ruleControl;
             Text = title;
+            // the dialog takes the editor's size, with the buttons below it
+            ClientSize = new System.Drawing.Size(ruleControl.Width + panelRule.Width - panelRule.ClientSize.Width,
+                ruleControl.Height + ClientSize.Height - panelRule.ClientSize.Height);
             ruleControl.Dock = DockStyle.Fill;
             panelRule.Controls.Add(ruleControl);
         }
@@ -30,7 +33,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
         private void btnOk_Click(object sender, EventArgs e)
         {
             IPatchControl patchControl = _ruleControl as IPatchControl;
-            if (patchControl != null && (!patchControl.IsValidState || !patchControl.Save()))
+            if (patchControl != null && !patchControl.Save())
             {
                 return;
             }
