@@ -43,11 +43,15 @@ namespace AdminStudio.SCCM.Control.PatchControls
 
         private void txtSubKey_Properties_Validating(object sender, CancelEventArgs e)
         {
+            // the registry's SubKey and Value boxes, when the file is found through the registry (txtSubKey lies hidden behind the file group)
+            if (!checkEdit1.Checked || sender == txtSubKey)
+                return;
+
             e.Cancel = !_controlValidator.Reset()
-                .ValidateEmptyValue(txtSubKey)
+                .ValidateEmptyValue((BaseEdit)sender)
                 .Result;
 
-            bool isValid = ValidateAndReturn<bool>(txtSubKey, ValidationType.Empty, txtSubKey.Text);
+            bool isValid = ValidateAndReturn<bool>((BaseEdit)sender, ValidationType.Empty, ((BaseEdit)sender).Text);
         }
 
         private void RegistryRuleControl_Validating(object sender, CancelEventArgs e)

@@ -327,7 +327,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.textEditCompProductCode.MaximumSize = new System.Drawing.Size(386, 23);
             this.textEditCompProductCode.MinimumSize = new System.Drawing.Size(386, 23);
             this.textEditCompProductCode.Name = "textEditCompProductCode";
-            this.textEditCompProductCode.Properties.MaxLength = 36;
+            this.textEditCompProductCode.Properties.MaxLength = 38;
             this.textEditCompProductCode.Properties.ValidateOnEnterKey = true;
             this.textEditCompProductCode.Size = new System.Drawing.Size(386, 22);
             this.textEditCompProductCode.TabIndex = 7;
@@ -342,7 +342,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.textEditPatchCode.MaximumSize = new System.Drawing.Size(343, 23);
             this.textEditPatchCode.MinimumSize = new System.Drawing.Size(343, 23);
             this.textEditPatchCode.Name = "textEditPatchCode";
-            this.textEditPatchCode.Properties.MaxLength = 36;
+            this.textEditPatchCode.Properties.MaxLength = 38;
             this.textEditPatchCode.Properties.ValidateOnEnterKey = true;
             this.textEditPatchCode.Size = new System.Drawing.Size(343, 22);
             this.textEditPatchCode.TabIndex = 2;
@@ -410,7 +410,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.textEditProductCode.MaximumSize = new System.Drawing.Size(343, 23);
             this.textEditProductCode.MinimumSize = new System.Drawing.Size(343, 23);
             this.textEditProductCode.Name = "textEditProductCode";
-            this.textEditProductCode.Properties.MaxLength = 36;
+            this.textEditProductCode.Properties.MaxLength = 38;
             this.textEditProductCode.Properties.ValidateOnEnterKey = true;
             this.textEditProductCode.Size = new System.Drawing.Size(343, 22);
             this.textEditProductCode.TabIndex = 1;
