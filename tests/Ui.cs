@@ -31,6 +31,14 @@ namespace AdminStudio.Tests
             Click(Find<Button>(parent, button));
         }
 
+        /// <summary>Types the text into the box key by key (so the box's length limit applies).</summary>
+        public static void Type(TextBoxBase box, string text)
+        {
+            MethodInfo wndProc = box.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char c in text)
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102 /* WM_CHAR */, (IntPtr)c, IntPtr.Zero) });
+        }
+
         public static string MessageText(Form box)
         {
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
@@ -70,8 +78,8 @@ namespace AdminStudio.Tests
                 }
                 catch (Exception ex)
                 {
-                    // leave every dialog so that the test ends with the failure
-                    failure = ex;
+                    // leave every dialog so that the test ends with the first failure
+                    failure = failure ?? ex;
                     foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
                         f.DialogResult = DialogResult.Abort;
                 }
