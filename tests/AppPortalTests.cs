@@ -90,6 +90,12 @@ namespace AdminStudio.Tests
                 categories.Show();
                 TreeView tree = Ui.Find<TreeView>(categories, "tvCategories");
                 Assert.True(tree.Nodes.Find("1", true).Single().Checked);
+                // clicking "Notify" turns the category tree off and on
+                CheckBox notify = Ui.Find<CheckEdit>(categories, "chkBoxCategoryPublish").Controls.OfType<CheckBox>().Single();
+                notify.Checked = false;
+                Assert.False(tree.Enabled);
+                notify.Checked = true;
+                Assert.True(tree.Enabled);
                 tree.Nodes.Find("1", true).Single().Checked = false;
                 tree.Nodes.Find("3", true).Single().Checked = true;
                 Ui.Find<SimpleButton>(categories, "btnOK").PerformClick();

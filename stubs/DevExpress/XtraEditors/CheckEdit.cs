@@ -10,6 +10,7 @@ namespace DevExpress.XtraEditors
     public class CheckEdit : BaseEdit
     {
         private readonly CheckBox _checkBox = new CheckBox();
+        private bool _shownChecked;
 
         public CheckEdit()
             : base(new RepositoryItemCheckEdit())
@@ -48,10 +49,11 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowEditValue()
         {
-            bool wasChecked = _checkBox.Checked;
+            // The check box has already flipped when the user clicked it: compare with the value shown before.
             _checkBox.Checked = Checked;
-            if (wasChecked != _checkBox.Checked)
+            if (_shownChecked != Checked)
             {
+                _shownChecked = Checked;
                 OnCheckedChanged();
             }
         }
