@@ -46,6 +46,13 @@ namespace DevExpress.XtraWizard
             set { _allowFinish = value; OnStateChanged(); }
         }
 
+        /// <summary>False hides the page: the wizard skips it (the page's own flag, apart from being the shown page).</summary>
+        public new bool Visible
+        {
+            get { return _pageVisible; }
+            set { SetVisibleCore(value); }
+        }
+
         public override string Text
         {
             get { return base.Text; }
