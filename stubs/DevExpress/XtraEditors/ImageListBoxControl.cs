@@ -20,6 +20,11 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
 
+        public new ListBoxItemCollection Items
+        {
+            get { return (ListBoxItemCollection)base.Items; }
+        }
+
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
 
         /// <summary>The images the items' ImageIndex refers to.</summary>
@@ -44,6 +49,11 @@ namespace DevExpress.XtraEditors
             Rectangle text = new Rectangle(left, e.Bounds.Top, e.Bounds.Right - left, e.Bounds.Height);
             TextRenderer.DrawText(e.Graphics, item.ToString(), e.Font, text, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             e.DrawFocusRectangle();
+        }
+
+        protected override ObjectCollection CreateItemCollection()
+        {
+            return new ListBoxItemCollection(this);
         }
 
         public void BeginInit()
