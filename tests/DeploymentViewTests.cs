@@ -86,6 +86,9 @@ namespace AdminStudio.Tests
                 Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
                 Ui.Find<TextEdit>(form, "txtValue").Text = "4096";
                 wizard.SetNextPage();
+                LabelControl summary = Ui.Find<LabelControl>(form, "lblRequirements");
+                Assert.Contains("4096", summary.Text);
+                Assert.True(summary.Height >= summary.Font.Height);
                 Finish(wizard);
             }
 

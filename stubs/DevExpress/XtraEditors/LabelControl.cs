@@ -30,7 +30,37 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return _autoSizeMode; }
-            set { _autoSizeMode = value; ApplyAppearance(); }
+            set { _autoSizeMode = value; ApplyAppearance(); FitHeight(); }
+        }
+
+        /// <summary>Vertical: the height follows the text wrapped at the label's width.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (_autoSizeMode == LabelAutoSizeMode.Vertical && !AutoSize)
+            {
+                height = TextRenderer.MeasureText(Text, Font, new Size(width - Padding.Horizontal, short.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            FitHeight();
+        }
+
+        protected override void OnFontChanged(System.EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitHeight();
+        }
+
+        private void FitHeight()
+        {
+            if (_autoSizeMode == LabelAutoSizeMode.Vertical && !AutoSize)
+            {
+                SetBoundsCore(Left, Top, Width, Height, BoundsSpecified.Height);
+            }
         }
 
         private void ApplyAppearance()
