@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AdminStudio.DataLayer;
@@ -113,7 +112,7 @@ namespace AdminStudio.Tests
                 .SelectMany(page => page.Controls.OfType<PropertyGridControl>()).Single();
             Assert.False(control.UpdateSoftTags.Enabled);
 
-            // as the grid does when the user types into the RegID row; the refusal's message box is answered
+            // as the grid does when the user types into the RegID row and presses Enter: its row writes the value
             Action<string> edit = value =>
             {
                 GridItem root = grid.SelectedGridItem;
@@ -121,10 +120,7 @@ namespace AdminStudio.Tests
                     root = root.Parent;
                 GridItem row = Flatten(root).First(i => i.PropertyDescriptor?.Name == "SwCreatorRegId");
                 grid.SelectedGridItem = row;
-                object old = row.Value;
                 row.PropertyDescriptor.SetValue(grid.SelectedObject, value);
-                typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(row, old) });
             };
             Ui.Answer(() => edit("regid.2020-13.com.x"), ("MessageBoxForm", f => f.Close()));
             Assert.False(control.UpdateSoftTags.Enabled);
@@ -176,10 +172,22 @@ namespace AdminStudio.Tests
                 Ui.Find<TextEdit>(f, "editVendor").Text = "Acme";
                 Ui.Find<TextEdit>(f, "editProduct").Text = "Editor";
                 Ui.Find<TextEdit>(f, "editDescription").Text = "Fixes the editor";
-                Ui.Find<TextEdit>(f, "editSuccessReturnCodes").Text = "0";
+                Ui.Find<TextEdit>(f, "editSuccessReturnCodes").Text = "1,30,abc";
                 Ui.Find<TextEdit>(f, "editSuccessPendingReturnCodes").Text = "3010";
                 var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
                 Button next = wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >");
+                Button back = wizard.Controls.OfType<Button>().Single(b => b.Text == "< &Back");
+                // a page that does not validate is not left (the More info URL is required, the return codes are not numbers)
+                Ui.Click(next);
+                Assert.Equal("pgWsusPatchProperties", wizard.SelectedPage.Name);
+                Ui.Find<TextEdit>(f, "editMoreInfoUrl").Text = "https://acme.example/fix";
+                Ui.Click(next);
+                Ui.Click(back);
+                Assert.Equal("pgWsusPatchBinaryProperties", wizard.SelectedPage.Name);
+                Ui.Find<TextEdit>(f, "editSuccessReturnCodes").Text = "0";
+                Ui.Click(back);
+                Assert.Equal("pgWsusPatchProperties", wizard.SelectedPage.Name);
+                Assert.True(next.Enabled);
                 for (int i = 0; i < 10 && wizard.SelectedPage.Name != "pgCreatingtheWSUSPatch"; i++)
                     Ui.Click(next);
                 output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;

@@ -1,6 +1,7 @@
 // Stands in for DevExpress: DevExpress.XtraVerticalGrid.PropertyGridControl (a WinForms PropertyGrid with the DevExpress events).
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
@@ -18,13 +19,12 @@ namespace DevExpress.XtraVerticalGrid
             OptionsBehavior = new PropertyGridOptionsBehavior(this);
             OptionsView = new PropertyGridOptionsView();
             LookAndFeel = new UserLookAndFeel();
-            PropertyValueChanged += OnPropertyValueChanged;
         }
 
         /// <summary>Lets the handler choose and order the selected object's properties.</summary>
         public event CustomPropertyDescriptorsEventHandler CustomPropertyDescriptors;
 
-        /// <summary>Raised with each new value; an invalid one is put back.</summary>
+        /// <summary>Raised with each new value before it is written; an invalid one is not written.</summary>
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
 
         public event CellValueChangedEventHandler CellValueChanged;
@@ -67,18 +67,17 @@ namespace DevExpress.XtraVerticalGrid
         {
         }
 
-        private void OnPropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
+        /// <summary>Writes a value the ValidatingEditor handlers accept; shows their error text for one they refuse.</summary>
+        private void SetValue(PropertyDescriptor property, object component, object value)
         {
-            var validate = new BaseContainerValidateEditorEventArgs(e.ChangedItem.Value);
+            var validate = new BaseContainerValidateEditorEventArgs(value);
             ValidatingEditor?.Invoke(this, validate);
             if (!validate.Valid)
             {
-                e.ChangedItem.PropertyDescriptor.SetValue(_selectedObject, e.OldValue);
                 MessageBox.Show(this, validate.ErrorText);
-                Refresh();
                 return;
             }
-
+            property.SetValue(component, value);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs());
         }
 
@@ -114,12 +113,13 @@ namespace DevExpress.XtraVerticalGrid
             {
                 var e = new CustomPropertyDescriptorsEventArgs(this, base.GetProperties(attributes));
                 _grid.CustomPropertyDescriptors?.Invoke(_grid, e);
-                return e.Properties;
+                return new PropertyDescriptorCollection(e.Properties.Cast<PropertyDescriptor>().Select(p => new ValidatedProperty(_grid, p)).ToArray());
             }
 
+            /// <summary>The descriptor itself: the grid then lists its rows from the descriptor's properties.</summary>
             public override object GetPropertyOwner(PropertyDescriptor pd)
             {
-                return _instance;
+                return this;
             }
 
             public bool OnComponentChanging()
@@ -134,6 +134,71 @@ namespace DevExpress.XtraVerticalGrid
             public object GetService(Type serviceType)
             {
                 return null;
+            }
+        }
+
+        /// <summary>A property of the selected object (reached through its descriptor) whose new values the grid validates before they are written.</summary>
+        private class ValidatedProperty : PropertyDescriptor
+        {
+            private readonly PropertyGridControl _grid;
+            private readonly PropertyDescriptor _property;
+
+            public ValidatedProperty(PropertyGridControl grid, PropertyDescriptor property)
+                : base(property)
+            {
+                _grid = grid;
+                _property = property;
+            }
+
+            public override Type ComponentType
+            {
+                get { return _property.ComponentType; }
+            }
+
+            public override bool IsReadOnly
+            {
+                get { return _property.IsReadOnly; }
+            }
+
+            public override Type PropertyType
+            {
+                get { return _property.PropertyType; }
+            }
+
+            public override TypeConverter Converter
+            {
+                get { return _property.Converter; }
+            }
+
+            public override bool CanResetValue(object component)
+            {
+                return _property.CanResetValue(Owner(component));
+            }
+
+            public override object GetValue(object component)
+            {
+                return _property.GetValue(Owner(component));
+            }
+
+            public override void ResetValue(object component)
+            {
+                _property.ResetValue(Owner(component));
+            }
+
+            public override void SetValue(object component, object value)
+            {
+                _grid.SetValue(_property, Owner(component), value);
+            }
+
+            public override bool ShouldSerializeValue(object component)
+            {
+                return _property.ShouldSerializeValue(Owner(component));
+            }
+
+            private static object Owner(object component)
+            {
+                ObjectDescriptor descriptor = component as ObjectDescriptor;
+                return descriptor != null ? descriptor.Instance : component;
             }
         }
     }
