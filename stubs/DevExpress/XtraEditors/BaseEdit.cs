@@ -137,6 +137,18 @@ namespace DevExpress.XtraEditors
             _properties.RaiseLeave(this, e);
         }
 
+        /// <summary>Raises Validating (and Validated) as losing the focus does; false when a handler cancels.</summary>
+        internal bool ValidateEditor()
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            OnValidating(e);
+            if (!e.Cancel)
+            {
+                OnValidated(EventArgs.Empty);
+            }
+            return !e.Cancel;
+        }
+
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);

@@ -1,8 +1,11 @@
 // Stands in for DevExpress: DevExpress.XtraWizard.WizardControl (shows one page at a time with Back/Next/Finish/Cancel and Help buttons, and raises the page and button events).
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraWizard
 {
@@ -61,8 +64,6 @@ namespace DevExpress.XtraWizard
         public event WizardPageChangedEventHandler SelectedPageChanged;
 
         public event WizardCommandButtonClickEventHandler NextClick;
-
-        public event WizardCommandButtonClickEventHandler PrevClick;
 
         public event CancelEventHandler FinishClick;
 
@@ -267,8 +268,42 @@ namespace DevExpress.XtraWizard
             return _selectedPage is CompletionWizardPage || FindPage(1) == null;
         }
 
+        /// <summary>
+        /// Validates the editors of the shown page, as leaving each of them does; the first one that does not validate
+        /// takes the focus, and the page is not left.
+        /// </summary>
+        private bool ValidatePage()
+        {
+            BaseEdit invalid = _selectedPage == null ? null : Editors(_selectedPage).FirstOrDefault(editor => !editor.ValidateEditor());
+            invalid?.Select();
+            return invalid == null;
+        }
+
+        private static IEnumerable<BaseEdit> Editors(Control parent)
+        {
+            foreach (Control control in parent.Controls.Cast<Control>().Where(c => c.Visible && c.Enabled))
+            {
+                BaseEdit editor = control as BaseEdit;
+                if (editor == null)
+                {
+                    foreach (BaseEdit child in Editors(control))
+                    {
+                        yield return child;
+                    }
+                }
+                else if (editor.CausesValidation)
+                {
+                    yield return editor;
+                }
+            }
+        }
+
         private void OnFinishClick()
         {
+            if (!ValidatePage())
+            {
+                return;
+            }
             CancelEventArgs finishing = new CancelEventArgs();
             FinishClick?.Invoke(this, finishing);
             if (!finishing.Cancel)
@@ -279,6 +314,10 @@ namespace DevExpress.XtraWizard
 
         private void OnNextClick()
         {
+            if (!ValidatePage())
+            {
+                return;
+            }
             BaseWizardPage page = _selectedPage;
             WizardCommandButtonClickEventArgs args = new WizardCommandButtonClickEventArgs(page);
             NextClick?.Invoke(this, args);
@@ -290,10 +329,7 @@ namespace DevExpress.XtraWizard
 
         private void OnBackClick()
         {
-            BaseWizardPage page = _selectedPage;
-            WizardCommandButtonClickEventArgs args = new WizardCommandButtonClickEventArgs(page);
-            PrevClick?.Invoke(this, args);
-            if (!args.Handled && _selectedPage == page)
+            if (ValidatePage())
             {
                 SetPreviousPage();
             }
