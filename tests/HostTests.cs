@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using AdminStudio.ApplicationFramework.Shared.Enumerations;
 using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
@@ -68,21 +67,6 @@ namespace AdminStudio.Tests
             Assert.Contains(status, s => s.Contains("package 7"));
             WrapData request = AFAsyncCommand.HostRequests.OfType<WrapData>().Single(w => w.TargetPath == target);
             Assert.Equal(Path.Combine(RegistryHelper.GetSharedLocation(), "PowershellTemplate"), request.TemplatePath);
-        }
-
-        [Fact]
-        public void AppAttachServiceHandsTheImageRequestToTheHostAndReportsItDone()
-        {
-            BaseUIService service = CreateInternalService("AdminStudio.SCCM.Control.AppAttach.AppAttachUIService", _connection);
-            string target = Path.Combine(_folder, "images");
-
-            var (status, done) = RunJob(service, () => service.GetType().GetMethod("CreateAppAttach")
-                .Invoke(service, new object[] { 3L, target, "20MB", "Notepad", AppAttachType.VHDX }));
-
-            Assert.Equal(new List<int> { 3 }, done);
-            AppAttachData request = AFAsyncCommand.HostRequests.OfType<AppAttachData>().Single(a => a.TargetPath == target);
-            Assert.Equal("20MB", request.ImageSize);
-            Assert.Equal(AppAttachType.VHDX, request.TargetType);
         }
 
         [Fact]

@@ -5,14 +5,16 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.Package;
+using AdminStudio.ApplicationFramework.Shared.Enumerations;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
 using AdminStudio.Utilities;
+using AdminStudio.Utilities.Provider.Reg;
 using AdminStudio.SCCM.Control;
+using AdminStudio.SCCM.Control.AppAttach;
 using AdminStudio.SCCM.Model;
 using AdminStudio.Services.Client;
 using DevExpress.XtraEditors;
@@ -70,13 +72,17 @@ namespace AdminStudio.Tests
         {
             string file = Path.Combine(_dir, "notepad.msi");
             File.WriteAllText(file, string.Empty);
+            RegHelper.regUserSftISASCSMain.DeleteValue("ImportWizardPackageType", false);
             using (var form = StartImport())
             {
                 var wizard = (WizardControl)form.Controls.Find("importWizardControl", true)[0];
                 Click(wizard, "&Next >");
+                // with no type remembered, the first type is selected and Next goes on
                 var types = (ImageListBoxControl)form.Controls.Find("listBoxTypes", true)[0];
+                Assert.Equal(0, types.SelectedIndex);
+                Assert.True(wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >").Enabled);
                 types.SelectedIndex = types.Items.Cast<ImageListBoxItem>().ToList().FindIndex(i => i.Description == "Windows Installer Package");
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+                Click(wizard, "&Next >");
                 Assert.Equal("pgFileSelection", wizard.SelectedPage.Name);
                 form.Controls.Find("txtBoxFileSelection", true)[0].Text = file;
                 Click(wizard, "&Next >");
@@ -104,6 +110,30 @@ namespace AdminStudio.Tests
                 Assert.Equal("pgSourceSelection", wizard.SelectedPage.Name);
                 Assert.StartsWith("You can only select one package file in the Evaluation version of AdminStudio (0 left).", form.Controls.Find("EvalRestrictionLinkLabelControl", true)[0].Text);
             }
+        }
+
+        [Fact]
+        public void AppAttachWizardSkipsTheSummaryItHidesAndHandsTheImageRequestToTheHost()
+        {
+            string target = Path.Combine(_dir, "images");
+            Directory.CreateDirectory(target);
+            using (var form = new AppAttachWizard(_catalog, 3))
+            {
+                form.Show();
+                var wizard = (WizardControl)form.Controls.Find("wizardControlAppAttach", true)[0];
+                form.Controls.Find("textBoxRootDirectory", true)[0].Text = "Notepad";
+                form.Controls.Find("textEditImageSize", true)[0].Text = "30";
+                form.Controls.Find("buttonBrowseDialog", true)[0].Text = target;
+                ((ComboBoxEdit)form.Controls.Find("comboBoxEditImageType", true)[0]).SelectedIndex = 1;
+                Click(wizard, "&Next >");
+                Assert.Equal("completionWizardPage", wizard.SelectedPage.Name);
+                WaitFor(() => wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").Enabled);
+            }
+
+            AppAttachData request = AFAsyncCommand.HostRequests.OfType<AppAttachData>().Single(a => a.TargetPath == target);
+            Assert.Equal("30MB", request.ImageSize);
+            Assert.Equal("Notepad", request.RootDirectoryName);
+            Assert.Equal(AppAttachType.VHDX, request.TargetType);
         }
 
         [Fact]
