@@ -70,7 +70,7 @@ namespace AdminStudio.Tests
                     value.Save();
                 }
             }
-            ASCMRequirementDefinition[] definitions = Enum.GetValues(typeof(LogicalName)).Cast<LogicalName>().Take(2).Select(name =>
+            ASCMRequirementDefinition[] definitions = new[] { LogicalName.IsLocked, LogicalName.Cooling }.Select(name =>
             {
                 ASCMRequirementDefinition definition = _cdl.CreateObject<ASCMRequirementDefinition>();
                 definition.LogicalName = name;
@@ -86,7 +86,8 @@ namespace AdminStudio.Tests
             Assert.All(productCodes, v => Assert.Same(productCode, v.Property));
             XPCollection<ASCMRequirementDefinition> requirementDefinitions = _cdl.FindObjects<ASCMRequirementDefinition>();
             requirementDefinitions.Filter = new NotOperator(new InOperator("LogicalName", new[] { definitions[0].LogicalName.ToString() }));
-            Assert.Same(definitions[1], requirementDefinitions.Single());
+            Assert.Same(definitions[1], requirementDefinitions.Single(d => d.LogicalName == LogicalName.Cooling));
+            Assert.DoesNotContain(definitions[0], requirementDefinitions);
             Assert.Same(definitions[0], _cdl.FindObject<ASCMRequirementDefinition>(CriteriaOperator.Parse(string.Format("LogicalName='{0}'", definitions[0].LogicalName))));
         }
 

@@ -31,3 +31,34 @@ INSERT OR REPLACE INTO XPStoredProcedure (Name, [Sql]) VALUES ('ASGetFilteredApp
 -- The features of the enterprise policy @p0.
 INSERT OR REPLACE INTO XPStoredProcedure (Name, [Sql]) VALUES ('assp_MobileGetFeaturesForFeatureSet',
     'SELECT * FROM ASCMFeature WHERE EnterprisePolicy = @p0');
+-- The definitions the global condition dialog and the requirement wizard list, by the values of their enums
+-- (AdminStudio.Utilities): setting types (SettingType), data types (DataType), the file properties and the operators
+-- of a custom requirement (CustomRequirementProperty, ASExpressionOperator), device conditions (LogicalName) and the
+-- operating systems of the Operating system condition.
+CREATE TABLE IF NOT EXISTS ASCMSettingTypeDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, SettingType INTEGER, DisplayName TEXT);
+INSERT INTO ASCMSettingTypeDefinition (SettingType, DisplayName) VALUES (0, 'Active Directory query'), (2, 'Assembly'),
+    (3, 'File system'), (6, 'IIS metabase'), (9, 'Registry key'), (10, 'Registry value'), (11, 'Script'), (13, 'SQL query'),
+    (14, 'WQL query'), (15, 'XPath query');
+CREATE TABLE IF NOT EXISTS ASCMDataTypeDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, DataType INTEGER, DisplayName TEXT);
+INSERT INTO ASCMDataTypeDefinition (DataType, DisplayName) VALUES (0, 'String'), (1, 'Integer'), (2, 'Date and Time'),
+    (3, 'Version'), (4, 'Boolean');
+CREATE TABLE IF NOT EXISTS ASCMCustomRequirementPropertyDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, FileProperty INTEGER, DisplayName TEXT);
+INSERT INTO ASCMCustomRequirementPropertyDefinition (FileProperty, DisplayName) VALUES (5, 'Date Created'), (6, 'Date Modified'),
+    (3, 'File Version'), (4, 'Size'), (11, 'Permissions');
+CREATE TABLE IF NOT EXISTS ASCMExpressionOperatorDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, ASExpressionOperator INTEGER, DisplayName TEXT);
+INSERT INTO ASCMExpressionOperatorDefinition (ASExpressionOperator, DisplayName) VALUES (9, 'Equals'), (17, 'Not equal to'),
+    (8, 'Greater than'), (11, 'Less than'), (4, 'Between'), (7, 'Greater than or equal to'), (10, 'Less than or equal to'),
+    (18, 'One of'), (12, 'None of'), (3, 'Begins with'), (13, 'Does not begin with'), (6, 'Ends with'), (16, 'Does not end with'),
+    (5, 'Contains'), (15, 'Does not contain');
+CREATE TABLE IF NOT EXISTS ASCMRequirementDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, LogicalName INTEGER, DisplayName TEXT);
+INSERT INTO ASCMRequirementDefinition (LogicalName, DisplayName) VALUES (0, 'Operating system'), (24, 'CPU Speed (MHz)'),
+    (18, 'Disk space'), (21, 'Total physical memory (MB)');
+CREATE TABLE IF NOT EXISTS ASCMOperatingSystem (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, LogicalName TEXT, DisplayName TEXT,
+    CategoryType TEXT, AuthoringScopeId TEXT, DisplayOrder INTEGER);
+INSERT INTO ASCMOperatingSystem (LogicalName, DisplayName, CategoryType, AuthoringScopeId, DisplayOrder) VALUES
+    ('Windows/All_x86_Windows_10_and_higher_Clients', 'All Windows 10 (32-bit)', 'Windows', 'Windows 10', 1),
+    ('Windows/All_x64_Windows_10_and_higher_Clients', 'All Windows 10 (64-bit)', 'Windows', 'Windows 10', 2),
+    ('Windows/All_x64_Windows_11_and_higher_Clients', 'All Windows 11 (64-bit)', 'Windows', 'Windows 11', 3),
+    ('Windows/All_x64_Windows_Server_2016', 'All Windows Server 2016 (64-bit)', 'Windows', 'Windows Server 2016', 4),
+    ('Windows/All_x64_Windows_Server_2019', 'All Windows Server 2019 (64-bit)', 'Windows', 'Windows Server 2019', 5),
+    ('Windows/All_x64_Windows_Server_2022', 'All Windows Server 2022 (64-bit)', 'Windows', 'Windows Server 2022', 6);

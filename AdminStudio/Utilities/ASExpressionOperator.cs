@@ -1,31 +1,33 @@
 namespace AdminStudio.Utilities
 {
     /// <summary>
-    /// Operator of a requirement or detection clause expression (ConfigMgr expression operators).
+    /// Operator of a requirement or detection clause expression (ConfigMgr expression operators). The values are those
+    /// the custom requirement editor lists the catalog's operator definitions by (CustomRequirementDataControl.GetOperators);
+    /// a requirement without an operator has NA.
     /// </summary>
     public enum ASExpressionOperator
     {
-        Equals,
-        NotEquals,
+        NA,
+        ArrayEquals,
+        BeginsWith = 3,
+        Between,
+        Contains,
+        EndsWith,
         GreaterThanEquals,
         GreaterThan,
-        LessThan,
+        Equals,
         LesserThanEquals,
-        Between,
-        OneOf,
+        LessThan,
         NoneOf,
-        BeginsWith,
         NotBeginsWith,
-        EndsWith,
+        NotContains = 15,
         NotEndsWith,
-        Contains,
-        NotContains,
+        NotEquals,
+        OneOf,
         Exist,
         Matches,
         NotMatches,
-        ArrayEquals,
         GListIn,
-        IsEquals,
-        NA
+        IsEquals
     }
 }
