@@ -1,7 +1,8 @@
 namespace AdminStudio.Utilities
 {
     /// <summary>
-    /// Property of a file, folder, registry key or assembly that a custom requirement tests.
+    /// Property of a file, folder, registry key or assembly that a custom requirement tests. The requirement wizard shows
+    /// the permissions of a file as Permissions, saves them as FilePermission and reads them back as FilePermissions.
     /// </summary>
     public enum CustomRequirementProperty
     {
@@ -16,9 +17,9 @@ namespace AdminStudio.Utilities
         ModifiedOn,
         FileAttributes,
         Attributes,
-        FilePermission,
-        FilePermissions,
         Permissions,
+        FilePermission = Permissions,
+        FilePermissions = Permissions,
         KeyName,
         FriendlyName,
         FullName,

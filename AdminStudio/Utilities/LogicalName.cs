@@ -1,12 +1,13 @@
 namespace AdminStudio.Utilities
 {
     /// <summary>
-    /// Logical name of a ConfigMgr requirement definition (global condition) held in the catalog.
+    /// Logical name of a ConfigMgr requirement definition (global condition) held in the catalog. The requirement wizard
+    /// shows the operating system tree for OS and validates and sums up the choice as OperatingSystem: one condition.
     /// </summary>
     public enum LogicalName
     {
         OperatingSystem,
-        OS,
+        OS = OperatingSystem,
         OperatingSystem2,
         OperatingSystemLanguage,
         OSLanguage,

@@ -1,32 +1,33 @@
 namespace AdminStudio.Utilities
 {
     /// <summary>
-    /// Kind of setting a global condition or detection method reads on the client.
+    /// Kind of setting a global condition or detection method reads on the client. The global condition dialog saves
+    /// File, Assembly, RegistryKey, SQLQuery, WQL and Script; the requirement wizard reads them under the other names.
     /// </summary>
     public enum SettingType
     {
         ActiveDirectoryQuery,
         ADAttribute,
         Assembly,
-        AssemblyPropertiesDotNetFramework,
+        AssemblyPropertiesDotNetFramework = Assembly,
         File,
-        FileSystem,
+        FileSystem = File,
         FilePath,
         Folder,
         IIS,
         IISMetabase,
         IISSite,
-        Registry,
         RegistryKey,
+        Registry = RegistryKey,
         RegistryValue,
         Script,
-        ScriptDataType,
+        ScriptDataType = Script,
         VbScriptDataType,
-        SQL,
         SQLQuery,
-        SqlQuery,
+        SQL = SQLQuery,
+        SqlQuery = SQLQuery,
         WQL,
-        WqlQuery,
+        WqlQuery = WQL,
         XPathQuery,
         XmlFile,
         WebService,

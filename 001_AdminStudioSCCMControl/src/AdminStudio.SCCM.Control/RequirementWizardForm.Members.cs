@@ -38,7 +38,6 @@ namespace AdminStudio.SCCM.Control
             switch (defn.LogicalName)
             {
                 case LogicalName.OperatingSystem:
-                case LogicalName.OS:
                     return string.Join(",", selectedOSRequirementValues.Select(os => os.LogicalName));
                 case LogicalName.ActiveSiteCode:
                 case LogicalName.ADSite:

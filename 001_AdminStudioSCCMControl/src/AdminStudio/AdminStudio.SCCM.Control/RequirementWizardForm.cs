@@ -61,6 +61,11 @@ namespace AdminStudio.SCCM.Control
 					case SettingType.Folder:
 					case SettingType.ActiveSetup:
 					case SettingType.FilePath:
+					case SettingType.Script:
+					case SettingType.WQL:
+					case SettingType.RegistryValue:
+					case SettingType.XPathQuery:
+					case SettingType.ActiveDirectoryQuery:
 						crdc = new CustomRequirementDataControl(_cdl);
 						crdc.lblProperty.Visible = crdc.cbCustomProperty.Visible = false;
 						this.scCustomRequirement.Panel2.Controls.Clear();
@@ -382,6 +387,11 @@ namespace AdminStudio.SCCM.Control
 						case SettingType.ActiveSetup:
 						case SettingType.FilePath:
 						case SettingType.SQL:
+						case SettingType.Script:
+						case SettingType.WQL:
+						case SettingType.RegistryValue:
+						case SettingType.XPathQuery:
+						case SettingType.ActiveDirectoryQuery:
 							ProcessCustomRequirement(requirementTemplates[0]);
 							break;
 						case SettingType.Registry:

@@ -344,7 +344,7 @@ namespace AdminStudio.SCCM.Control
                         }
                     }
 
-                    if (defn.LogicalName.Equals(LogicalName.OperatingSystem))
+                    if (defn.LogicalName.Equals(LogicalName.OperatingSystem2))
                     {
                         if (!ValidateValue(GetDeviceOperatorOneOfNoneOf().Contains(cmbDeviceOperator.Text) ? txtBoxValue.Text : txtValue.Text, "Int64"))
                         {
@@ -472,7 +472,7 @@ namespace AdminStudio.SCCM.Control
                     case LogicalName.ClockSpeed:
                         lblValue.Text = "Value (MHz)";
                         break;
-                    case LogicalName.OperatingSystem:
+                    case LogicalName.OperatingSystem2:
                         lblValue.Text = "Value";
                         if (GetDeviceOperatorOneOfNoneOf().Contains(cmbDeviceOperator.Text)) EnableTxtBoxValueMultiLine();
                         else txtValue.Visible = true;
