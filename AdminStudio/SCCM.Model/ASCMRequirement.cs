@@ -60,7 +60,13 @@ namespace AdminStudio.SCCM.Model
 
         public string OperatorDisplayText => ASCMExpressionOperatorDefinition.GetDisplayText(Operator);
 
+        /// <summary>The condition of the rule: the global condition's name, else the definition's.</summary>
+        public string DisplayName => CustomRequirementTemplate != null ? CustomRequirementTemplate.Name : RequirementDefinition?.DisplayName;
+
+        /// <summary>The value the rule compares with.</summary>
+        public string DisplayValue => Value;
+
         /// <summary>The rule as text: condition, operator and value.</summary>
-        public string Clause => string.Format("{0} {1} {2}", CustomRequirementTemplate != null ? CustomRequirementTemplate.Name : RequirementDefinition?.DisplayName, OperatorDisplayText, Value).Trim();
+        public string Clause => string.Format("{0} {1} {2}", DisplayName, OperatorDisplayText, DisplayValue).Trim();
     }
 }
