@@ -29,6 +29,7 @@ namespace AdminStudio.SCCM.Control
             InitializeComponent();
             _cdl = new ClientDataLayer(connectionstring);
             rootGrp = new RequirementGroup();
+            gvExpressionClause.SelectionChanged += (s, e) => gvExpressionClause_RowStateChanged(s, new DataGridViewRowStateChangedEventArgs(null, DataGridViewElementStates.Selected));
             if (!UpdateCondition)  //Don't show edit and remove buttons for configmgrrequirements.
             {
                 btnEditClause.Enabled = false;
@@ -173,7 +174,7 @@ namespace AdminStudio.SCCM.Control
         {
             DataGridViewComboBoxEditingControl dataGridViewComboBoxEditingControl = sender as DataGridViewComboBoxEditingControl;
             ASCMRequirement req = gvExpressionClause.SelectedRows[0].Cells["colClause"].Tag as ASCMRequirement;
-            req.Connector = dataGridViewComboBoxEditingControl.EditingControlFormattedValue.ToString() == "AND" ? ConnectorOperator.AND : ConnectorOperator.OR;
+            req.Connector = dataGridViewComboBoxEditingControl.Text == "AND" ? ConnectorOperator.AND : ConnectorOperator.OR;
 
             gvExpressionClause.SelectedRows[0].Cells["colClause"].Tag = req;
 
@@ -222,7 +223,7 @@ namespace AdminStudio.SCCM.Control
                 gvExpressionClause.Rows[index].Cells["colConnector"].ReadOnly = true;
                 (gvExpressionClause.Rows[index].Cells["colConnector"].OwningColumn as DataGridViewComboBoxColumn).DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             }
-            else
+            else if ((gvExpressionClause.Rows[index].Cells["colConnector"].OwningColumn as DataGridViewComboBoxColumn).Items.Contains(""))
                 (gvExpressionClause.Rows[index].Cells["colConnector"].OwningColumn as DataGridViewComboBoxColumn).Items.Remove("");
         }
 
