@@ -98,7 +98,7 @@ namespace AdminStudio.Tests
                     wizard.Controls.Find("tbSccmSiteCode", true)[0].Text = "P01";
                     wizard.Controls.Find("tbSccmUsername", true)[0].Text = "admin";
                     wizard.Controls.Find("tbSccmPassword", true)[0].Text = "wrong";
-                    Assert.Equal("Error: Deployment Connection is not specified", ReadMessage(control.SetNextPage));
+                    Assert.Equal("Could not connect to the ConfigMgr site server. Check the server name, the site code and the credentials.", ReadMessage(control.SetNextPage));
 
                     wizard.Controls.Find("tbSccmPassword", true)[0].Text = "secret";
                     control.SetNextPage();
