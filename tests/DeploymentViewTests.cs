@@ -68,34 +68,47 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void RequirementWizardSavesAMemoryRequirementOfTheDeploymentType()
+        public void RequirementWizardSavesAMemoryAndAnOperatingSystemRequirementOfTheDeploymentType()
         {
             ASCMDeploymentType deploymentType = AddApplication();
-            ASCMRequirementDefinition ram = _cdl.CreateObject<ASCMRequirementDefinition>();
-            ram.LogicalName = LogicalName.RAM;
-            ram.DisplayName = "Total physical memory";
-            ram.Save();
 
-            using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+            // a new catalog has the device conditions and the operating systems
+            foreach (Action<Form> choose in new Action<Form>[]
             {
-                form.Show();
-                WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
-                wizard.SetNextPage();
-                wizard.SetNextPage();
-                Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.RAM;
-                Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
-                Ui.Find<TextEdit>(form, "txtValue").Text = "4096";
-                wizard.SetNextPage();
-                Finish(wizard);
+                form =>
+                {
+                    Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.RAM;
+                    Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
+                    Ui.Find<TextEdit>(form, "txtValue").Text = "4096";
+                },
+                form =>
+                {
+                    Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.OS;
+                    TSTreeView tree = Ui.Find<TSTreeView>(form, "treeViewOperatingSystem");
+                    Assert.Equal("Windows 10", tree.Nodes[0].Text);
+                    tree.SetNodeCheck((TSTreeNode)tree.Nodes[0]);
+                    Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "One of";
+                }
+            })
+            {
+                using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+                {
+                    form.Show();
+                    WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
+                    wizard.SetNextPage();
+                    wizard.SetNextPage();
+                    choose(form);
+                    wizard.SetNextPage();
+                    Finish(wizard);
+                }
             }
 
             Assert.Equal("", string.Join("|", _messages));
-            ASCMRequirement saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().Single();
-            Assert.Equal("Device", saved.Category);
-            Assert.Equal(LogicalName.RAM, saved.RequirementDefinition.LogicalName);
-            Assert.Equal(ASExpressionOperator.GreaterThanEquals, saved.Operator);
-            Assert.Equal("4096", saved.Value);
-            Assert.Equal(deploymentType.Oid, saved.DeploymentType.Oid);
+            ASCMRequirement[] saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().OrderBy(r => r.Oid).ToArray();
+            Assert.All(saved, r => Assert.Equal(("Device", deploymentType.Oid), (r.Category, r.DeploymentType.Oid)));
+            Assert.Equal(new[] { "Total physical memory (MB) Greater than or equal to 4096",
+                "Operating system One of Windows/All_x86_Windows_10_and_higher_Clients,Windows/All_x64_Windows_10_and_higher_Clients" },
+                saved.Select(r => r.Clause));
         }
 
         [Fact]

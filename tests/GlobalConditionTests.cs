@@ -12,6 +12,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraWizard;
 using Xunit;
 
 namespace AdminStudio.Tests
@@ -24,18 +25,6 @@ namespace AdminStudio.Tests
         public GlobalConditionTests()
         {
             _cdl = new ClientDataLayer("Data Source=" + _catalog);
-            // the catalog's reference rows of setting and data types
-            foreach (SettingType settingType in new[] { SettingType.RegistryKey, SettingType.SQLQuery })
-            {
-                ASCMSettingTypeDefinition definition = _cdl.CreateObject<ASCMSettingTypeDefinition>();
-                definition.SettingType = settingType;
-                definition.DisplayName = settingType.ToString();
-                definition.Save();
-            }
-            ASCMDataTypeDefinition dataType = _cdl.CreateObject<ASCMDataTypeDefinition>();
-            dataType.DataType = DataType.Numeric;
-            dataType.DisplayName = "Integer";
-            dataType.Save();
         }
 
         public void Dispose()
@@ -79,6 +68,7 @@ namespace AdminStudio.Tests
         {
             ASCMRequirement requirement = _cdl.CreateObject<ASCMRequirement>();
             requirement.CustomRequirementTemplate = condition;
+            requirement.Operator = ASExpressionOperator.Equals;
             requirement.Value = value;
             requirement.Connector = connector;
             requirement.Save();
@@ -154,7 +144,7 @@ namespace AdminStudio.Tests
                 ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }),
                 ("CustomRequirementTemplate", f => Ui.Click(f, "btnCancel"))));
 
-            Assert.StartsWith("Global Name", refusal);
+            Assert.Equal("A global condition named GC_Orders already exists. Specify another name.", refusal);
             ASCMCustomRequirementTemplateMetaData condition = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMCustomRequirementTemplateMetaData>().Single();
             Assert.Equal((ConditionType.Setting, SettingType.SQLQuery, DataType.Numeric), (condition.ConditionType, condition.SettingType, condition.DataType));
             ASCMSqlRequirementTemplate query = Assert.IsType<ASCMSqlRequirementTemplate>(condition.CustomRequirementTemplate);
@@ -191,6 +181,81 @@ namespace AdminStudio.Tests
             Assert.Equal("1", ((ASCMRequirement)tree.requirementList[0]).Value);
             Assert.Equal(new[] { "2", "3" }, ((RequirementGroup)tree.requirementList[1]).requirementList.Cast<ASCMRequirement>().Select(r => r.Value));
             Assert.Equal(4, other.FindObjects<ASCMRequirementGroup>().Count);
+        }
+
+        /// <summary>The device requirement the expression builder's Add Clause asks the requirement wizard for.</summary>
+        static Action<Form> DeviceClause(LogicalName condition, string value)
+        {
+            return form =>
+            {
+                WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
+                wizard.SetNextPage();
+                wizard.SetNextPage();
+                Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = condition;
+                Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
+                Ui.Find<TextEdit>(form, "txtValue").Text = value;
+                wizard.SetNextPage();
+                wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+            };
+        }
+
+        [Fact]
+        public void ExpressionOfThreeClausesWithAnOrAndAGroupIsSavedAndIsARequirementOfADeploymentType()
+        {
+            string preview = null;
+            Assert.Equal(DialogResult.OK, Ui.Drive(new CustomRequirementTemplate(_cdl),
+                ("CustomRequirementTemplate", f =>
+                {
+                    Ui.Find<TextEdit>(f, "tbName").Text = "GC_Expr";
+                    Ui.Find<ComboBoxEdit>(f, "cbConditionType").Text = "Expression";
+                    Ui.Click(f, "btnAddClause");
+                }),
+                ("RequirementWizardForm", DeviceClause(LogicalName.RAM, "4096")),
+                ("CustomRequirementTemplate", f => Ui.Click(f, "btnAddClause")),
+                ("RequirementWizardForm", DeviceClause(LogicalName.ProcessorSpeed, "2000")),
+                ("CustomRequirementTemplate", f => Ui.Click(f, "btnAddClause")),
+                ("RequirementWizardForm", DeviceClause(LogicalName.FreeDiskSpace, "1000")),
+                ("CustomRequirementTemplate", f =>
+                {
+                    // the third clause's connector is set to OR in its combo, then the last two clauses are grouped
+                    DataGridView grid = Ui.Find<DataGridView>(f, "gvExpressionClause");
+                    grid.CurrentCell = grid.Rows[2].Cells[0];
+                    grid.BeginEdit(false);
+                    ((ComboBox)grid.EditingControl).SelectedItem = "OR";
+                    grid.EndEdit();
+                    grid.Rows[1].Selected = true;
+                    Assert.True(Ui.Find<Button>(f, "btnGroup").Enabled);
+                    Ui.Click(f, "btnGroup");
+                    preview = Ui.Find<RichTextBox>(f, "txtPreview").Text;
+                    Ui.Click(f, "btnOK");
+                })));
+
+            Assert.Equal("Total physical memory (MB) Greater than or equal to 4096 AND ( CPU Speed (MHz) Greater than or equal to 2000 OR Disk space Greater than or equal to 1000 )",
+                string.Join(" ", preview.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)));
+            ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);
+            ASCMCustomRequirementTemplateMetaData expression = other.FindObject<ASCMCustomRequirementTemplateMetaData>(new BinaryOperator("Name", "GC_Expr"));
+            RequirementGroup tree = AdminStudio.SCCM.Service.ASCMApplicationService.LoadGroup(((ASCMRequirementExpression)expression.CustomRequirementTemplate).Group, other, null);
+            Assert.Equal("4096", ((ASCMRequirement)tree.requirementList[0]).Value);
+            Assert.Equal(new[] { (ConnectorOperator.AND, "2000"), (ConnectorOperator.OR, "1000") },
+                ((RequirementGroup)tree.requirementList[1]).requirementList.Cast<ASCMRequirement>().Select(r => (r.Connector, r.Value)));
+
+            // the expression is the condition of a custom requirement of a deployment type
+            ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+            deploymentType.Save();
+            using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+            {
+                form.Show();
+                WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
+                Ui.Find<RadioGroup>(form, "rgRequirementTypes").SelectedIndex = 0;
+                wizard.SetNextPage();
+                Ui.Find<ComboBoxEdit>(form, "cbCustomCondition").Text = "GC_Expr";
+                Ui.Find<LookUpEdit>(form, "cbCustomOperator").EditValue = ASExpressionOperator.Equals;
+                Ui.Find<ComboBoxEdit>(form, "cmbCustomBoolValue").Text = "True";
+                wizard.SetNextPage();
+                wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+            }
+            ASCMRequirement requirement = new ClientDataLayer(_cdl.ConnectionString).FindObject<ASCMRequirement>(new BinaryOperator("DeploymentType", deploymentType.Oid));
+            Assert.Equal("GC_Expr Equals True", requirement.Clause);
         }
 
         [Fact]

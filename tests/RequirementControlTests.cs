@@ -11,6 +11,7 @@ using AdminStudio.Utilities;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraWizard;
 using Xunit;
 
 namespace AdminStudio.Tests
@@ -65,34 +66,49 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void FilePermissionControlBuildsTheGroupTheWizardSaves()
+        public void FileConditionOfTheDialogIsARequirementWithThePermissionsChosenInTheWizard()
         {
-            using (Form form = new Form())
-            using (FilePermissionControl control = new FilePermissionControl(_cdl))
+            Assert.Equal(DialogResult.OK, Ui.Drive(new CustomRequirementTemplate(_cdl), ("CustomRequirementTemplate", f =>
             {
-                form.Controls.Add(control);
+                Ui.Find<TextEdit>(f, "tbName").Text = "GC_EditorFile";
+                Ui.Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.File;
+                Ui.Find<ComboBoxEdit>(f, "cbFileType").Text = "File";
+                Ui.Find<TextEdit>(f, "tbPath").Text = @"C:\Program Files\Acme";
+                Ui.Find<TextEdit>(f, "tbFileOrFolderName").Text = "editor.exe";
+                Ui.Click(f, "btnOK");
+            })));
+            ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
+            ASCMDeploymentType deploymentType = AddDeploymentType(application, "MSI", 1);
+            application.Save();
+            ListView list;
+
+            using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+            {
                 form.Show();
+                WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
+                Ui.Find<RadioGroup>(form, "rgRequirementTypes").SelectedIndex = 0;
+                wizard.SetNextPage();
+                Ui.Find<ComboBoxEdit>(form, "cbCustomCondition").Text = "GC_EditorFile";
+                Ui.Find<LookUpEdit>(form, "cbCustomProperty").EditValue = CustomRequirementProperty.Permissions;
+                FilePermissionControl control = Ui.All(form).OfType<FilePermissionControl>().Single();
                 foreach (string[] permission in new[] { new[] { "Users", "Read" }, new[] { "Admins", "Full Control" } })
                 {
                     Ui.Find<TextEdit>(control, "tbGroupName").Text = permission[0];
                     Ui.Find<ComboBoxEdit>(control, "cbPermissionType").Text = permission[1];
                     Ui.Find<SimpleButton>(control, "btnAdd").PerformClick();
                 }
-                ListView list = Ui.Find<ListView>(control, "lvPermissions");
+                list = Ui.Find<ListView>(control, "lvPermissions");
                 list.Items[0].Selected = true;
                 Ui.Find<SimpleButton>(control, "btnRemove").PerformClick();
-
-                control.filePermissionGroup.Exclusive = control.rbExclusive.Checked;
-                foreach (ASCMFilePermission item in control.filePermissionGroup.FilePermissions)
-                {
-                    item.Save();
-                }
-                control.filePermissionGroup.Save();
-
-                ASCMFilePermissionGroup saved = new ClientDataLayer(_cdl.ConnectionString).GetObjectByKey<ASCMFilePermissionGroup>(control.filePermissionGroup.Oid);
-                Assert.Equal(new[] { "Admins Full Control" }, saved.FilePermissions.Select(p => p.GroupName + " " + p.PermissionType));
-                Assert.Single(list.Items);
+                wizard.SetNextPage();
+                wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
             }
+
+            ASCMRequirement saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().Single();
+            Assert.Equal(("GC_EditorFile Equals Full Control User {Admins}", deploymentType.Oid), (saved.Clause, saved.DeploymentType.Oid));
+            Assert.Equal(new[] { "Admins Full Control" }, saved.FilePermissionGroup.FilePermissions.Select(p => p.GroupName + " " + p.PermissionType));
+            Assert.Single(list.Items);
         }
 
         [Fact]
