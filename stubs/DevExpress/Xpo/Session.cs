@@ -18,6 +18,9 @@ namespace DevExpress.Xpo
 
         readonly Dictionary<string, XPBaseObject> _objects = new Dictionary<string, XPBaseObject>();
 
+        // The collections of the session (held weakly), told when one of their objects changes or is deleted.
+        readonly List<WeakReference> _collections = new List<WeakReference>();
+
         public Session(string connectionString)
         {
             ConnectionString = connectionString;
@@ -268,7 +271,6 @@ namespace DevExpress.Xpo
                 obj.Session.SaveObject(obj, saving);
                 return;
             }
-            obj.CallOnSaving();
             XPClassMap map = XPClassMap.Get(obj.GetType());
             Database.EnsureSchema(map);
             foreach (XPMemberMap member in map.Members.Where(m => m.ReferenceMap != null))
@@ -320,7 +322,6 @@ namespace DevExpress.Xpo
             {
                 return;
             }
-            obj.CallOnDeleting();
             XPClassMap map = XPClassMap.Get(obj.GetType());
             foreach (PropertyInfo property in map.Collections)
             {
@@ -345,6 +346,30 @@ namespace DevExpress.Xpo
             }
             obj.IsDeleted = true;
             Changed.Remove(obj);
+            ObjectChanged(obj, true);
+        }
+
+        internal void Register(XPCollection collection)
+        {
+            lock (_collections)
+            {
+                _collections.RemoveAll(c => !c.IsAlive);
+                _collections.Add(new WeakReference(collection));
+            }
+        }
+
+        // Tells the session's collections that the object changed or was deleted.
+        internal void ObjectChanged(XPBaseObject obj, bool deleted)
+        {
+            List<XPCollection> collections;
+            lock (_collections)
+            {
+                collections = _collections.Select(c => c.Target as XPCollection).Where(c => c != null).ToList();
+            }
+            foreach (XPCollection collection in collections)
+            {
+                collection.ObjectChanged(obj, deleted);
+            }
         }
     }
 }

@@ -13,13 +13,9 @@ namespace DevExpress.Xpo
         {
             Session = session;
             IsNewObject = true;
-            if (session == null || session.IsObjectsLoading == 0)
+            if (session != null && session.IsObjectsLoading == 0)
             {
-                if (session != null)
-                {
-                    session.Changed.Add(this);
-                }
-                AfterConstruction();
+                session.Changed.Add(this);
             }
         }
 
@@ -53,28 +49,6 @@ namespace DevExpress.Xpo
             Session.ReloadObject(this);
         }
 
-        protected virtual void AfterConstruction()
-        {
-        }
-
-        protected virtual void OnSaving()
-        {
-        }
-
-        protected virtual void OnDeleting()
-        {
-        }
-
-        internal void CallOnSaving()
-        {
-            OnSaving();
-        }
-
-        internal void CallOnDeleting()
-        {
-            OnDeleting();
-        }
-
         internal void ResetCollections()
         {
             foreach (XPCollection collection in _collections.Values)
@@ -104,6 +78,7 @@ namespace DevExpress.Xpo
                         (newValue as XPBaseObject)?.Associated(association.Name, this, true);
                     }
                 }
+                Session.ObjectChanged(this, false);
             }
             return true;
         }

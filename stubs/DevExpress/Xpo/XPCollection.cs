@@ -2,17 +2,19 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using DevExpress.Data.Filtering;
 
 namespace DevExpress.Xpo
 {
     // Loaded when first read (criteria and filter as SQL), or the objects of a one-to-many association.
-    public class XPCollection : IList, IDisposable
+    // A binding list: adding, removing, changing and deleting its objects is announced (a deleted object leaves it).
+    public class XPCollection : IBindingList, IDisposable
     {
         readonly XPBaseObject _owner;
         List<object> _items;
-        CriteriaOperator _criteria;
+        readonly CriteriaOperator _criteria;
         CriteriaOperator _filter;
         int _topReturnedObjects;
 
@@ -22,6 +24,7 @@ namespace DevExpress.Xpo
             ObjectType = objectType;
             _criteria = criteria;
             Sorting = sorting;
+            session?.Register(this);
         }
 
         internal XPCollection(Session session, Type objectType, XPBaseObject owner, XPMemberMap reference, string associationName)
@@ -38,12 +41,6 @@ namespace DevExpress.Xpo
 
         public SortProperty[] Sorting { get; private set; }
 
-        public CriteriaOperator Criteria
-        {
-            get { return _criteria; }
-            set { _criteria = value; Reload(); }
-        }
-
         public CriteriaOperator Filter
         {
             get { return _filter; }
@@ -57,6 +54,8 @@ namespace DevExpress.Xpo
         }
 
         public bool DeleteObjectOnRemove { get; set; }
+
+        public event ListChangedEventHandler ListChanged;
 
         internal XPMemberMap Reference { get; private set; }
 
@@ -113,9 +112,59 @@ namespace DevExpress.Xpo
             get { return false; }
         }
 
+        bool IBindingList.AllowNew
+        {
+            get { return false; }
+        }
+
+        bool IBindingList.AllowEdit
+        {
+            get { return true; }
+        }
+
+        bool IBindingList.AllowRemove
+        {
+            get { return true; }
+        }
+
+        bool IBindingList.SupportsChangeNotification
+        {
+            get { return true; }
+        }
+
+        bool IBindingList.SupportsSearching
+        {
+            get { return false; }
+        }
+
+        bool IBindingList.SupportsSorting
+        {
+            get { return false; }
+        }
+
+        bool IBindingList.IsSorted
+        {
+            get { return false; }
+        }
+
+        PropertyDescriptor IBindingList.SortProperty
+        {
+            get { return null; }
+        }
+
+        ListSortDirection IBindingList.SortDirection
+        {
+            get { return ListSortDirection.Ascending; }
+        }
+
         public void Reload()
         {
+            bool loaded = _items != null;
             _items = null;
+            if (loaded)
+            {
+                OnListChanged(ListChangedType.Reset, -1);
+            }
         }
 
         public int Add(object newObject)
@@ -123,6 +172,7 @@ namespace DevExpress.Xpo
             if (!Items.Contains(newObject))
             {
                 Items.Add(newObject);
+                OnListChanged(ListChangedType.ItemAdded, Items.Count - 1);
             }
             if (Reference != null)
             {
@@ -133,10 +183,13 @@ namespace DevExpress.Xpo
 
         public void Remove(object theObject)
         {
-            if (!Items.Remove(theObject))
+            int index = Items.IndexOf(theObject);
+            if (index < 0)
             {
                 return;
             }
+            Items.RemoveAt(index);
+            OnListChanged(ListChangedType.ItemDeleted, index);
             if (DeleteObjectOnRemove)
             {
                 ((XPBaseObject)theObject).Delete();
@@ -160,14 +213,36 @@ namespace DevExpress.Xpo
         // Adds or removes an object whose association reference now points to, or away from, the owner.
         internal void Associated(object obj, bool added)
         {
-            if (_items != null)
+            int index = _items == null ? -1 : _items.IndexOf(obj);
+            if (index >= 0 && !added)
             {
-                _items.Remove(obj);
-                if (added)
-                {
-                    _items.Add(obj);
-                }
+                _items.RemoveAt(index);
+                OnListChanged(ListChangedType.ItemDeleted, index);
             }
+            else if (index < 0 && added && _items != null)
+            {
+                _items.Add(obj);
+                OnListChanged(ListChangedType.ItemAdded, _items.Count - 1);
+            }
+        }
+
+        // Announces a change of one of its objects; a deleted object leaves the collection.
+        internal void ObjectChanged(XPBaseObject obj, bool deleted)
+        {
+            int index = _items == null || (ListChanged == null && !deleted) ? -1 : _items.IndexOf(obj);
+            if (index >= 0)
+            {
+                if (deleted)
+                {
+                    _items.RemoveAt(index);
+                }
+                OnListChanged(deleted ? ListChangedType.ItemDeleted : ListChangedType.ItemChanged, index);
+            }
+        }
+
+        void OnListChanged(ListChangedType type, int index)
+        {
+            ListChanged?.Invoke(this, new ListChangedEventArgs(type, index));
         }
 
         void IList.Clear()
@@ -191,6 +266,34 @@ namespace DevExpress.Xpo
         void ICollection.CopyTo(Array array, int index)
         {
             ((ICollection)Items).CopyTo(array, index);
+        }
+
+        object IBindingList.AddNew()
+        {
+            throw new NotSupportedException();
+        }
+
+        void IBindingList.AddIndex(PropertyDescriptor property)
+        {
+        }
+
+        void IBindingList.RemoveIndex(PropertyDescriptor property)
+        {
+        }
+
+        void IBindingList.ApplySort(PropertyDescriptor property, ListSortDirection direction)
+        {
+            throw new NotSupportedException();
+        }
+
+        void IBindingList.RemoveSort()
+        {
+            throw new NotSupportedException();
+        }
+
+        int IBindingList.Find(PropertyDescriptor property, object key)
+        {
+            throw new NotSupportedException();
         }
 
         public IEnumerator GetEnumerator()
