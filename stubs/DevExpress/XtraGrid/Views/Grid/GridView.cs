@@ -398,10 +398,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void RefreshData()
         {
             int focused = FocusedRowHandle;
+            object focusedRow = GetFocusedRow();
             int count = _rows.Count;
             BuildRows();
             OnColumnsChanged();
-            FocusRow(_rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focused, _rows.Count - 1)));
+            // the focused row keeps the focus where it moved to; otherwise the focus stays at its place
+            int moved = focusedRow == null ? -1 : _rows.FindIndex(i => ListItem(i) == focusedRow);
+            FocusRow(_rows.Count == 0 ? GridControl.InvalidRowHandle : moved >= 0 ? moved : Math.Max(0, Math.Min(focused, _rows.Count - 1)));
             if (count != _rows.Count)
             {
                 RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -517,9 +520,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.RowHeadersVisible = OptionsView.ShowIndicator;
             Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             Grid.Columns.Clear();
+            PropertyDescriptorCollection fields = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
             foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)))
             {
-                DataGridViewColumn shown = CreateColumn(column.ColumnEdit);
+                // a column of a boolean field shows check boxes, as DevExpress's default editor does
+                Type type = column.UnboundType == UnboundColumnType.Boolean ? typeof(bool) : fields?.Find(column.FieldName, true)?.PropertyType;
+                DataGridViewColumn shown = column.ColumnEdit == null && (type == typeof(bool) || type == typeof(bool?))
+                    ? new DataGridViewCheckBoxColumn() : CreateColumn(column.ColumnEdit);
                 shown.Tag = column;
                 shown.Name = column.Name;
                 shown.HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
@@ -574,9 +581,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void BuildRows()
         {
             _rows.Clear();
+            _rows.AddRange(VisibleRows());
+        }
+
+        /// <summary>The list indexes of the rows that the filter lets through, in the sort columns' order.</summary>
+        private List<int> VisibleRows()
+        {
+            var rows = new List<int>();
             if (_list == null)
             {
-                return;
+                return rows;
             }
 
             Match filter = Regex.Match(_activeFilterString ?? string.Empty, @"^\s*\[([^\]]+)\]\s*=\s*'?([^']*)'?\s*$");
@@ -588,14 +602,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 CustomRowFilter?.Invoke(this, e);
                 if (e.Handled ? e.Visible : visible)
                 {
-                    _rows.Add(i);
+                    rows.Add(i);
                 }
             }
 
             List<GridColumn> sortColumns = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList();
             if (sortColumns.Count > 0)
             {
-                _rows.Sort((a, b) =>
+                rows.Sort((a, b) =>
                 {
                     foreach (GridColumn column in sortColumns)
                     {
@@ -608,6 +622,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     return a.CompareTo(b);
                 });
             }
+            return rows;
         }
 
         private void FillGrid()
@@ -689,17 +704,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The data source item, or null when the source has shrunk since the last refresh.</summary>
         private object ListItem(int listIndex)
         {
-            return listIndex < _list.Count ? _list[listIndex] : null;
+            return _list != null && listIndex < _list.Count ? _list[listIndex] : null;
         }
 
         private object GetListValue(int listIndex, GridColumn column)
         {
-            if (column.UnboundType == UnboundColumnType.Bound)
+            // as in DevExpress, an unbound column whose field name is a field of the rows shows that field
+            object row = ListItem(listIndex);
+            if (column.UnboundType == UnboundColumnType.Bound || (row != null && TypeDescriptor.GetProperties(row).Find(column.FieldName, true) != null))
             {
-                return GetFieldValue(ListItem(listIndex), column.FieldName);
+                return GetFieldValue(row, column.FieldName);
             }
 
-            var e = new CustomColumnDataEventArgs(column, ListItem(listIndex), null, true);
+            var e = new CustomColumnDataEventArgs(column, row, null, true);
             CustomUnboundColumnData?.Invoke(this, e);
             return e.Value;
         }
@@ -712,7 +729,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return null;
             }
 
-            foreach (string part in fieldName.Split('.'))
+            // XPO's "Member!" is the referenced object itself
+            foreach (string part in fieldName.TrimEnd('!').Split('.'))
             {
                 PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row).Find(part, true);
                 if (property == null)
@@ -831,9 +849,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (!_filling && e.ListChangedType != ListChangedType.ItemChanged)
+            if (_filling)
+            {
+                return;
+            }
+
+            // a changed item redraws its row, or all rows when it moves, shows or hides by the sort or filter
+            if (e.ListChangedType != ListChangedType.ItemChanged || !_rows.SequenceEqual(VisibleRows()))
             {
                 RefreshData();
+            }
+            else
+            {
+                RefreshRow(_rows.IndexOf(e.NewIndex));
             }
         }
 
