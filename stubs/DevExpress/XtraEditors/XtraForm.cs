@@ -19,5 +19,18 @@ namespace DevExpress.XtraEditors
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
 
         public FormIconOptions IconOptions { get; private set; }
+
+        // As .NET does, a modal form that closes (Close(), close box) with no DialogResult has Cancel before its closing
+        // events; Mono leaves None, and setting it raises those events and ends the modal loop.
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x0010;
+            if (m.Msg == WM_CLOSE && Modal && DialogResult == DialogResult.None)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+            base.WndProc(ref m);
+        }
     }
 }
