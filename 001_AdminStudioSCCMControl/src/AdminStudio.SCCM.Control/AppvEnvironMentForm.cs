@@ -18,6 +18,7 @@ namespace AdminStudio.SCCM.Control
         private readonly ASCMAppVEnv _appvEnv;
         private readonly bool _isNew;
         private readonly List<ASCMAppVEnvGroup> _addedGroups = new List<ASCMAppVEnvGroup>();
+        private readonly List<ASCMAppVEnvGroup> _deletedGroups = new List<ASCMAppVEnvGroup>();
 
         public AppvEnvironMentForm(ClientDataLayer cdl, ASCMAppVEnv appvEnv)
         {
@@ -72,9 +73,9 @@ namespace AdminStudio.SCCM.Control
             if (group == null)
                 return;
 
-            _addedGroups.Remove(group);
+            // deleted on OK, kept on Cancel
             _appvEnv.AppVEnvGroups.Remove(group);
-            group.Delete();
+            _deletedGroups.Add(group);
             gcGroups.RefreshDataSource();
         }
 
@@ -95,6 +96,7 @@ namespace AdminStudio.SCCM.Control
 
             _appvEnv.AppVEnvName = name;
             _appvEnv.Save();
+            _cdl.DeleteObjects(_deletedGroups);
             DialogResult = DialogResult.OK;
         }
 
@@ -103,7 +105,9 @@ namespace AdminStudio.SCCM.Control
             if (DialogResult == DialogResult.OK)
                 return;
 
-            // Cancel: the groups saved by the group dialog for this environment go again
+            // Cancel: the deleted groups stay, the groups saved by the group dialog for this environment go again
+            foreach (ASCMAppVEnvGroup group in _deletedGroups.Except(_addedGroups))
+                _appvEnv.AppVEnvGroups.Add(group);
             _cdl.DeleteObjects(_addedGroups);
             if (_isNew)
                 _appvEnv.Delete();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Xpo;
@@ -88,7 +89,7 @@ namespace AdminStudio.SCCM.Control
             ResetIsNew();
                         
             _cdl.SaveObjects<ASCMAppVEnvGroupObject>( grp.GroupDeploymentTypes );
-			Close();
+			DialogResult = DialogResult.OK;
 		}
 
         private void ResetIsNew()
@@ -155,7 +156,7 @@ namespace AdminStudio.SCCM.Control
         {
             int count = 1;
            
-            foreach (ASCMAppVEnvGroupObject gobj in grp.GroupDeploymentTypes)
+            foreach (ASCMAppVEnvGroupObject gobj in grp.GroupDeploymentTypes.OrderBy(o => o.DTOrder))
             {
                 if (!gobj.isDeleted)
                 {

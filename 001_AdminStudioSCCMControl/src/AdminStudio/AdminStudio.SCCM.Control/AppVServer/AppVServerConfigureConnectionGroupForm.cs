@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
@@ -78,7 +79,7 @@ namespace AdminStudio.SCCM.Control
         private void ArrangeGrpPackageByOrder()
         {
             int i = 1;
-            foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection)
+            foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection.OrderBy(p => p.Order))
             {
                 if (!appvGroupPackage.isDeleted)
                 {
@@ -110,7 +111,7 @@ namespace AdminStudio.SCCM.Control
             _appvConGroup.Description = txtDescription.Text;
             _appvConGroup.Save();
 
-            Close();
+            DialogResult = DialogResult.OK;
         }
 
         //Delete the packages from the Objects collection which we unconfigured and Arrange them properly
@@ -132,7 +133,7 @@ namespace AdminStudio.SCCM.Control
         private void ArrangeGroupPackage()
         {
             int i = 1;
-            foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection)
+            foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection.OrderBy(p => p.Order))
             {
                 appvGroupPackage.Order = i;
                 i++;
@@ -276,7 +277,7 @@ namespace AdminStudio.SCCM.Control
 
             //Cheking for cancelling New objects Packages
             int i = 1;
-            foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection)
+            foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection.OrderBy(p => p.Order))
             {
                 // Set the deleted to false.
                 appvGroupPackage.isDeleted = false;
