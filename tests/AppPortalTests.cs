@@ -70,6 +70,41 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
+        public void DeletingAKeywordThatAnApplicationHasWarns()
+        {
+            foreach (string word in new[] { "Tools", "Util" })
+            {
+                ASKeywords keyword = _cdl.CreateObject<ASKeywords>();
+                keyword.Keyword = word;
+                keyword.Save();
+            }
+            ASCMProperty property = _cdl.CreateObject<ASCMProperty>();
+            property.Name = "Keywords";
+            ASCMPropertyValue value = _cdl.CreateObject<ASCMPropertyValue>();
+            value.Application = _application;
+            value.Property = property;
+            value.Value = "Util";
+            value.Save();
+            string warning = null;
+
+            using (var keywords = new KeywordControl(_cdl, _application))
+            {
+                keywords.Show();
+                Ui.Answer(() => Ui.Find<SimpleButton>(keywords, "btnEditKeywords").PerformClick(),
+                    (nameof(AppKeywords), edit =>
+                    {
+                        Ui.Find<ListView>(edit, "lstVwKeyword").Items["Util"].Selected = true;
+                        Ui.Find<SimpleButton>(edit, "btnDelete").PerformClick(); // answered by the next step
+                        Ui.Find<SimpleButton>(edit, "btnCancel").PerformClick();
+                    }),
+                    ("MessageBoxForm", box => { warning = Ui.MessageText(box); box.Close(); }));
+            }
+
+            Assert.StartsWith("One or more Application is associated to the Keyword selected for delete.", warning);
+            Assert.Equal(new[] { "Tools", "Util" }, _cdl.FindObjects<ASKeywords>(null, false).Select(k => k.Keyword).OrderBy(k => k));
+        }
+
+        [Fact]
         public void CheckedCategoriesReplaceTheApplicationsCategoriesAndArePreCheckedOnReopening()
         {
             foreach (var category in new[] { Tuple.Create(1, "Office", 0), Tuple.Create(2, "Tools", 0), Tuple.Create(3, "Editors", 2) })

@@ -130,6 +130,7 @@ namespace AdminStudio.Tests
         public void DeploymentTypeEditorAddsADetectionMethodFromTheWizard()
         {
             ASCMDeploymentType deploymentType = AddApplication();
+            object clause = null;
 
             using (Form host = new Form())
             {
@@ -160,6 +161,9 @@ namespace AdminStudio.Tests
                             wizardForm.DialogResult = DialogResult.Abort;
                         }
                     }));
+                // the Clause column ("DetectionClause!") shows the clause
+                DataGridView methods = Ui.All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).Single(p => p.Text == "Detection Method").Controls.OfType<DataGridView>().Single();
+                clause = methods.Rows[0].Cells[methods.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Clause").Index].FormattedValue;
             }
 
             Assert.Equal("", string.Join("|", _messages));
@@ -169,6 +173,7 @@ namespace AdminStudio.Tests
             Assert.Equal(@"SOFTWARE\Acme\Editor", saved.DetectionClause.RegistryKey);
             Assert.Equal("Version", saved.DetectionClause.RegistryValue);
             Assert.True(saved.DetectionClause.CheckForExistenceOnly);
+            Assert.Equal(saved.DetectionClause.ToString(), clause);
             Assert.Equal(deploymentType.Oid, saved.DeploymentType.Oid);
         }
         [Fact]

@@ -7,6 +7,8 @@ using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Model;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace AdminStudio.Tests
@@ -66,27 +68,89 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void AppVServerConnectionGroupIsSavedWithItsPackagesInOrder()
+        public void AppVEnvironmentGroupKeepsTheOrderChosenAndCancelKeepsADeletedGroup()
+        {
+            ASCMAppVEnv env = _cdl.CreateObject<ASCMAppVEnv>();
+            env.AppVEnvName = "Office Env";
+            ASCMAppVEnvGroup group = _cdl.CreateObject<ASCMAppVEnvGroup>();
+            group.AppVEnvGroupName = "Office Group";
+            env.AppVEnvGroups.Add(group);
+            foreach (string name in new[] { "Office", "Visio", "Project" })
+            {
+                ASCMAppVEnvGroupObject groupObject = _cdl.CreateObject<ASCMAppVEnvGroupObject>();
+                groupObject.PackageName = name;
+                groupObject.DTOrder = group.GroupDeploymentTypes.Count + 1;
+                group.GroupDeploymentTypes.Add(groupObject);
+            }
+            env.Save();
+
+            Ui.Drive(new AppvEnvironMentForm(_cdl, env),
+                (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnAddGroup")),
+                (nameof(AppVEnvGroupForm), f =>
+                {
+                    Ui.Click(f, "btnCancel");
+                    DialogResult closed = f.DialogResult;
+                    if (closed != DialogResult.Cancel)
+                        f.DialogResult = DialogResult.Cancel; // a dialog that Cancel left open, so that the test ends
+                    Assert.Equal(DialogResult.Cancel, closed);
+                }),
+                (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnEditGroup")),
+                (nameof(AppVEnvGroupForm), f =>
+                {
+                    // Office goes after Visio, then Project is deleted
+                    GridView objects = (GridView)Ui.Find<GridControl>(f, "gcGroupObjects").MainView;
+                    objects.FocusedRowHandle = 0;
+                    Ui.Click(f, "btnIncOrder");
+                    Assert.Equal("Office", ((ASCMAppVEnvGroupObject)objects.GetFocusedRow()).PackageName);
+                    objects.FocusedRowHandle = 2;
+                    Ui.Click(f, "btnDeleteGroup");
+                    Ui.Click(f, "btnOK");
+                }),
+                (nameof(AppvEnvironMentForm), f => { Ui.Click(f, "btnDeleteGroup"); Ui.Click(f, "btnCancel"); }));
+
+            ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);
+            ASCMAppVEnvGroup saved = other.FindObjects<ASCMAppVEnvGroup>().Single();
+            Assert.Equal("Office Env", saved.AppVEnv.AppVEnvName);
+            Assert.Equal(new[] { ("Visio", 1), ("Office", 2) }, saved.GroupDeploymentTypes.OrderBy(o => o.DTOrder).Select(o => (o.PackageName, o.DTOrder)));
+        }
+
+        [Fact]
+        public void AppVServerConnectionGroupIsListedWithItsPackagesInTheOrderChosenUntilDeleted()
         {
             AddDeploymentType("Office", @"C:\pkgs\office.appv");
             AddDeploymentType("Visio", @"C:\pkgs\visio.appv");
-            ASAppVServerConnectionGroup group = _cdl.CreateObject<ASAppVServerConnectionGroup>();
 
-            Ui.Drive(new AppVServerConfigureConnectionGroupForm(_cdl, group),
+            Ui.Drive(new AppVServerConnectionGroupForm(_cdl.ConnectionString),
+                (nameof(AppVServerConnectionGroupForm), f => Ui.Click(f, "btnAddGroup")),
                 (nameof(AppVServerConfigureConnectionGroupForm), f => { Ui.Find<System.Windows.Forms.Control>(f, "txtGrpName").Text = "Office Suite"; Ui.Click(f, "btnAddPackage"); }),
                 (nameof(AppVServerConnectionGroupPackagesForm), f =>
                 {
                     CheckedListBoxControl list = Ui.Find<CheckedListBoxControl>(f, "clbPackages");
-                    list.SetItemChecked(1, true);
                     list.SetItemChecked(0, true);
+                    list.SetItemChecked(1, true);
                     Ui.Click(f, "btnOK");
                 }),
-                (nameof(AppVServerConfigureConnectionGroupForm), f => Ui.Click(f, "btnOK")));
+                (nameof(AppVServerConfigureConnectionGroupForm), f =>
+                {
+                    ((GridView)Ui.Find<GridControl>(f, "gcGroupPackages").MainView).FocusedRowHandle = 0;
+                    Ui.Click(f, "btnIncOrder");
+                    Ui.Click(f, "btnOK");
+                }),
+                (nameof(AppVServerConnectionGroupForm), f =>
+                {
+                    DataGridViewRow row = Ui.All(f).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal("Office Suite", row.Cells[0].Value);
+                    Assert.Equal("Visio,\nOffice", ((string)row.Cells[1].Value).Replace("\r", ""));
+                    ASAppVServerConnectionGroup saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASAppVServerConnectionGroup>().Single();
+                    Assert.Equal(new[] { ("Visio", 1), ("Office", 2) }, saved.APPVConGroupPkgCollection.OrderBy(p => p.Order).Select(p => (p.PackageName, p.Order)));
 
-            ASAppVServerConnectionGroup saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASAppVServerConnectionGroup>().Single();
-            Assert.Equal("Office Suite", saved.Name);
-            Assert.Equal(new[] { "Office", "Visio" }, saved.APPVConGroupPkgCollection.OrderBy(p => p.Order).Select(p => p.PackageName));
-            Assert.Equal(new[] { 1, 2 }, saved.APPVConGroupPkgCollection.Select(p => p.Order).OrderBy(o => o));
+                    Ui.Click(f, "btnDeleteGroup");
+                    Assert.Equal(0, Ui.Find<GridControl>(f, "gcAppvServerConGroups").MainView.DataRowCount);
+                    Ui.Click(f, "btnEditGroup");
+                    f.Close();
+                }));
+
+            Assert.Empty(new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASAppVServerConnectionGroup>());
         }
 
         [Fact]

@@ -95,16 +95,17 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void GlobalConditionsRefusesToDeleteAConditionInUseAndCreatesANewOne()
+        public void GlobalConditionsDeletesOnlyAnUnusedConditionAndCreatesANewOne()
         {
             ASCMCustomRequirementTemplateMetaData used = AddCondition("GC_Used", _cdl.CreateObject<ASCMRegistryRequirementTemplate>(), ConditionType.Setting);
             AddRequirement(used, "1", ConnectorOperator.None);
+            AddCondition("GC_Old", _cdl.CreateObject<ASCMRegistryRequirementTemplate>(), ConditionType.Setting);
             string refusal = null;
 
             DialogResult result = Ui.Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
                 ("GlobalConditions", f =>
                 {
-                    Assert.Equal("1 items", Ui.Find<LabelControl>(f, "lblCount").Text);
+                    Assert.Equal("2 items", Ui.Find<LabelControl>(f, "lblCount").Text);
                     ChooseFromMenu(Ui.Find<GridControl>(f, "gcGlobalCondition"), 0, "&Delete Condition");
                 }),
                 ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }),
@@ -119,6 +120,13 @@ namespace AdminStudio.Tests
                 }),
                 ("GlobalConditions", f =>
                 {
+                    Assert.Equal("3 items", Ui.Find<LabelControl>(f, "lblCount").Text);
+                    ChooseFromMenu(Ui.Find<GridControl>(f, "gcGlobalCondition"), 1, "&Delete Condition");
+                }),
+                ("MessageBoxForm", f => f.DialogResult = DialogResult.Yes),
+                ("GlobalConditions", f =>
+                {
+                    // the unused condition leaves the grid
                     Assert.Equal("2 items", Ui.Find<LabelControl>(f, "lblCount").Text);
                     f.Close();
                 }));

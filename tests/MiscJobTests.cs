@@ -168,6 +168,7 @@ namespace AdminStudio.Tests
         {
             ASCMPackage package = AddPackage("Editor", "Acme");
             ASPatchService.ConnectionString = _cdl.ConnectionString;
+            new ASPatchService().SavePatch(new PatchDataContext(AddPackage("Editor 1", "Acme").RowID) { PropertyValueMap = new Dictionary<string, string> { ["Title"] = "Editor Fix 1" } });
 
             string output = null;
             Ui.Drive(new WsusPatchWizard(package.RowID), (nameof(WsusPatchWizard), f =>
@@ -181,7 +182,12 @@ namespace AdminStudio.Tests
                 var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
                 Button next = wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >");
                 for (int i = 0; i < 10 && wizard.SelectedPage.Name != "pgCreatingtheWSUSPatch"; i++)
+                {
+                    // the earlier patch is superseded: its Select check box is ticked
+                    if (wizard.SelectedPage.Name == "pgSupersedence")
+                        ((DataGridViewCheckBoxCell)Ui.All(wizard.SelectedPage).OfType<DataGridView>().Single().Rows[0].Cells[0]).Value = true;
                     Ui.Click(next);
+                }
                 output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;
                 f.Close();
             }));
@@ -190,6 +196,7 @@ namespace AdminStudio.Tests
             Dictionary<string, string> details = new ASPatchService().GetPatchDetails(package.RowID, false);
             Assert.Equal("Editor Fix", details["Title"]);
             Assert.Equal("3010", details["SuccessPendingReturnCodes"]);
+            Assert.True(new ASPatchService().GetAllSupersedencePatches(package.RowID).Single().Selected);
         }
     }
 }
