@@ -166,6 +166,7 @@ namespace AdminStudio.Tests
         {
             ASCMPackage package = AddPackage("Editor", "Acme");
             ASPatchService.ConnectionString = _cdl.ConnectionString;
+            new ASPatchService().SavePatch(new PatchDataContext(AddPackage("Editor 1", "Acme").RowID) { PropertyValueMap = new Dictionary<string, string> { ["Title"] = "Editor Fix 1" } });
 
             string output = null;
             Ui.Drive(new WsusPatchWizard(package.RowID), (nameof(WsusPatchWizard), f =>
@@ -191,7 +192,12 @@ namespace AdminStudio.Tests
                 Assert.Equal("pgWsusPatchProperties", wizard.SelectedPage.Name);
                 Assert.True(next.Enabled);
                 for (int i = 0; i < 10 && wizard.SelectedPage.Name != "pgCreatingtheWSUSPatch"; i++)
+                {
+                    // the earlier patch is superseded: its Select check box is ticked
+                    if (wizard.SelectedPage.Name == "pgSupersedence")
+                        ((DataGridViewCheckBoxCell)Ui.All(wizard.SelectedPage).OfType<DataGridView>().Single().Rows[0].Cells[0]).Value = true;
                     Ui.Click(next);
+                }
                 output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;
                 f.Close();
             }));
@@ -200,6 +206,7 @@ namespace AdminStudio.Tests
             Dictionary<string, string> details = new ASPatchService().GetPatchDetails(package.RowID, false);
             Assert.Equal("Editor Fix", details["Title"]);
             Assert.Equal("3010", details["SuccessPendingReturnCodes"]);
+            Assert.True(new ASPatchService().GetAllSupersedencePatches(package.RowID).Single().Selected);
         }
     }
 }
