@@ -44,15 +44,15 @@ INSERT INTO ASCMDataTypeDefinition (DataType, DisplayName) VALUES (0, 'String'),
     (3, 'Version'), (4, 'Boolean');
 CREATE TABLE IF NOT EXISTS ASCMCustomRequirementPropertyDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, FileProperty INTEGER, DisplayName TEXT);
 INSERT INTO ASCMCustomRequirementPropertyDefinition (FileProperty, DisplayName) VALUES (5, 'Date Created'), (6, 'Date Modified'),
-    (3, 'File Version'), (4, 'Size'), (11, 'Permissions');
+    (3, 'File Version'), (4, 'Size'), (7, 'Attributes'), (8, 'Permissions');
 CREATE TABLE IF NOT EXISTS ASCMExpressionOperatorDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, ASExpressionOperator INTEGER, DisplayName TEXT);
 INSERT INTO ASCMExpressionOperatorDefinition (ASExpressionOperator, DisplayName) VALUES (9, 'Equals'), (17, 'Not equal to'),
     (8, 'Greater than'), (11, 'Less than'), (4, 'Between'), (7, 'Greater than or equal to'), (10, 'Less than or equal to'),
     (18, 'One of'), (12, 'None of'), (3, 'Begins with'), (13, 'Does not begin with'), (6, 'Ends with'), (16, 'Does not end with'),
     (5, 'Contains'), (15, 'Does not contain');
 CREATE TABLE IF NOT EXISTS ASCMRequirementDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, LogicalName INTEGER, DisplayName TEXT);
-INSERT INTO ASCMRequirementDefinition (LogicalName, DisplayName) VALUES (0, 'Operating system'), (24, 'CPU Speed (MHz)'),
-    (18, 'Disk space'), (21, 'Total physical memory (MB)');
+INSERT INTO ASCMRequirementDefinition (LogicalName, DisplayName) VALUES (0, 'Operating system'), (22, 'CPU Speed (MHz)'),
+    (16, 'Disk space'), (19, 'Total physical memory (MB)'), (2, 'Operating system language');
 CREATE TABLE IF NOT EXISTS ASCMOperatingSystem (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, LogicalName TEXT, DisplayName TEXT,
     CategoryType TEXT, AuthoringScopeId TEXT, DisplayOrder INTEGER);
 INSERT INTO ASCMOperatingSystem (LogicalName, DisplayName, CategoryType, AuthoringScopeId, DisplayOrder) VALUES

@@ -3,6 +3,8 @@ namespace AdminStudio.Utilities
     /// <summary>
     /// Logical name of a ConfigMgr requirement definition (global condition) held in the catalog. The requirement wizard
     /// shows the operating system tree for OS and validates and sums up the choice as OperatingSystem: one condition.
+    /// So are the OS language (shown as OperatingSystemLanguage, validated as OSLanguage, summed up as OsLanguage) and
+    /// the CPU speed (ProcessorSpeed when chosen, ClockSpeed when its operator changes).
     /// </summary>
     public enum LogicalName
     {
@@ -10,8 +12,8 @@ namespace AdminStudio.Utilities
         OS = OperatingSystem,
         OperatingSystem2,
         OperatingSystemLanguage,
-        OSLanguage,
-        OsLanguage,
+        OSLanguage = OperatingSystemLanguage,
+        OsLanguage = OperatingSystemLanguage,
         ADSite,
         ITSite,
         SiteCode,
@@ -32,7 +34,7 @@ namespace AdminStudio.Utilities
         PhysicalMemory,
         VirtualMemory,
         ProcessorSpeed,
-        ClockSpeed,
+        ClockSpeed = ProcessorSpeed,
         NumberOfProcessors,
         NumberOfProcessorCores,
         LogicalProcessors,

@@ -50,8 +50,6 @@ namespace AdminStudio.SCCM.Control
                 case LogicalName.OU:
                 case LogicalName.DomainOU:
                     return GetOrganizationalUnitValue();
-                case LogicalName.OsLanguage:
-                case LogicalName.OSLanguage:
                 case LogicalName.OperatingSystemLanguage:
                     return GetOsLanguageValues();
                 case LogicalName.Ownership:
