@@ -68,7 +68,7 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void RequirementWizardSavesAMemoryAndAnOperatingSystemRequirementOfTheDeploymentType()
+        public void RequirementWizardSavesAMemoryAnOperatingSystemAndALanguageRequirementOfTheDeploymentType()
         {
             ASCMDeploymentType deploymentType = AddApplication();
 
@@ -88,6 +88,13 @@ namespace AdminStudio.Tests
                     TSTreeView tree = Ui.Find<TSTreeView>(form, "treeViewOperatingSystem");
                     Assert.Equal("Windows 10", tree.Nodes[0].Text);
                     tree.SetNodeCheck((TSTreeNode)tree.Nodes[0]);
+                    Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "One of";
+                },
+                form =>
+                {
+                    Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.OSLanguage;
+                    ListView languages = Ui.Find<ListView>(form, "lvOsLanguage");
+                    languages.Items["de-DE"].Checked = languages.Items["en-US"].Checked = true;
                     Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "One of";
                 }
             })
@@ -112,7 +119,8 @@ namespace AdminStudio.Tests
             ASCMRequirement[] saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().OrderBy(r => r.Oid).ToArray();
             Assert.All(saved, r => Assert.Equal(("Device", deploymentType.Oid), (r.Category, r.DeploymentType.Oid)));
             Assert.Equal(new[] { "Total physical memory (MB) Greater than or equal to 4096",
-                "Operating system One of Windows/All_x86_Windows_10_and_higher_Clients,Windows/All_x64_Windows_10_and_higher_Clients" },
+                "Operating system One of Windows/All_x86_Windows_10_and_higher_Clients,Windows/All_x64_Windows_10_and_higher_Clients",
+                "Operating system language One of en-US,de-DE" },
                 saved.Select(r => r.Clause));
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -191,8 +192,9 @@ namespace AdminStudio.Tests
             Assert.Equal(4, other.FindObjects<ASCMRequirementGroup>().Count);
         }
 
-        /// <summary>The device requirement the expression builder's Add Clause asks the requirement wizard for.</summary>
-        static Action<Form> DeviceClause(LogicalName condition, string value)
+        /// <summary>The device requirement the expression builder's Add Clause asks the requirement wizard for; the value's
+        /// label once the operator is chosen is added to the labels.</summary>
+        static Action<Form> DeviceClause(LogicalName condition, string value, List<string> labels)
         {
             return form =>
             {
@@ -201,6 +203,7 @@ namespace AdminStudio.Tests
                 wizard.SetNextPage();
                 Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = condition;
                 Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
+                labels.Add(Ui.Find<LabelControl>(form, "lblValue").Text);
                 Ui.Find<TextEdit>(form, "txtValue").Text = value;
                 wizard.SetNextPage();
                 wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
@@ -211,6 +214,7 @@ namespace AdminStudio.Tests
         public void ExpressionOfThreeClausesWithAnOrAndAGroupIsSavedAndIsARequirementOfADeploymentType()
         {
             string preview = null;
+            List<string> labels = new List<string>();
             Assert.Equal(DialogResult.OK, Ui.Drive(new CustomRequirementTemplate(_cdl),
                 ("CustomRequirementTemplate", f =>
                 {
@@ -218,11 +222,11 @@ namespace AdminStudio.Tests
                     Ui.Find<ComboBoxEdit>(f, "cbConditionType").Text = "Expression";
                     Ui.Click(f, "btnAddClause");
                 }),
-                ("RequirementWizardForm", DeviceClause(LogicalName.RAM, "4096")),
+                ("RequirementWizardForm", DeviceClause(LogicalName.RAM, "4096", labels)),
                 ("CustomRequirementTemplate", f => Ui.Click(f, "btnAddClause")),
-                ("RequirementWizardForm", DeviceClause(LogicalName.ProcessorSpeed, "2000")),
+                ("RequirementWizardForm", DeviceClause(LogicalName.ProcessorSpeed, "2000", labels)),
                 ("CustomRequirementTemplate", f => Ui.Click(f, "btnAddClause")),
-                ("RequirementWizardForm", DeviceClause(LogicalName.FreeDiskSpace, "1000")),
+                ("RequirementWizardForm", DeviceClause(LogicalName.FreeDiskSpace, "1000", labels)),
                 ("CustomRequirementTemplate", f =>
                 {
                     // the third clause's connector is set to OR in its combo, then the last two clauses are grouped
@@ -238,6 +242,7 @@ namespace AdminStudio.Tests
                     Ui.Click(f, "btnOK");
                 })));
 
+            Assert.Equal(new[] { "Value (MB)", "Value (MHz)", "Value (MB)" }, labels);
             Assert.Equal("Total physical memory (MB) Greater than or equal to 4096 AND ( CPU Speed (MHz) Greater than or equal to 2000 OR Disk space Greater than or equal to 1000 )",
                 string.Join(" ", preview.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)));
             ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);

@@ -66,7 +66,7 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void FileConditionOfTheDialogIsARequirementWithThePermissionsChosenInTheWizard()
+        public void FileConditionOfTheDialogIsARequirementOnThePermissionsDateAndAttributesChosenInTheWizard()
         {
             Assert.Equal(DialogResult.OK, Ui.Drive(new CustomRequirementTemplate(_cdl), ("CustomRequirementTemplate", f =>
             {
@@ -80,35 +80,64 @@ namespace AdminStudio.Tests
             ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
             ASCMDeploymentType deploymentType = AddDeploymentType(application, "MSI", 1);
             application.Save();
-            ListView list;
+            ListView list = null;
 
-            using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+            foreach (Action<Form> choose in new Action<Form>[]
             {
-                form.Show();
-                WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
-                Ui.Find<RadioGroup>(form, "rgRequirementTypes").SelectedIndex = 0;
-                wizard.SetNextPage();
-                Ui.Find<ComboBoxEdit>(form, "cbCustomCondition").Text = "GC_EditorFile";
-                Ui.Find<LookUpEdit>(form, "cbCustomProperty").EditValue = CustomRequirementProperty.Permissions;
-                FilePermissionControl control = Ui.All(form).OfType<FilePermissionControl>().Single();
-                foreach (string[] permission in new[] { new[] { "Users", "Read" }, new[] { "Admins", "Full Control" } })
+                form =>
                 {
-                    Ui.Find<TextEdit>(control, "tbGroupName").Text = permission[0];
-                    Ui.Find<ComboBoxEdit>(control, "cbPermissionType").Text = permission[1];
-                    Ui.Find<SimpleButton>(control, "btnAdd").PerformClick();
+                    Ui.Find<LookUpEdit>(form, "cbCustomProperty").EditValue = CustomRequirementProperty.Permissions;
+                    FilePermissionControl control = Ui.All(form).OfType<FilePermissionControl>().Single();
+                    foreach (string[] permission in new[] { new[] { "Users", "Read" }, new[] { "Admins", "Full Control" } })
+                    {
+                        Ui.Find<TextEdit>(control, "tbGroupName").Text = permission[0];
+                        Ui.Find<ComboBoxEdit>(control, "cbPermissionType").Text = permission[1];
+                        Ui.Find<SimpleButton>(control, "btnAdd").PerformClick();
+                    }
+                    list = Ui.Find<ListView>(control, "lvPermissions");
+                    list.Items[0].Selected = true;
+                    Ui.Find<SimpleButton>(control, "btnRemove").PerformClick();
+                },
+                form =>
+                {
+                    Ui.Find<LookUpEdit>(form, "cbCustomProperty").EditValue = CustomRequirementProperty.DateCreated;
+                    Ui.Find<LookUpEdit>(form, "cbCustomOperator").EditValue = ASExpressionOperator.GreaterThan;
+                    Ui.Find<TextBox>(form, "tbCustomValue").Text = "2024-03-01 8:30";
+                },
+                form =>
+                {
+                    Ui.Find<LookUpEdit>(form, "cbCustomProperty").EditValue = CustomRequirementProperty.Attributes;
+                    Ui.Find<RadioButton>(form, "rbReadOnlyOn1").Checked = Ui.Find<RadioButton>(form, "rbHiddenOff2").Checked = true;
                 }
-                list = Ui.Find<ListView>(control, "lvPermissions");
-                list.Items[0].Selected = true;
-                Ui.Find<SimpleButton>(control, "btnRemove").PerformClick();
-                wizard.SetNextPage();
-                wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
-                Assert.Equal(DialogResult.OK, form.DialogResult);
+            })
+            {
+                using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+                {
+                    form.Show();
+                    WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
+                    Ui.Find<RadioGroup>(form, "rgRequirementTypes").SelectedIndex = 0;
+                    wizard.SetNextPage();
+                    Ui.Find<ComboBoxEdit>(form, "cbCustomCondition").Text = "GC_EditorFile";
+                    choose(form);
+                    wizard.SetNextPage();
+                    wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
             }
 
-            ASCMRequirement saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().Single();
-            Assert.Equal(("GC_EditorFile Equals Full Control User {Admins}", deploymentType.Oid), (saved.Clause, saved.DeploymentType.Oid));
-            Assert.Equal(new[] { "Admins Full Control" }, saved.FilePermissionGroup.FilePermissions.Select(p => p.GroupName + " " + p.PermissionType));
+            ASCMRequirement[] saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().OrderBy(r => r.Oid).ToArray();
+            // the date as the editor shows dates (DateTime.ToString), the attributes as the attribute control shows them
+            Assert.Equal(new[] { "GC_EditorFile Equals Full Control User {Admins}", "GC_EditorFile Greater than " + new DateTime(2024, 3, 1, 8, 30, 0),
+                "GC_EditorFile Equals {ReadOnly}" }, saved.Select(r => r.Clause));
+            Assert.All(saved, r => Assert.Equal(deploymentType.Oid, r.DeploymentType.Oid));
+            Assert.Equal(new[] { "Admins Full Control" }, saved[0].FilePermissionGroup.FilePermissions.Select(p => p.GroupName + " " + p.PermissionType));
             Assert.Single(list.Items);
+            using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+            {
+                form.LoadRequirement(saved[2]);
+                form.Show();
+                Assert.Equal((true, true), (Ui.Find<RadioButton>(form, "rbReadOnlyOn1").Checked, Ui.Find<RadioButton>(form, "rbHiddenOff2").Checked));
+            }
         }
 
         [Fact]
