@@ -51,7 +51,7 @@ INSERT INTO ASCMExpressionOperatorDefinition (ASExpressionOperator, DisplayName)
     (18, 'One of'), (12, 'None of'), (3, 'Begins with'), (13, 'Does not begin with'), (6, 'Ends with'), (16, 'Does not end with'),
     (5, 'Contains'), (15, 'Does not contain');
 CREATE TABLE IF NOT EXISTS ASCMRequirementDefinition (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, LogicalName INTEGER, DisplayName TEXT);
-INSERT INTO ASCMRequirementDefinition (LogicalName, DisplayName) VALUES (0, 'Operating system'), (22, 'CPU Speed (MHz)'),
+INSERT INTO ASCMRequirementDefinition (LogicalName, DisplayName) VALUES (0, 'Operating system'), (21, 'CPU Speed (MHz)'),
     (16, 'Disk space'), (19, 'Total physical memory (MB)'), (2, 'Operating system language');
 CREATE TABLE IF NOT EXISTS ASCMOperatingSystem (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, LogicalName TEXT, DisplayName TEXT,
     CategoryType TEXT, AuthoringScopeId TEXT, DisplayOrder INTEGER);

@@ -4,7 +4,8 @@ namespace AdminStudio.Utilities
     /// Logical name of a ConfigMgr requirement definition (global condition) held in the catalog. The requirement wizard
     /// shows the operating system tree for OS and validates and sums up the choice as OperatingSystem: one condition.
     /// So are the OS language (shown as OperatingSystemLanguage, validated as OSLanguage, summed up as OsLanguage) and
-    /// the CPU speed (ProcessorSpeed when chosen, ClockSpeed when its operator changes).
+    /// the CPU speed (ProcessorSpeed when chosen, ClockSpeed when its operator changes) and the memory (RAM when chosen,
+    /// PhysicalMemory when a saved requirement is edited).
     /// </summary>
     public enum LogicalName
     {
@@ -31,7 +32,7 @@ namespace AdminStudio.Utilities
         DriveFreeSpace,
         VolSpace,
         RAM,
-        PhysicalMemory,
+        PhysicalMemory = RAM,
         VirtualMemory,
         ProcessorSpeed,
         ClockSpeed = ProcessorSpeed,
