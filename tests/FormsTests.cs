@@ -174,16 +174,25 @@ namespace AdminStudio.Tests
                 Assert.Equal(0, grid.CurrentCell.ColumnIndex);
                 grid.EditingControl.Text = "10.0.0.1-10.0.0.99";
                 grid.CurrentCell = grid.Rows[0].Cells[1];
+                // then types a new range and profile into the new-item row below the rows
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "10.0.1.1-10.0.1.9";
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = @"\\srv\b.profile";
+                grid.CurrentCell = grid.Rows[2].Cells[0];
                 Ui.Click(f, "btnOK");
             }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }));
 
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("Provide a valid IP range in the format FromIP-ToIP (1.0.0.0-255.255.255.255)", refusal);
-            Assert.Equal(new object[] { "10.0.0.1-10.0.0.99", @"\\srv\a.profile" }, form.dataSource.Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal(new[] { "10.0.0.1-10.0.0.99 \\\\srv\\a.profile", "10.0.1.1-10.0.1.9 \\\\srv\\b.profile" },
+                form.dataSource.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
         [Fact]
-        public void CitrixFiltersFormRemovesARowAndRefusesAnEmptyFarmName()
+        public void CitrixFiltersFormAddsARowRemovesOneAndRefusesAnEmptyFarmName()
         {
             var form = new CitrixAccessGatewayFiltersForm { dataSource = new DataTable { Columns = { "FarmName", "Filter" } } };
             form.dataSource.Rows.Add("Farm A", "Filter A");
@@ -194,7 +203,13 @@ namespace AdminStudio.Tests
             Ui.Drive(form, (nameof(CitrixAccessGatewayFiltersForm), f =>
             {
                 DataGridView grid = Ui.All(f).OfType<DataGridView>().Single();
-                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Farm C";
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Filter C";
+                grid.CurrentCell = grid.Rows[1].Cells[1];
                 Ui.Click(f, "btnDelete");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 grid.BeginEdit(true);
@@ -205,7 +220,7 @@ namespace AdminStudio.Tests
             }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }));
 
             Assert.Equal("Please enter a Farm name", refusal);
-            Assert.Equal(new object[] { "Farm B", "Filter B" }, form.dataSource.Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal(new[] { "Farm A Filter A", "Farm C Filter C" }, form.dataSource.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
         [Fact]

@@ -16,6 +16,9 @@ namespace DevExpress.XtraGrid
         /// <summary>The row handle of no row.</summary>
         internal const int InvalidRowHandle = int.MinValue;
 
+        /// <summary>The row handle of the new-item row.</summary>
+        internal const int NewItemRowHandle = int.MinValue + 1;
+
         private readonly TabControl _detailTabs = new TabControl { Dock = DockStyle.Bottom, Visible = false };
         private BaseView _mainView;
         private BaseView _focusedView;

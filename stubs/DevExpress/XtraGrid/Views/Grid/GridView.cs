@@ -61,7 +61,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             Grid.CurrentCellChanged += (s, e) =>
             {
-                if (_filling || !_shown || Grid.CurrentCell == null || Grid.CurrentCell.RowIndex == _focused)
+                if (_filling || !_shown || Grid.CurrentCell == null || RowHandle(Grid.CurrentCell.RowIndex) == _focused)
                 {
                     return;
                 }
@@ -71,7 +71,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     Grid.BeginInvoke(new Action(ShowFocusedRow));
                     return;
                 }
-                FocusRow(Grid.CurrentCell.RowIndex);
+                FocusRow(RowHandle(Grid.CurrentCell.RowIndex));
             };
             Grid.SelectionChanged += (s, e) =>
             {
@@ -367,14 +367,23 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
 
+            // the list's change notice is not redrawn mid-delete: the grid is redrawn once, after it
             object row = GetRow(rowHandle);
-            if (row is DataRowView rowView)
+            _filling = true;
+            try
             {
-                rowView.Delete();
+                if (row is DataRowView rowView)
+                {
+                    rowView.Delete();
+                }
+                else
+                {
+                    _list.RemoveAt(_rows[rowHandle]);
+                }
             }
-            else
+            finally
             {
-                _list.RemoveAt(_rows[rowHandle]);
+                _filling = false;
             }
             RefreshData();
         }
@@ -636,19 +645,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.Rows.Clear();
             for (int rowHandle = 0; rowHandle < _rows.Count; rowHandle++)
             {
-                DataGridViewRow row = Grid.Rows[Grid.Rows.Add()];
-                foreach (DataGridViewColumn shown in Grid.Columns)
+                DataGridViewRow row = AddGridRow(rowHandle);
+                foreach (DataGridViewCell cell in row.Cells)
                 {
-                    var column = (GridColumn)shown.Tag;
-                    var args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
-                    CustomRowCellEdit?.Invoke(this, args);
-                    CustomRowCellEditForEditing?.Invoke(this, args);
-                    if (args.RepositoryItem != column.ColumnEdit)
-                    {
-                        row.Cells[shown.Index] = (DataGridViewCell)CreateColumn(args.RepositoryItem).CellTemplate.Clone();
-                    }
-                    DataGridViewCell cell = row.Cells[shown.Index];
-                    cell.Value = CellValue(cell, GetListValue(_rows[rowHandle], column));
+                    cell.Value = CellValue(cell, GetListValue(_rows[rowHandle], (GridColumn)cell.OwningColumn.Tag));
                 }
 
                 var style = new RowStyleEventArgs(rowHandle);
@@ -656,8 +656,63 @@ namespace DevExpress.XtraGrid.Views.Grid
                 row.DefaultCellStyle.BackColor = style.Appearance.BackColor;
                 row.DefaultCellStyle.ForeColor = style.Appearance.ForeColor;
             }
+            if (ShowsNewItemRow)
+            {
+                AddGridRow(GridControl.NewItemRowHandle);
+            }
             _rowModified = false;
             _filling = false;
+        }
+
+        /// <summary>Adds a DataGridView row with the editors that CustomRowCellEdit gives its cells.</summary>
+        private DataGridViewRow AddGridRow(int rowHandle)
+        {
+            DataGridViewRow row = Grid.Rows[Grid.Rows.Add()];
+            foreach (DataGridViewColumn shown in Grid.Columns)
+            {
+                var column = (GridColumn)shown.Tag;
+                var args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+                CustomRowCellEdit?.Invoke(this, args);
+                CustomRowCellEditForEditing?.Invoke(this, args);
+                if (args.RepositoryItem != column.ColumnEdit)
+                {
+                    // replaced by removing and inserting: Mono's row.Cells[i] = cell inserts the cell
+                    row.Cells.RemoveAt(shown.Index);
+                    row.Cells.Insert(shown.Index, (DataGridViewCell)CreateColumn(args.RepositoryItem).CellTemplate.Clone());
+                }
+            }
+            return row;
+        }
+
+        /// <summary>Whether DevExpress's new-item row shows below the rows: the settings allow adding to a list that can add.</summary>
+        private bool ShowsNewItemRow
+        {
+            get
+            {
+                return OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom && OptionsBehavior.AllowAddRows != DefaultBoolean.False
+                    && !Grid.ReadOnly && _list is IBindingList list && list.AllowNew;
+            }
+        }
+
+        /// <summary>The row handle of a DataGridView row: the new-item row is the row below the view's rows.</summary>
+        private int RowHandle(int rowIndex)
+        {
+            return rowIndex < _rows.Count ? rowIndex : GridControl.NewItemRowHandle;
+        }
+
+        /// <summary>A value typed into the new-item row adds a row to the data source, and a new-item row below it.</summary>
+        private void AddNewRow(GridColumn column, object value)
+        {
+            _filling = true;
+            object item = ((IBindingList)_list).AddNew();
+            (item as IEditableObject)?.EndEdit();
+            _rows.Add(_list.IndexOf(item));
+            AddGridRow(GridControl.NewItemRowHandle);
+            _filling = false;
+            int rowHandle = _rows.Count - 1;
+            FocusRow(rowHandle);
+            SetRowCellValue(rowHandle, column, value);
+            RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private static DataGridViewColumn CreateColumn(RepositoryItem item)
@@ -896,7 +951,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (!_filling && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            if (!_filling && e.RowIndex == _rows.Count && e.ColumnIndex >= 0)
+            {
+                AddNewRow((GridColumn)Grid.Columns[e.ColumnIndex].Tag, Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            }
+            else if (!_filling && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 SetRowCellValue(e.RowIndex, (GridColumn)Grid.Columns[e.ColumnIndex].Tag, Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             }
