@@ -191,6 +191,12 @@ namespace AdminStudio.Tests
                 Assert.Equal(new[] { "Runtimes|Acme Tools MSI|MSI|True|Catalog" }, ShowTab(control, "Dependencies"));
                 Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" }, ShowTab(control, "Programs"));
+                // the product code's browse button, at the right of its value cell, takes the code of the MSI chosen
+                DataGridView programs = Ui.All(control).OfType<DataGridView>().Single(g => g.Parent is TabPage p && p.Text == "Programs");
+                System.Drawing.Rectangle cell = programs.GetCellDisplayRectangle(1, 1, false);
+                Ui.Answer(() => Ui.ClickAt(programs, new System.Drawing.Point(cell.Right - 6, cell.Top + cell.Height / 2)),
+                    ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
+                Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + EditorProductCode }, ShowTab(control, "Programs"));
 
                 ShowTab(control, "Return Codes");
                 ToolStrip strip = Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddReturnCode"));
@@ -202,6 +208,8 @@ namespace AdminStudio.Tests
                     Ui.Click(f, "btnOK");
                 }));
                 Assert.Equal(new[] { "3010|Soft Reboot|Reboot required|" }, ShowTab(control, "Return Codes"));
+                // as the view does when it closes, with the focus in a tab
+                control.SaveDeploymentView();
             }
 
             Assert.Equal("", string.Join("|", _messages));
@@ -209,6 +217,7 @@ namespace AdminStudio.Tests
             ASCMReturnCodes saved = catalog.FindObjects<ASCMReturnCodes>().Single();
             Assert.Equal(new object[] { 3010, "Soft Reboot", "Reboot required", deploymentType.Package.RowID }, new object[] { saved.Value, saved.CodeType, saved.Name, saved.Package.RowID });
             Assert.Equal(deploymentType.Installer.Oid, saved.Installer.Oid);
+            Assert.Equal(EditorProductCode, catalog.FindObjects<ASCMPropertyValue>().Single(v => v.Property.Name == "SourceUpdateProductCode").FormattedValue);
         }
 
         [Fact]

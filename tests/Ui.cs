@@ -31,6 +31,14 @@ namespace AdminStudio.Tests
             Click(Find<Button>(parent, button));
         }
 
+        /// <summary>A left mouse click at the point of the control, as the mouse sends it.</summary>
+        public static void ClickAt(System.Windows.Forms.Control control, System.Drawing.Point point)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
         /// <summary>Answers Mono's file dialog: types the path into its File name box and clicks Open.</summary>
         public static void ChooseFile(Form dialog, string path)
         {

@@ -52,7 +52,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        private static string ButtonText(EditorButton button)
+        internal static string ButtonText(EditorButton button)
         {
             if (!string.IsNullOrEmpty(button.Caption) || button.ImageOptions.Image != null)
             {

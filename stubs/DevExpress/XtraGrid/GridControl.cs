@@ -133,6 +133,11 @@ namespace DevExpress.XtraGrid
                 return;
             }
 
+            // Mono's TabControl fails when the page holding the focus is removed: the focus goes back to the master view first
+            if (_detailTabs.ContainsFocus)
+            {
+                master.Grid.Focus();
+            }
             _detailTabs.TabPages.Clear();
             foreach (GridView view in details)
             {

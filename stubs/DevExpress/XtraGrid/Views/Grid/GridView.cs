@@ -105,6 +105,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             };
             Grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            Grid.CellMouseClick += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                {
+                    (Grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as ButtonEditCell)?.Click(e.Location);
+                }
+            };
             Grid.MouseUp += OnMouseUp;
             Grid.MouseMove += (s, e) => GridControl?.ToolTipController?.RaiseGetActiveObjectInfo(GridControl, e.Location);
             Grid.Enter += (s, e) => GridControl?.SetFocusedView(this);
@@ -737,6 +744,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                     DisplayMember = lookUpItem.DisplayMember,
                     ValueMember = lookUpItem.ValueMember
                 };
+            }
+
+            if (item?.GetType() == typeof(RepositoryItemButtonEdit))
+            {
+                return new DataGridViewTextBoxColumn { CellTemplate = new ButtonEditCell { Item = (RepositoryItemButtonEdit)item } };
             }
 
             return new DataGridViewTextBoxColumn();
