@@ -189,6 +189,9 @@ namespace AdminStudio.Tests
                 Assert.Equal("Acme Editor MSI|MSI|0", string.Join("|", Ui.All(control).OfType<DataGridView>().First().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
                 Assert.Equal(new[] { "ExecuteTime|10", "MaxExecuteTime|120" }, ShowTab(control, "User Experience"));
                 Assert.Equal(new[] { "Runtimes|Acme Tools MSI|MSI|True|Catalog" }, ShowTab(control, "Dependencies"));
+                DataGridViewComboBoxCell autoInstall = Ui.All(control).OfType<DataGridView>().Single(g => g.Parent is TabPage p && p.Text == "Dependencies")
+                    .Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single();
+                Assert.Equal(new[] { "True", "False" }, autoInstall.Items.Cast<object>());
                 Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" }, ShowTab(control, "Programs"));
                 // the product code's browse button, at the right of its value cell, takes the code of the MSI chosen

@@ -123,6 +123,12 @@ namespace AdminStudio.Tests
                 grid.SelectedGridItem = row;
                 row.PropertyDescriptor.SetValue(grid.SelectedObject, value);
             };
+            GridItem tagRoot = grid.SelectedGridItem;
+            while (tagRoot.Parent != null)
+                tagRoot = tagRoot.Parent;
+            // the rows in the order the control sets
+            Assert.Equal(new[] { "SwEntitlementRequired", "ProductTitle", "ProductVersion", "SwUniqueId", "TagCreatorName", "TagCreatorRegId",
+                "SwCreatorName", "SwCreatorRegId", "SwLicensorName", "SwLicensorRegId" }, Flatten(tagRoot).Skip(1).Select(i => i.PropertyDescriptor.Name));
             Ui.Answer(() => edit("regid.2020-13.com.x"), ("MessageBoxForm", f => f.Close()));
             Assert.False(control.UpdateSoftTags.Enabled);
             ASCMSoftwareTag saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMSoftwareTag>().Single();

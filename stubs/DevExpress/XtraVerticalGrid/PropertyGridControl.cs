@@ -113,7 +113,12 @@ namespace DevExpress.XtraVerticalGrid
             {
                 var e = new CustomPropertyDescriptorsEventArgs(this, base.GetProperties(attributes));
                 _grid.CustomPropertyDescriptors?.Invoke(_grid, e);
-                return new PropertyDescriptorCollection(e.Properties.Cast<PropertyDescriptor>().Select(p => new ValidatedProperty(_grid, p)).ToArray());
+                // Mono's PropertyGrid lists its rows sorted by their labels: unsorted, each label starts with fewer
+                // zero-width spaces than the one before, so that the rows keep the order of the properties
+                int count = e.Properties.Count;
+                bool keepOrder = _grid.PropertySort == System.Windows.Forms.PropertySort.NoSort;
+                return new PropertyDescriptorCollection(e.Properties.Cast<PropertyDescriptor>()
+                    .Select((p, i) => new ValidatedProperty(_grid, p, keepOrder ? new string('\u200B', count - i) : string.Empty)).ToArray());
             }
 
             /// <summary>The descriptor itself: the grid then lists its rows from the descriptor's properties.</summary>
@@ -142,12 +147,19 @@ namespace DevExpress.XtraVerticalGrid
         {
             private readonly PropertyGridControl _grid;
             private readonly PropertyDescriptor _property;
+            private readonly string _labelPrefix;
 
-            public ValidatedProperty(PropertyGridControl grid, PropertyDescriptor property)
+            public ValidatedProperty(PropertyGridControl grid, PropertyDescriptor property, string labelPrefix)
                 : base(property)
             {
                 _grid = grid;
                 _property = property;
+                _labelPrefix = labelPrefix;
+            }
+
+            public override string DisplayName
+            {
+                get { return _labelPrefix + _property.DisplayName; }
             }
 
             public override Type ComponentType

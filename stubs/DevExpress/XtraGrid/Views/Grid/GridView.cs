@@ -763,6 +763,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             if (cell is DataGridViewComboBoxCell combo && combo.DataSource == null && value != null && !combo.Items.Contains(value))
             {
+                // the item whose text is the value stands for it (a boolean field with the items "True" and "False")
+                object item = combo.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == Convert.ToString(value));
+                if (item != null)
+                {
+                    return item;
+                }
                 combo.Items.Add(value);
             }
             return value;
