@@ -83,13 +83,16 @@ namespace AdminStudio.Tests
             ASCMPropertyValue value = _cdl.CreateObject<ASCMPropertyValue>();
             value.Application = _application;
             value.Property = property;
-            value.Value = "Util";
+            value.Value = "Tools,Util";
             value.Save();
             string warning = null;
 
+            // the application has every keyword: none is left to choose
             using (var keywords = new KeywordControl(_cdl, _application))
             {
                 keywords.Show();
+                Assert.Empty(Ui.Find<ListBoxControl>(keywords, "lstBoxKeywords").Items);
+                Assert.False(Ui.Find<SimpleButton>(keywords, "btnSelect").Enabled);
                 Ui.Answer(() => Ui.Find<SimpleButton>(keywords, "btnEditKeywords").PerformClick(),
                     (nameof(AppKeywords), edit =>
                     {

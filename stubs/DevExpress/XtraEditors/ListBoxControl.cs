@@ -19,6 +19,13 @@ namespace DevExpress.XtraEditors
             set { Sorted = value != SortOrder.None; }
         }
 
+        /// <summary>As in DevExpress, an index outside the items selects nothing (WinForms throws).</summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
+        }
+
         protected override ObjectCollection CreateItemCollection()
         {
             return new ListBoxItemCollection(this);
