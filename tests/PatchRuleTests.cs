@@ -90,9 +90,15 @@ namespace AdminStudio.Tests
                         // the registry boxes are checked when the file is found through the registry
                         CheckEdit useRegistry = (CheckEdit)rule.Controls.Find("checkEdit1", true).Single();
                         useRegistry.Checked = true;
+                        Ui.Click(ok);
+                        Assert.Equal(DialogResult.None, dialog.DialogResult);
+                        // each empty box shows its error at once
+                        Assert.Equal(Required, error("textEditSubKey"));
+                        Assert.Equal(Required, error("textEditValue"));
                         rule.Controls.Find("textEditSubKey", true).Single().Text = @"SOFTWARE\Acme\Editor";
                         Ui.Click(ok);
                         Assert.Equal(DialogResult.None, dialog.DialogResult);
+                        Assert.Equal("", error("textEditSubKey"));
                         Assert.Equal(Required, error("textEditValue"));
                         useRegistry.Checked = false;
                         break;

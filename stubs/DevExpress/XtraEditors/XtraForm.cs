@@ -20,6 +20,12 @@ namespace DevExpress.XtraEditors
 
         public FormIconOptions IconOptions { get; private set; }
 
+        /// <summary>Validates every child the constraints select, as .NET does (Mono stops at the first that fails).</summary>
+        public override bool ValidateChildren(ValidationConstraints validationConstraints)
+        {
+            return ChildValidation.ValidateAll(this, validationConstraints);
+        }
+
         // As .NET does, a modal form that closes (Close(), close box) with no DialogResult has Cancel before its closing
         // events; Mono leaves None, and setting it raises those events and ends the modal loop.
         protected override void WndProc(ref Message m)

@@ -16,5 +16,11 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
 
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
+
+        /// <summary>Validates every child the constraints select, as .NET does (Mono stops at the first that fails).</summary>
+        public override bool ValidateChildren(ValidationConstraints validationConstraints)
+        {
+            return ChildValidation.ValidateAll(this, validationConstraints);
+        }
     }
 }
