@@ -16,6 +16,9 @@ namespace DevExpress.XtraGrid
         /// <summary>The row handle of no row.</summary>
         internal const int InvalidRowHandle = int.MinValue;
 
+        /// <summary>The row handle of the new-item row.</summary>
+        internal const int NewItemRowHandle = int.MinValue + 1;
+
         private readonly TabControl _detailTabs = new TabControl { Dock = DockStyle.Bottom, Visible = false };
         private BaseView _mainView;
         private BaseView _focusedView;
@@ -130,6 +133,11 @@ namespace DevExpress.XtraGrid
                 return;
             }
 
+            // Mono's TabControl fails when the page holding the focus is removed: the focus goes back to the master view first
+            if (_detailTabs.ContainsFocus)
+            {
+                master.Grid.Focus();
+            }
             _detailTabs.TabPages.Clear();
             foreach (GridView view in details)
             {
