@@ -45,11 +45,6 @@ namespace AdminStudio.Tests
             File.Delete(_catalog);
         }
 
-        static void Finish(WizardControl wizard)
-        {
-            wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
-        }
-
         /// <summary>An MSI application with one deployment type of its package, as the host's import stores it.</summary>
         ASCMDeploymentType AddApplication()
         {
@@ -110,7 +105,7 @@ namespace AdminStudio.Tests
                     LabelControl summary = Ui.Find<LabelControl>(form, "lblRequirements");
                     summaries.Add(summary.Text);
                     Assert.True(summary.Height >= summary.Font.Height);
-                    Finish(wizard);
+                    Ui.WizardButton(wizard, "&Finish").PerformClick();
                 }
             }
 
@@ -143,7 +138,7 @@ namespace AdminStudio.Tests
                 Assert.Equal("2.1.0", Ui.Find<TextEdit>(form, "tbMsiValue").Text);
                 Ui.Find<ComboBoxEdit>(form, "cbMsiOperator").Text = "Greater than or equal to";
                 wizard.SetNextPage();
-                Finish(wizard);
+                Ui.WizardButton(wizard, "&Finish").PerformClick();
 
                 Assert.Equal("", string.Join("|", _messages));
                 Assert.Equal(EditorProductCode, form.Clause.MsiProductCode);
@@ -246,7 +241,7 @@ namespace AdminStudio.Tests
                 Ui.Find<ComboBoxEdit>(form, "cbFileSystemOperator").Text = "Greater than or equal to";
                 Ui.Find<System.Windows.Forms.Control>(form, "tbFileSystemPropertyValue").Text = "2.0.0.0";
                 wizard.SetNextPage();
-                Finish(wizard);
+                Ui.WizardButton(wizard, "&Finish").PerformClick();
 
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 ASCMDetectionClause clause = form.Clause;
@@ -287,7 +282,7 @@ namespace AdminStudio.Tests
                         Ui.Find<TextEdit>(wizardForm, "tbRegistryValue").Text = "Version";
                         Ui.Find<ComboBoxEdit>(wizardForm, "cbRegistryDataType").Text = "String";
                         wizard.SetNextPage();
-                        Finish(wizard);
+                        Ui.WizardButton(wizard, "&Finish").PerformClick();
                         if (wizardForm.Visible)
                         {
                             _messages.Add("wizard left open on " + wizard.SelectedPage.Name);

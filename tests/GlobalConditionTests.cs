@@ -206,7 +206,7 @@ namespace AdminStudio.Tests
                 labels.Add(Ui.Find<LabelControl>(form, "lblValue").Text);
                 Ui.Find<TextEdit>(form, "txtValue").Text = value;
                 wizard.SetNextPage();
-                wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                Ui.WizardButton(wizard, "&Finish").PerformClick();
             };
         }
 
@@ -265,7 +265,7 @@ namespace AdminStudio.Tests
                 Ui.Find<LookUpEdit>(form, "cbCustomOperator").EditValue = ASExpressionOperator.Equals;
                 Ui.Find<ComboBoxEdit>(form, "cmbCustomBoolValue").Text = "True";
                 wizard.SetNextPage();
-                wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                Ui.WizardButton(wizard, "&Finish").PerformClick();
             }
             ASCMRequirement requirement = new ClientDataLayer(_cdl.ConnectionString).FindObject<ASCMRequirement>(new BinaryOperator("DeploymentType", deploymentType.Oid));
             Assert.Equal("GC_Expr Equals True", requirement.Clause);

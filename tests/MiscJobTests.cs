@@ -184,8 +184,8 @@ namespace AdminStudio.Tests
                 Ui.Find<TextEdit>(f, "editSuccessReturnCodes").Text = "1,30,abc";
                 Ui.Find<TextEdit>(f, "editSuccessPendingReturnCodes").Text = "3010";
                 var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
-                Button next = wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >");
-                Button back = wizard.Controls.OfType<Button>().Single(b => b.Text == "< &Back");
+                Button next = Ui.WizardButton(wizard, "&Next >");
+                Button back = Ui.WizardButton(wizard, "< &Back");
                 // a page that does not validate is not left (the More info URL is required, the return codes are not numbers)
                 Ui.Click(next);
                 Assert.Equal("pgWsusPatchProperties", wizard.SelectedPage.Name);

@@ -43,7 +43,7 @@ namespace AdminStudio.Tests
                 Ui.Find<TextEdit>(f, "editMoreInfoUrl").Text = "http://acme.example/fix";
                 Ui.Find<TextEdit>(f, "editSuccessReturnCodes").Text = "0";
                 var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
-                Button next = wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >");
+                Button next = Ui.WizardButton(wizard, "&Next >");
                 string[] panels = { "panelApplicabilityRule", "panelInstalledRule" };
                 foreach (string panel in panels)
                 {

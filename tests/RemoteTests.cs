@@ -106,7 +106,7 @@ namespace AdminStudio.Tests
                     Assert.Equal("Editor - Editor MSI", editor.Application + " - " + editor.Name);
                     editor.Selected = true;
                     control.SetNextPage();
-                    control.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                    Ui.WizardButton(control, "&Finish").PerformClick();
                     Assert.Equal(PackageSource.ConfigMgr, wizard.Source);
                     Assert.Equal("DeploymentType_8", Assert.Single(wizard.SelectedDeploymentTypesForUI).SccmDeploymentID);
                 }
@@ -159,7 +159,7 @@ namespace AdminStudio.Tests
                     string summary = wizard.Controls.Find("labelConfirmationMessage", true)[0].Text;
                     Assert.Contains("Dependency Added to: Editor - MSI", summary);
                     Assert.Contains("Selected Dependency Group : Runtimes", summary);
-                    control.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                    Ui.WizardButton(control, "&Finish").PerformClick();
                     Assert.Equal(new[] { "Runtimes", "SCCM", "DeploymentType_10" }, new[] { wizard.GroupName, wizard.Source.ToString(), Assert.Single(wizard.SelectedDeploymentTypesForUI).SccmDeploymentID });
                 }
             }

@@ -120,7 +120,7 @@ namespace AdminStudio.Tests
                     Ui.Find<ComboBoxEdit>(form, "cbCustomCondition").Text = "GC_EditorFile";
                     choose(form);
                     wizard.SetNextPage();
-                    wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").PerformClick();
+                    Ui.WizardButton(wizard, "&Finish").PerformClick();
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
             }

@@ -54,6 +54,12 @@ namespace AdminStudio.Tests
                 wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102 /* WM_CHAR */, (IntPtr)c, IntPtr.Zero) });
         }
 
+        /// <summary>The wizard's Back, Next, Finish ... button of that text.</summary>
+        public static Button WizardButton(System.Windows.Forms.Control wizard, string text)
+        {
+            return wizard.Controls.OfType<Button>().Single(b => b.Text == text);
+        }
+
         public static string MessageText(Form box)
         {
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);

@@ -40,11 +40,6 @@ namespace AdminStudio.Tests
             Directory.Delete(_dir, true);
         }
 
-        private static void Click(WizardControl wizard, string text)
-        {
-            wizard.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
-        }
-
         // Pumps the form's messages until the condition holds (the wizards answer the host's jobs through Invoke).
         private static void WaitFor(Func<bool> condition)
         {
@@ -76,22 +71,22 @@ namespace AdminStudio.Tests
             using (var form = StartImport())
             {
                 var wizard = (WizardControl)form.Controls.Find("importWizardControl", true)[0];
-                Click(wizard, "&Next >");
+                Ui.WizardButton(wizard, "&Next >").PerformClick();
                 // with no type remembered, the first type is selected and Next goes on
                 var types = (ImageListBoxControl)form.Controls.Find("listBoxTypes", true)[0];
                 Assert.Equal(0, types.SelectedIndex);
-                Assert.True(wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >").Enabled);
+                Assert.True(Ui.WizardButton(wizard, "&Next >").Enabled);
                 types.SelectedIndex = types.Items.Cast<ImageListBoxItem>().ToList().FindIndex(i => i.Description == "Windows Installer Package");
-                Click(wizard, "&Next >");
+                Ui.WizardButton(wizard, "&Next >").PerformClick();
                 Assert.Equal("pgFileSelection", wizard.SelectedPage.Name);
                 form.Controls.Find("txtBoxFileSelection", true)[0].Text = file;
-                Click(wizard, "&Next >");
+                Ui.WizardButton(wizard, "&Next >").PerformClick();
                 Assert.Equal("pgGroupSelection", wizard.SelectedPage.Name);
-                Click(wizard, "&Next >");
+                Ui.WizardButton(wizard, "&Next >").PerformClick();
                 Assert.Equal("pgSummary", wizard.SelectedPage.Name);
                 Assert.Matches(@"will be available in\s+Office", form.Controls.Find("rtxtBoxSummary", true)[0].Text);
-                Click(wizard, "&Next >");
-                WaitFor(() => wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").Enabled);
+                Ui.WizardButton(wizard, "&Next >").PerformClick();
+                WaitFor(() => Ui.WizardButton(wizard, "&Finish").Enabled);
 
                 Assert.Equal("Office", AFAsyncCommand.HostRequests.OfType<ImportRequest>().Single(r => r.Source == file).GroupPath);
                 Assert.Equal($"Import of {file} to Office requested.", form.Controls.Find("txtBoxOutput", true)[0].Text.Trim());
@@ -106,8 +101,8 @@ namespace AdminStudio.Tests
             using (var form = StartImport())
             {
                 var wizard = (WizardControl)form.Controls.Find("importWizardControl", true)[0];
-                Assert.False(wizard.Controls.OfType<Button>().Single(b => b.Text == "&Next >").Enabled);
-                Click(wizard, "&Next >");
+                Assert.False(Ui.WizardButton(wizard, "&Next >").Enabled);
+                Ui.WizardButton(wizard, "&Next >").PerformClick();
                 Assert.Equal("pgSourceSelection", wizard.SelectedPage.Name);
                 Assert.StartsWith("You can only select one package file in the Evaluation version of AdminStudio (0 left).", form.Controls.Find("EvalRestrictionLinkLabelControl", true)[0].Text);
             }
@@ -124,7 +119,7 @@ namespace AdminStudio.Tests
                 {
                     ((RadioButton)form.Controls.Find("rdoBtnPackageFeed", true)[0]).Checked = true;
                     var wizard = (WizardControl)form.Controls.Find("importWizardControl", true)[0];
-                    Click(wizard, "&Next >");
+                    Ui.WizardButton(wizard, "&Next >").PerformClick();
                     Assert.Equal("pgSearchPackageFeed", wizard.SelectedPage.Name);
                     var listed = (IEnumerable<ASPackageFeedViewModel>)((DevExpress.XtraGrid.GridControl)form.Controls.Find("gridControlPackageFeed", true)[0]).DataSource;
                     Assert.Equal("101 7-Zip 23.01 x64", string.Join(", ", listed.Select(p => $"{p.PackageFeedId} {p.ProductName} {p.Version} {p.Platform}")));
@@ -149,9 +144,9 @@ namespace AdminStudio.Tests
                 form.Controls.Find("textEditImageSize", true)[0].Text = "30";
                 form.Controls.Find("buttonBrowseDialog", true)[0].Text = target;
                 ((ComboBoxEdit)form.Controls.Find("comboBoxEditImageType", true)[0]).SelectedIndex = 1;
-                Click(wizard, "&Next >");
+                Ui.WizardButton(wizard, "&Next >").PerformClick();
                 Assert.Equal("completionWizardPage", wizard.SelectedPage.Name);
-                WaitFor(() => wizard.Controls.OfType<Button>().Single(b => b.Text == "&Finish").Enabled);
+                WaitFor(() => Ui.WizardButton(wizard, "&Finish").Enabled);
             }
 
             AppAttachData request = AFAsyncCommand.HostRequests.OfType<AppAttachData>().Single(a => a.TargetPath == target);
@@ -202,15 +197,15 @@ namespace AdminStudio.Tests
                     form.Show();
                     var wizard = (WizardControl)form.Controls.Find("wcDistributionWizard", true)[0];
                     Assert.Equal("Workspace ONE", form.Controls.Find("cmbBoxNames", true)[0].Text);
-                    Click(wizard, "&Next >");
+                    Ui.WizardButton(wizard, "&Next >").PerformClick();
                     Assert.Equal("pgSourceApps", wizard.SelectedPage.Name);
-                    Click(wizard, "&Next >");
+                    Ui.WizardButton(wizard, "&Next >").PerformClick();
                     WaitFor(() => wizard.SelectedPage.Name == "pgDestinationGroup");
                     var groups = (TreeView)form.Controls.Find("treeViewDeploySysGroups", true)[0];
                     groups.SelectedNode = groups.Nodes.Cast<TreeNode>().Single(n => n.Text == "Acme");
-                    Click(wizard, "&Next >");
+                    Ui.WizardButton(wizard, "&Next >").PerformClick();
                     Assert.Contains("Acme App", form.Controls.Find("rtxtBoxSummary", true)[0].Text);
-                    Click(wizard, "&Next >");
+                    Ui.WizardButton(wizard, "&Next >").PerformClick();
                     WaitFor(() => form.Controls.Find("label2", true)[0].Text == "1 applications done, 0 remaining");
                     lock (received)
                     {
