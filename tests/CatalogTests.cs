@@ -27,10 +27,9 @@ namespace AdminStudio.Tests
         {
             _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (2, 'Tools'); INSERT INTO cstblGroups VALUES (3, 'Notepad++');"
                 + " INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (2, 1); INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (3, 2);"));
-            ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
-            application.GroupID = 3;
-            ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
-            deploymentType.Application = application;
+            var deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+            deploymentType.Application = _cdl.CreateObject<ASCMApplication>();
+            deploymentType.Application.GroupID = 3;
             deploymentType.Package = _cdl.CreateObject<ASCMPackage>();
             deploymentType.Package.ProductName = "Notepad++ 8";
             deploymentType.Save();
@@ -38,11 +37,7 @@ namespace AdminStudio.Tests
             var tree = _cdl.Execute(session => ASGetAppPackageGroupTree.ExecASGetAppPackageGroupTreeIntoObjects(session)).ToList();
 
             Assert.Equal(new[] { "Tools", "Notepad++", "Notepad++ 8" }, tree.Select(n => n.Name));
-            Assert.True(tree[1].IsApp());
-            Assert.Equal(2, tree[1].ParentId);
-            Assert.True(tree[2].IsPackage());
-            Assert.Equal(3, tree[2].ParentId);
-            Assert.Equal(deploymentType.Package.RowID, tree[2].PackageId);
+            Assert.Equal((true, 2, true, 3, deploymentType.Package.RowID), (tree[1].IsApp(), tree[1].ParentId, tree[2].IsPackage(), tree[2].ParentId, tree[2].PackageId));
         }
     }
 }

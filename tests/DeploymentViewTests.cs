@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;
@@ -48,13 +47,11 @@ namespace AdminStudio.Tests
         /// <summary>An MSI application with one deployment type of its package, as the host's import stores it.</summary>
         ASCMDeploymentType AddApplication()
         {
-            ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
-            application.GroupID = 7;
-            application.Save();
-            ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+            var deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
             deploymentType.Name = "Acme Editor MSI";
             deploymentType.Type = "MSI";
-            deploymentType.Application = application;
+            deploymentType.Application = _cdl.CreateObject<ASCMApplication>();
+            deploymentType.Application.GroupID = 7;
             deploymentType.Package = _cdl.CreateObject<ASCMPackage>();
             deploymentType.Package.FileName = deploymentType.Package.OriginalMsiFileName = @"C:\pkgs\editor.msi";
             deploymentType.Installer = _cdl.CreateObject<ASCMMsiInstaller>();
@@ -62,129 +59,167 @@ namespace AdminStudio.Tests
             return deploymentType;
         }
 
-        [Fact]
-        public void RequirementWizardSavesAMemoryAnOperatingSystemAndALanguageRequirementOfTheDeploymentType()
+        static void DevicePage(Form form, LogicalName condition, string op)
         {
-            ASCMDeploymentType deploymentType = AddApplication();
+            var wizard = Ui.Find<WizardControl>(form, "wcRequirement");
+            wizard.SetNextPage();
+            wizard.SetNextPage();
+            Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = condition;
+            Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = op;
+        }
 
-            List<string> summaries = new List<string>();
+        static void CustomPage(Form form, CustomRequirementProperty property)
+        {
+            Ui.Find<RadioGroup>(form, "rgRequirementTypes").SelectedIndex = 0;
+            Ui.Find<WizardControl>(form, "wcRequirement").SetNextPage();
+            Ui.Find<ComboBoxEdit>(form, "cbCustomCondition").Text = "GC_EditorFile";
+            Ui.Find<LookUpEdit>(form, "cbCustomProperty").EditValue = property;
+        }
+
+        [Fact]
+        public void RequirementWizardSavesDeviceRequirementsAndFileConditionRequirementsOfTheDeploymentType()
+        {
+            Assert.Equal(DialogResult.OK, Ui.Drive(new CustomRequirementTemplate(_cdl), ("CustomRequirementTemplate", f =>
+            {
+                Ui.Find<TextEdit>(f, "tbName").Text = "GC_EditorFile";
+                Ui.Find<LookUpEdit>(f, "cbSettingType").EditValue = SettingType.File;
+                Ui.Find<ComboBoxEdit>(f, "cbFileType").Text = "File";
+                Ui.Find<TextEdit>(f, "tbPath").Text = @"C:\Program Files\Acme";
+                Ui.Find<TextEdit>(f, "tbFileOrFolderName").Text = "editor.exe";
+                Ui.Click(f, "btnOK");
+            })));
+            var deploymentType = AddApplication();
+            var summaries = new List<string>();
+
             // a new catalog has the device conditions and the operating systems
             foreach (Action<Form> choose in new Action<Form>[]
             {
                 form =>
                 {
-                    Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.RAM;
-                    Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "Greater than or equal to";
+                    DevicePage(form, LogicalName.RAM, "Greater than or equal to");
                     Ui.Find<TextEdit>(form, "txtValue").Text = "4096";
                 },
                 form =>
                 {
-                    Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.OS;
-                    TSTreeView tree = Ui.Find<TSTreeView>(form, "treeViewOperatingSystem");
-                    Assert.Equal("Windows 10", tree.Nodes[0].Text);
+                    DevicePage(form, LogicalName.OS, "One of");
+                    var tree = Ui.Find<TSTreeView>(form, "treeViewOperatingSystem");
                     tree.SetNodeCheck((TSTreeNode)tree.Nodes[0]);
-                    Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "One of";
                 },
                 form =>
                 {
-                    Ui.Find<LookUpEdit>(form, "cbDeviceCondition").EditValue = LogicalName.OSLanguage;
-                    ListView languages = Ui.Find<ListView>(form, "lvOsLanguage");
+                    DevicePage(form, LogicalName.OSLanguage, "One of");
+                    var languages = Ui.Find<ListView>(form, "lvOsLanguage");
                     languages.Items["de-DE"].Checked = languages.Items["en-US"].Checked = true;
-                    Ui.Find<ComboBoxEdit>(form, "cmbDeviceOperator").Text = "One of";
+                },
+                form =>
+                {
+                    CustomPage(form, CustomRequirementProperty.Permissions);
+                    var control = Ui.All(form).OfType<FilePermissionControl>().Single();
+                    foreach (var (group, permission) in new[] { ("Users", "Read"), ("Admins", "Full Control") })
+                    {
+                        Ui.Find<TextEdit>(control, "tbGroupName").Text = group;
+                        Ui.Find<ComboBoxEdit>(control, "cbPermissionType").Text = permission;
+                        Ui.Find<SimpleButton>(control, "btnAdd").PerformClick();
+                    }
+                    var list = Ui.Find<ListView>(control, "lvPermissions");
+                    list.Items[0].Selected = true;
+                    Ui.Find<SimpleButton>(control, "btnRemove").PerformClick();
+                    Assert.Single(list.Items);
+                },
+                form =>
+                {
+                    CustomPage(form, CustomRequirementProperty.DateCreated);
+                    Ui.Find<LookUpEdit>(form, "cbCustomOperator").EditValue = ASExpressionOperator.GreaterThan;
+                    Ui.Find<TextBox>(form, "tbCustomValue").Text = "2024-03-01 8:30";
+                },
+                form =>
+                {
+                    CustomPage(form, CustomRequirementProperty.Attributes);
+                    Ui.Find<RadioButton>(form, "rbReadOnlyOn1").Checked = Ui.Find<RadioButton>(form, "rbHiddenOff2").Checked = true;
                 }
             })
             {
-                using (RequirementWizardForm form = new RequirementWizardForm(deploymentType, _cdl))
+                using (var form = new RequirementWizardForm(deploymentType, _cdl))
                 {
                     form.Show();
-                    WizardControl wizard = Ui.Find<WizardControl>(form, "wcRequirement");
-                    wizard.SetNextPage();
-                    wizard.SetNextPage();
+                    var wizard = Ui.Find<WizardControl>(form, "wcRequirement");
                     choose(form);
                     wizard.SetNextPage();
-                    LabelControl summary = Ui.Find<LabelControl>(form, "lblRequirements");
+                    var summary = Ui.Find<LabelControl>(form, "lblRequirements");
                     summaries.Add(summary.Text);
                     Assert.True(summary.Height >= summary.Font.Height);
                     Ui.WizardButton(wizard, "&Finish").PerformClick();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
             }
 
-            Assert.Equal("", string.Join("|", _messages));
+            Assert.Empty(_messages);
             Assert.Contains("4096", summaries[0]);
-            ASCMRequirement[] saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().OrderBy(r => r.Oid).ToArray();
-            Assert.All(saved, r => Assert.Equal(("Device", deploymentType.Oid), (r.Category, r.DeploymentType.Oid)));
-            Assert.Equal(new[] { "Total physical memory (MB) Greater than or equal to 4096",
-                "Operating system One of Windows/All_x86_Windows_10_and_higher_Clients,Windows/All_x64_Windows_10_and_higher_Clients",
-                "Operating system language One of en-US,de-DE" },
-                saved.Select(r => r.Clause));
-        }
-
-        /// <summary>A small MSI built with wixl (msitools): Acme Editor 2.1.0.</summary>
-        static readonly string EditorMsi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "editor.msi");
-        const string EditorProductCode = "{8E3C1A2B-4D5F-4A6B-9C7D-1E2F3A4B5C6D}";
-
-        [Fact]
-        public void DetectionMethodWizardReadsProductCodeAndVersionOfTheBrowsedMsi()
-        {
-            using (DetectionMethodWizardForm form = new DetectionMethodWizardForm(_cdl))
+            var saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().OrderBy(r => r.Oid).ToArray();
+            Assert.All(saved, r => Assert.Equal(deploymentType.Oid, r.DeploymentType.Oid));
+            // the date as the editor shows dates (DateTime.ToString), the attributes as the attribute control shows them
+            Assert.Equal(new[] { "Device Total physical memory (MB) Greater than or equal to 4096",
+                "Device Operating system One of Windows/All_x86_Windows_10_and_higher_Clients,Windows/All_x64_Windows_10_and_higher_Clients",
+                "Device Operating system language One of en-US,de-DE", "Custom GC_EditorFile Equals Full Control User {Admins}",
+                "Custom GC_EditorFile Greater than " + new DateTime(2024, 3, 1, 8, 30, 0), "Custom GC_EditorFile Equals {ReadOnly}" },
+                saved.Select(r => r.Category + " " + r.Clause));
+            Assert.Equal(new[] { "Admins Full Control" }, saved[3].FilePermissionGroup.FilePermissions.Select(p => p.GroupName + " " + p.PermissionType));
+            using (var form = new RequirementWizardForm(deploymentType, _cdl))
             {
+                form.LoadRequirement(saved[5]);
                 form.Show();
-                WizardControl wizard = Ui.Find<WizardControl>(form, "wcDetectionMethod");
-                Ui.Find<RadioGroup>(form, "rgDetectionType").SelectedIndex = (int)DetectionTypes.MsiProductCode;
-                wizard.SetNextPage();
-                Ui.Answer(() => Ui.Click(form, "btnBrowseMSI"), ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
-                Assert.Equal(EditorProductCode, Ui.Find<TextEdit>(form, "tbMsiProductCode").Text);
-                Ui.Find<ComboBoxEdit>(form, "cbMsiProperty").Text = "Version";
-                Assert.Equal("2.1.0", Ui.Find<TextEdit>(form, "tbMsiValue").Text);
-                Ui.Find<ComboBoxEdit>(form, "cbMsiOperator").Text = "Greater than or equal to";
-                wizard.SetNextPage();
-                Ui.WizardButton(wizard, "&Finish").PerformClick();
-
-                Assert.Equal("", string.Join("|", _messages));
-                Assert.Equal(EditorProductCode, form.Clause.MsiProductCode);
-                Assert.Equal(MsiProperties.Version, form.Clause.MsiProperty);
-                Assert.Equal("2.1.0", form.Clause.Value);
+                Assert.Equal((true, true), (Ui.Find<RadioButton>(form, "rbReadOnlyOn1").Checked, Ui.Find<RadioButton>(form, "rbHiddenOff2").Checked));
             }
         }
 
         /// <summary>Opens the tab of the expanded deployment type; its rows as the cells show them.</summary>
         static List<string> ShowTab(DeploymentTypeControl control, string name)
         {
-            TabPage tab = Ui.All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).Single(p => p.Text == name);
-            ((TabControl)tab.Parent).SelectedTab = tab;
-            DataGridView grid = (DataGridView)tab.Controls[0];
+            var grid = Grid(control, name);
+            ((TabControl)grid.Parent.Parent).SelectedTab = (TabPage)grid.Parent;
             grid.Focus();
             return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", grid.Columns.Cast<DataGridViewColumn>().Select(c => r.Cells[c.Index].FormattedValue))).ToList();
         }
 
-        [Fact]
-        public void DeploymentTypeEditorShowsTheCatalogAndSavesAReturnCodeAndAProductCode()
+        static DataGridView Grid(DeploymentTypeControl control, string tab)
         {
-            ASCMDeploymentType deploymentType = AddApplication();
+            return Ui.All(control).OfType<DataGridView>().Single(g => g.Parent is TabPage p && p.Text == tab);
+        }
+
+        static void ClickTool(DeploymentTypeControl control, string name)
+        {
+            Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey(name)).Items[name].PerformClick();
+        }
+
+        // a small MSI built with wixl (msitools): Acme Editor 2.1.0
+        static readonly string EditorMsi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "editor.msi");
+        const string EditorProductCode = "{8E3C1A2B-4D5F-4A6B-9C7D-1E2F3A4B5C6D}";
+
+        [Fact]
+        public void DeploymentTypeEditorShowsTheCatalogAndSavesAReturnCodeAProductCodeAndDetectionMethods()
+        {
+            var deploymentType = AddApplication();
             _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (7, 'Acme Editor'); INSERT INTO cstblGroups VALUES (8, 'Acme Tools');"));
-            ASCMDeploymentType tools = _cdl.CreateObject<ASCMDeploymentType>();
-            tools.Name = "Acme Tools MSI";
-            tools.Type = "MSI";
-            tools.Application = _cdl.CreateObject<ASCMApplication>();
-            tools.Application.GroupID = 8;
+            var tools = new ASCMDeploymentType(deploymentType.Session) { Name = "Acme Tools MSI", Type = "MSI", Application = new ASCMApplication(deploymentType.Session) { GroupID = 8 } };
             tools.Save();
             // as the host's import stores them: program settings, User Experience settings last
             foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "SourceUpdateProductCode=", "ExecuteTime=10", "MaxExecuteTime=120" })
             {
-                ASCMPropertyValue value = _cdl.CreateObject<ASCMPropertyValue>();
+                var value = _cdl.CreateObject<ASCMPropertyValue>();
                 value.Property = _cdl.CreateObject<ASCMProperty>();
                 value.Property.Name = setting.Split('=')[0];
                 value.Value = setting.Split('=')[1];
                 value.DeploymentType = deploymentType;
                 value.Save();
             }
-            ASCMDependencyGroup group = new ASCMDependencyGroup(deploymentType.Session) { GroupName = "Runtimes", DeploymentType = deploymentType };
+            var group = new ASCMDependencyGroup(deploymentType.Session) { GroupName = "Runtimes", DeploymentType = deploymentType };
             new ASCMDependency(deploymentType.Session) { DeploymentType = deploymentType, DependencyGroup = group, DependentDT = tools, Source = PackageSource.Catalog, AutoInstall = true }.Save();
             new ASCMSupercedence(deploymentType.Session) { DeploymentType = deploymentType, SupercededDT = tools, Source = PackageSource.Catalog, Uninstall = true }.Save();
+            List<string> clauses;
 
-            using (Form host = new Form())
+            using (var host = new Form())
             {
-                DeploymentTypeControl control = new DeploymentTypeControl { Dock = DockStyle.Fill };
+                var control = new DeploymentTypeControl { Dock = DockStyle.Fill };
                 host.Controls.Add(control);
                 host.Show();
                 control.LoadApplicationDeploymentData(7, deploymentType.Oid, _cdl);
@@ -192,123 +227,95 @@ namespace AdminStudio.Tests
                 Assert.Equal("Acme Editor MSI|MSI|0", string.Join("|", Ui.All(control).OfType<DataGridView>().First().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
                 Assert.Equal(new[] { "ExecuteTime|10", "MaxExecuteTime|120" }, ShowTab(control, "User Experience"));
                 Assert.Equal(new[] { "Runtimes|Acme Tools MSI|MSI|True|Catalog" }, ShowTab(control, "Dependencies"));
-                DataGridViewComboBoxCell autoInstall = Ui.All(control).OfType<DataGridView>().Single(g => g.Parent is TabPage p && p.Text == "Dependencies")
-                    .Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single();
-                Assert.Equal(new[] { "True", "False" }, autoInstall.Items.Cast<object>());
+                Assert.Equal(new[] { "True", "False" }, Grid(control, "Dependencies").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single().Items.Cast<object>());
                 Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" }, ShowTab(control, "Programs"));
                 // the product code's browse button, at the right of its value cell, takes the code of the MSI chosen
-                DataGridView programs = Ui.All(control).OfType<DataGridView>().Single(g => g.Parent is TabPage p && p.Text == "Programs");
-                System.Drawing.Rectangle cell = programs.GetCellDisplayRectangle(1, 1, false);
+                var programs = Grid(control, "Programs");
+                var cell = programs.GetCellDisplayRectangle(1, 1, false);
                 Ui.Answer(() => Ui.ClickAt(programs, new System.Drawing.Point(cell.Right - 6, cell.Top + cell.Height / 2)),
                     ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + EditorProductCode }, ShowTab(control, "Programs"));
 
-                ShowTab(control, "Return Codes");
-                ToolStrip strip = Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddReturnCode"));
-                Ui.Answer(() => strip.Items["btnAddReturnCode"].PerformClick(), (nameof(ReturnCodesForm), f =>
+                ShowTab(control, "Detection Method");
+                foreach (var (type, fill) in new (DetectionTypes, Action<Form>)[]
                 {
-                    Ui.Find<TextEdit>(f, "teValue").Text = "3010";
-                    Ui.Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
-                    Ui.Find<TextEdit>(f, "teName").Text = "Reboot required";
-                    Ui.Click(f, "btnOK");
-                }));
+                    (DetectionTypes.Registry, f =>
+                    {
+                        Ui.Find<ComboBoxEdit>(f, "cbRegistryHive").Text = "HKEY_LOCAL_MACHINE";
+                        Ui.Find<TextEdit>(f, "tbRegistryKey").Text = @"SOFTWARE\Acme\Editor";
+                        Ui.Find<TextEdit>(f, "tbRegistryValue").Text = "Version";
+                        Ui.Find<ComboBoxEdit>(f, "cbRegistryDataType").Text = "String";
+                    }),
+                    (DetectionTypes.FileSystem, f =>
+                    {
+                        Ui.Find<ComboBoxEdit>(f, "cbFileSystemType").Text = "File";
+                        Ui.Find<TextEdit>(f, "tbFileSystemPath").Text = @"%ProgramFiles%\Acme";
+                        Ui.Find<TextEdit>(f, "tbFileSystemFileOrFolderName").Text = "editor.exe";
+                        Ui.Find<ComboBoxEdit>(f, "cbFileSystemProperties").Text = "Version";
+                        Ui.Find<ComboBoxEdit>(f, "cbFileSystemOperator").Text = "Greater than or equal to";
+                        Ui.Find<System.Windows.Forms.Control>(f, "tbFileSystemPropertyValue").Text = "2.0.0.0";
+                    }),
+                    (DetectionTypes.MsiProductCode, f =>
+                    {
+                        Ui.Answer(() => Ui.Click(f, "btnBrowseMSI"), ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
+                        Assert.Equal(EditorProductCode, Ui.Find<TextEdit>(f, "tbMsiProductCode").Text);
+                        Ui.Find<ComboBoxEdit>(f, "cbMsiProperty").Text = "Version";
+                        Assert.Equal("2.1.0", Ui.Find<TextEdit>(f, "tbMsiValue").Text);
+                        Ui.Find<ComboBoxEdit>(f, "cbMsiOperator").Text = "Greater than or equal to";
+                    })
+                })
+                    Ui.Answer(() => ClickTool(control, "btnAddDetectionMethods"),
+                        (nameof(DetectionMethodWizardForm), f =>
+                        {
+                            var wizard = Ui.Find<WizardControl>(f, "wcDetectionMethod");
+                            Ui.Find<RadioGroup>(f, "rgDetectionType").SelectedIndex = (int)type;
+                            wizard.SetNextPage();
+                            fill(f);
+                            wizard.SetNextPage();
+                            Ui.WizardButton(wizard, "&Finish").PerformClick();
+                            if (f.Visible)
+                            {
+                                _messages.Add("wizard left open on " + wizard.SelectedPage.Name);
+                                f.DialogResult = DialogResult.Abort;
+                            }
+                        }));
+                // the Clause column ("DetectionClause!") shows each clause
+                var grid = Grid(control, "Detection Method");
+                clauses = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Clause").Index].FormattedValue).ToList();
+                ShowTab(control, "Return Codes");
+                Ui.Answer(() => ClickTool(control, "btnAddReturnCode"),
+                    (nameof(ReturnCodesForm), f =>
+                    {
+                        Ui.Find<TextEdit>(f, "teValue").Text = "3010";
+                        Ui.Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
+                        Ui.Find<TextEdit>(f, "teName").Text = "Reboot required";
+                        Ui.Click(f, "btnOK");
+                    }));
                 Assert.Equal(new[] { "3010|Soft Reboot|Reboot required|" }, ShowTab(control, "Return Codes"));
+
                 // as the view does when it closes, with the focus in a tab
                 control.SaveDeploymentView();
             }
 
-            Assert.Equal("", string.Join("|", _messages));
-            ClientDataLayer catalog = new ClientDataLayer(_cdl.ConnectionString);
-            ASCMReturnCodes saved = catalog.FindObjects<ASCMReturnCodes>().Single();
-            Assert.Equal(new object[] { 3010, "Soft Reboot", "Reboot required", deploymentType.Package.RowID }, new object[] { saved.Value, saved.CodeType, saved.Name, saved.Package.RowID });
-            Assert.Equal(deploymentType.Installer.Oid, saved.Installer.Oid);
+            Assert.Empty(_messages);
+            var catalog = new ClientDataLayer(_cdl.ConnectionString);
+            var saved = catalog.FindObjects<ASCMReturnCodes>().Single();
+            Assert.Equal(new object[] { 3010, "Soft Reboot", "Reboot required", deploymentType.Package.RowID, deploymentType.Installer.Oid },
+                new object[] { saved.Value, saved.CodeType, saved.Name, saved.Package.RowID, saved.Installer.Oid });
             Assert.Equal(EditorProductCode, catalog.FindObjects<ASCMPropertyValue>().Single(v => v.Property.Name == "SourceUpdateProductCode").FormattedValue);
+            var methods = catalog.FindObjects<ASCMDetectionMethod>().OrderBy(m => m.Oid).ToArray();
+            Assert.All(methods, m => Assert.Equal(deploymentType.Oid, m.DeploymentType.Oid));
+            Assert.Equal(new[] { @"Registry SOFTWARE\Acme\Editor\Version exists", "File " + Path.Combine(@"%ProgramFiles%\Acme", "editor.exe") + " Version Greater than or equal to 2.0.0.0",
+                "Windows Installer product " + EditorProductCode + " Version Greater than or equal to 2.1.0" }, clauses);
+            Assert.Equal(clauses, methods.Select(m => m.DetectionClause.ToString()));
+            Assert.Equal((RegistryRootKey.LocalMachine, @"%ProgramFiles%\Acme"), (methods[0].DetectionClause.RegistryHive, methods[1].DetectionClause.FileSystemPath));
         }
 
-        [Fact]
-        public void DetectionMethodWizardBuildsAFileVersionClause()
-        {
-            using (DetectionMethodWizardForm form = new DetectionMethodWizardForm(_cdl))
-            {
-                form.Show();
-                WizardControl wizard = Ui.Find<WizardControl>(form, "wcDetectionMethod");
-                wizard.SetNextPage();
-                Ui.Find<ComboBoxEdit>(form, "cbFileSystemType").Text = "File";
-                Ui.Find<TextEdit>(form, "tbFileSystemPath").Text = @"%ProgramFiles%\Acme";
-                Ui.Find<TextEdit>(form, "tbFileSystemFileOrFolderName").Text = "editor.exe";
-                Ui.Find<ComboBoxEdit>(form, "cbFileSystemProperties").Text = "Version";
-                Ui.Find<ComboBoxEdit>(form, "cbFileSystemOperator").Text = "Greater than or equal to";
-                Ui.Find<System.Windows.Forms.Control>(form, "tbFileSystemPropertyValue").Text = "2.0.0.0";
-                wizard.SetNextPage();
-                Ui.WizardButton(wizard, "&Finish").PerformClick();
-
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                ASCMDetectionClause clause = form.Clause;
-                Assert.Equal(DetectionTypes.FileSystem, clause.DetectionType);
-                Assert.Equal(FileSystemTypes.File, clause.FileSystemType);
-                Assert.Equal(@"%ProgramFiles%\Acme", clause.FileSystemPath);
-                Assert.Equal("editor.exe", clause.FileSystemName);
-                Assert.Equal(FileSystemProperties.Version, clause.FileSystemProperty);
-                Assert.Equal(ASExpressionOperator.GreaterThanEquals, clause.Operator);
-                Assert.Equal("2.0.0.0", clause.Value);
-            }
-        }
-        [Fact]
-        public void DeploymentTypeEditorAddsADetectionMethodFromTheWizard()
-        {
-            ASCMDeploymentType deploymentType = AddApplication();
-            object clause = null;
-
-            using (Form host = new Form())
-            {
-                DeploymentTypeControl control = new DeploymentTypeControl { Dock = DockStyle.Fill };
-                host.Controls.Add(control);
-                host.Show();
-                control.LoadApplicationDeploymentData(7, deploymentType.Oid, _cdl);
-                // the user opens the Detection Method tab of the expanded deployment type and clicks Add
-                var tabs = Ui.All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).ToList();
-                TabPage tab = tabs.Single(p => p.Text == "Detection Method");
-                ((TabControl)tab.Parent).SelectedTab = tab;
-                tab.Controls[0].Focus();
-                Ui.Answer(() => (Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey("btnAddDetectionMethods"))).Items["btnAddDetectionMethods"].PerformClick(),
-                    (nameof(DetectionMethodWizardForm), wizardForm =>
-                    {
-                        WizardControl wizard = Ui.Find<WizardControl>(wizardForm, "wcDetectionMethod");
-                        Ui.Find<RadioGroup>(wizardForm, "rgDetectionType").SelectedIndex = (int)DetectionTypes.Registry;
-                        wizard.SetNextPage();
-                        Ui.Find<ComboBoxEdit>(wizardForm, "cbRegistryHive").Text = "HKEY_LOCAL_MACHINE";
-                        Ui.Find<TextEdit>(wizardForm, "tbRegistryKey").Text = @"SOFTWARE\Acme\Editor";
-                        Ui.Find<TextEdit>(wizardForm, "tbRegistryValue").Text = "Version";
-                        Ui.Find<ComboBoxEdit>(wizardForm, "cbRegistryDataType").Text = "String";
-                        wizard.SetNextPage();
-                        Ui.WizardButton(wizard, "&Finish").PerformClick();
-                        if (wizardForm.Visible)
-                        {
-                            _messages.Add("wizard left open on " + wizard.SelectedPage.Name);
-                            wizardForm.DialogResult = DialogResult.Abort;
-                        }
-                    }));
-                // the Clause column ("DetectionClause!") shows the clause
-                DataGridView methods = Ui.All(control).OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).Single(p => p.Text == "Detection Method").Controls.OfType<DataGridView>().Single();
-                clause = methods.Rows[0].Cells[methods.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Clause").Index].FormattedValue;
-            }
-
-            Assert.Equal("", string.Join("|", _messages));
-            ASCMDetectionMethod saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMDetectionMethod>().Single();
-            Assert.Equal(DetectionTypes.Registry, saved.DetectionClause.DetectionType);
-            Assert.Equal(RegistryRootKey.LocalMachine, saved.DetectionClause.RegistryHive);
-            Assert.Equal(@"SOFTWARE\Acme\Editor", saved.DetectionClause.RegistryKey);
-            Assert.Equal("Version", saved.DetectionClause.RegistryValue);
-            Assert.True(saved.DetectionClause.CheckForExistenceOnly);
-            Assert.Equal(saved.DetectionClause.ToString(), clause);
-            Assert.Equal(deploymentType.Oid, saved.DeploymentType.Oid);
-        }
         [Fact]
         public void DeploymentViewShowsThePackageAndSavesAnEditedManufacturer()
         {
-            ASCMDeploymentType deploymentType = AddApplication();
-            ASCMPackage package = deploymentType.Package;
+            var package = AddApplication().Package;
             package.DisplayedProductName = "Acme Editor 2.0";
             package.Manufacturer = "Acme";
             package.PkgType = _cdl.CreateObject<ASCMPackageType>();
@@ -316,9 +323,9 @@ namespace AdminStudio.Tests
             package.PkgType.FileExtension = "msi";
             package.Save();
 
-            using (Form host = new Form())
+            using (var host = new Form())
             {
-                CatalogDeploymentViewControl view = new CatalogDeploymentViewControl { Dock = DockStyle.Fill };
+                var view = new CatalogDeploymentViewControl { Dock = DockStyle.Fill };
                 host.Controls.Add(view);
                 host.Show();
                 view.LoadDeploymentView(7, package.RowID, _cdl.ConnectionString, IntPtr.Zero);
@@ -326,8 +333,8 @@ namespace AdminStudio.Tests
 
                 Application.DoEvents();
                 // the user types the new manufacturer into the Value cell of the Manufacturer row
-                DataGridView properties = Ui.All(Ui.Find<System.Windows.Forms.Control>(view, "gcCatalogPackageView")).OfType<DataGridView>().First();
-                DataGridViewRow manufacturer = properties.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Manufacturer".Equals(c.Value)));
+                var properties = Ui.All(Ui.Find<System.Windows.Forms.Control>(view, "gcCatalogPackageView")).OfType<DataGridView>().First();
+                var manufacturer = properties.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Manufacturer".Equals(c.Value)));
                 properties.CurrentCell = manufacturer.Cells.Cast<DataGridViewCell>().Single(c => "Acme".Equals(c.Value));
                 properties.BeginEdit(true);
                 properties.EditingControl.Text = "Acme Software";
@@ -335,9 +342,8 @@ namespace AdminStudio.Tests
                 view.SaveDeploymentView();
             }
 
-            Assert.Equal("", string.Join("|", _messages));
-            ASCMPackage saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMPackage>().Single();
-            Assert.Equal("Acme Software", saved.Manufacturer);
+            Assert.Empty(_messages);
+            Assert.Equal("Acme Software", new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMPackage>().Single().Manufacturer);
         }
     }
 }
