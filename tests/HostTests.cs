@@ -7,7 +7,6 @@ using AdminStudio.ApplicationFramework.Services.AsynchronousRequests.Repository.
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;
-using AdminStudio.SCCM.Service;
 using AdminStudio.Utilities;
 using Xunit;
 
@@ -48,16 +47,10 @@ namespace AdminStudio.Tests
             return (status, done);
         }
 
-        private static BaseUIService CreateInternalService(string typeName, string connection)
-        {
-            Type type = typeof(BaseUIService).Assembly.GetType(typeName, true);
-            return (BaseUIService)Activator.CreateInstance(type, connection);
-        }
-
         [Fact]
         public void PackageWrapServiceHandsTheWrapRequestToTheHostAndReportsItDone()
         {
-            BaseUIService service = CreateInternalService("AdminStudio.SCCM.Control.PackageWrapUIService", _connection);
+            var service = (BaseUIService)Activator.CreateInstance(typeof(BaseUIService).Assembly.GetType("AdminStudio.SCCM.Control.PackageWrapUIService", true), _connection);
             string target = Path.Combine(_folder, "wrapped");
 
             var (status, done) = RunJob(service, () => service.GetType().GetMethod("DoPackageWrap")
@@ -70,30 +63,23 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void ImportServiceImportsTheFilesOfAFolderKeepingItsSubFoldersAsGroups()
+        public void ImportServiceImportsTheFilesOfAFolderKeepingItsSubFoldersAsGroupsAndAWebSiteWithItsUserAndPassword()
         {
             Directory.CreateDirectory(Path.Combine(_folder, "Tools", "Zip"));
-            string top = Path.Combine(_folder, "notepad.msi");
-            string nested = Path.Combine(_folder, "Tools", "Zip", "7zip.msi");
+            string top = Path.Combine(_folder, "notepad.msi"), nested = Path.Combine(_folder, "Tools", "Zip", "7zip.msi");
             File.WriteAllText(top, string.Empty);
             File.WriteAllText(nested, string.Empty);
             var service = new ImportUIService(_connection);
 
             var (status, _) = RunJob(service, () => service.DoImport(new List<string> { top, nested }, _folder, @"Applications\Office", new Guid[0], true, false));
-
             Assert.Equal(2, status.Count(s => s.StartsWith("Import of")));
+            RunJob(service, () => service.DoImportFromWebSite("http://intranet/crm", @"Applications\Office", "webuser", "secret"));
+
             var requests = AFAsyncCommand.HostRequests.OfType<ImportRequest>().ToList();
             Assert.Equal("Office", requests.Single(r => r.Source == top).GroupPath);
             Assert.Equal(@"Office\Tools\Zip", requests.Single(r => r.Source == nested).GroupPath);
-        }
-
-        [Fact]
-        public void ImportServiceHandsAWebSitesUserAndPasswordToTheHost()
-        {
-            var service = new ImportUIService(_connection);
-            RunJob(service, () => service.DoImportFromWebSite("http://intranet/crm", @"Applications\Office", "webuser", "secret"));
-            ImportRequest request = AFAsyncCommand.HostRequests.OfType<ImportRequest>().Single(r => r.Source == "http://intranet/crm");
-            Assert.Equal(new[] { "webuser", "secret", null }, new[] { request.WebUserName, request.WebPassword, request.ConnectionName });
+            ImportRequest web = requests.Single(r => r.Source == "http://intranet/crm");
+            Assert.Equal(new[] { "webuser", "secret", null }, new[] { web.WebUserName, web.WebPassword, web.ConnectionName });
         }
 
         [Fact]
@@ -106,9 +92,7 @@ namespace AdminStudio.Tests
 
             Assert.Equal(1, service.GetRootSeedID());
             List<UIAppGroup> groups = service.GetGroups();
-            Assert.Equal(new[] { "Applications", "Office", "Word" }, groups.Select(g => g.name));
-            Assert.Equal(new[] { false, false, true }, groups.Select(g => g.isApp));
-            Assert.Equal("2", groups.Single(g => g.name == "Word").parentId);
+            Assert.Equal(new[] { "Applications|0|False", "Office|1|False", "Word|2|True" }, groups.Select(g => $"{g.name}|{g.parentId}|{g.isApp}"));
         }
     }
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AdminStudio.DataLayer;
@@ -20,6 +20,7 @@ namespace AdminStudio.Tests
 {
     public class MiscJobTests : IDisposable
     {
+        const string Required = "At least one value is required.";
         readonly string _catalog = Path.GetTempFileName();
         readonly ClientDataLayer _cdl;
 
@@ -31,11 +32,12 @@ namespace AdminStudio.Tests
         public void Dispose()
         {
             File.Delete(_catalog);
+            File.Delete(_catalog + ".out");
         }
 
         ASCMPackage AddPackage(string product, string manufacturer)
         {
-            ASCMPackage package = _cdl.CreateObject<ASCMPackage>();
+            var package = _cdl.CreateObject<ASCMPackage>();
             package.ProductName = product;
             package.Manufacturer = manufacturer;
             package.FileName = product + ".msi";
@@ -46,26 +48,17 @@ namespace AdminStudio.Tests
         [Fact]
         public void UtilityToolLauncherStartsTheToolOfTheCatalogRow()
         {
-            string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
-            string script = Path.Combine(folder, "j09tool.sh");
-            string output = Path.Combine(Path.GetTempPath(), "j09tool.out");
-            File.Delete(output);
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "j09tool.sh"), output = _catalog + ".out";
             File.WriteAllText(script, "#!/bin/sh\necho ran > " + output + "\n");
             System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
             _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO wftblTools (ToolID, ExeLocation, ToolName) VALUES (99, '[InstallLocation]/j09tool.sh', 'Tool');"));
-            try
-            {
-                ApplicationManagerControlFactory.UtilityToolLauncher(_cdl.ConnectionString, 99);
 
-                for (int i = 0; i < 50 && !File.Exists(output); i++)
-                    Thread.Sleep(100);
-                Assert.Equal("ran", File.ReadAllText(output).Trim());
-            }
-            finally
-            {
-                File.Delete(script);
-                File.Delete(output);
-            }
+            ApplicationManagerControlFactory.UtilityToolLauncher(_cdl.ConnectionString, 99);
+
+            for (int i = 0; i < 50 && !File.Exists(output); i++)
+                Thread.Sleep(100);
+            Assert.Equal("ran", File.ReadAllText(output).Trim());
+            File.Delete(script);
         }
 
         [Fact]
@@ -75,71 +68,63 @@ namespace AdminStudio.Tests
                 + " INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (9, 7);"));
             foreach (var p in new[] { ("Notepad++", "Don Ho", 9), ("7-Zip", "Igor Pavlov", 7), ("WinZip", "Don Ho Inc", 8) })
             {
-                ASCMApplication application = _cdl.CreateObject<ASCMApplication>();
+                var application = _cdl.CreateObject<ASCMApplication>();
                 application.GroupID = p.Item3;
-                ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+                var deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
                 deploymentType.Package = AddPackage(p.Item1, p.Item2);
                 application.DeploymentTypes.Add(deploymentType);
                 application.Save();
             }
 
-            Form form = (Form)WelrotecApplicationSearchFactory.CreateApplicationSearchControl(_cdl.ConnectionString, 7);
-            List<ASCMPackage> found = null;
-            Ui.Drive(form, ("WelrotecApplicationSearchControl", f =>
+            Ui.Drive((Form)WelrotecApplicationSearchFactory.CreateApplicationSearchControl(_cdl.ConnectionString, 7), ("WelrotecApplicationSearchControl", f =>
             {
                 Ui.Find<TextEdit>(f, "teSearch").Text = "don ho";
-                Ui.Click(Ui.Find<Button>(f, "btnSearch"));
-                found = ((IEnumerable<ASCMPackage>)Ui.Find<DevExpress.XtraGrid.GridControl>(f, "gcPackages").DataSource).ToList();
+                Ui.Click(f, "btnSearch");
+                Assert.Equal(new[] { "Notepad++" }, ((IEnumerable<ASCMPackage>)Ui.Find<DevExpress.XtraGrid.GridControl>(f, "gcPackages").DataSource).Select(p => p.ProductName));
                 f.Close();
             }));
-
-            Assert.Equal(new[] { "Notepad++" }, found.Select(p => p.ProductName));
         }
 
         [Fact]
         public void SoftwareTagRegIdIsRefusedWhenInvalidAndSavedDirtyWhenValid()
         {
-            ASCMPackage package = AddPackage("Editor", "Acme");
-            ASCMSoftwareTag tag = _cdl.CreateObject<ASCMSoftwareTag>();
+            var package = AddPackage("Editor", "Acme");
+            var tag = _cdl.CreateObject<ASCMSoftwareTag>();
             tag.Package = package;
             tag.ProductTitle = "Editor";
             tag.ProductVersion = "1.0";
             tag.SwCreatorRegId = "unknown";
             tag.Save();
 
-            SoftwareTagsControl control = new SoftwareTagsControl();
+            var control = new SoftwareTagsControl();
             control.Create(_cdl, package.RowID);
-            PropertyGridControl grid = control.Controls.Find("xtraTabControl1", true).Single().Controls.Cast<System.Windows.Forms.Control>()
-                .SelectMany(page => page.Controls.OfType<PropertyGridControl>()).Single();
+            var grid = Ui.All(control).OfType<PropertyGridControl>().Single();
             Assert.False(control.UpdateSoftTags.Enabled);
-
-            // as the grid does when the user types into the RegID row and presses Enter: its row writes the value
-            Action<string> edit = value =>
+            Func<IEnumerable<GridItem>> rows = () =>
             {
                 GridItem root = grid.SelectedGridItem;
                 while (root.Parent != null)
                     root = root.Parent;
-                GridItem row = Flatten(root).First(i => i.PropertyDescriptor?.Name == "SwCreatorRegId");
+                return Flatten(root);
+            };
+            // the rows in the order the control sets
+            Assert.Equal(new[] { "SwEntitlementRequired", "ProductTitle", "ProductVersion", "SwUniqueId", "TagCreatorName", "TagCreatorRegId",
+                "SwCreatorName", "SwCreatorRegId", "SwLicensorName", "SwLicensorRegId" }, rows().Skip(1).Select(i => i.PropertyDescriptor.Name));
+            // as the grid does when the user types into the RegID row and presses Enter: its row writes the value
+            Action<string> edit = value =>
+            {
+                GridItem row = rows().First(i => i.PropertyDescriptor?.Name == "SwCreatorRegId");
                 grid.SelectedGridItem = row;
                 row.PropertyDescriptor.SetValue(grid.SelectedObject, value);
             };
-            GridItem tagRoot = grid.SelectedGridItem;
-            while (tagRoot.Parent != null)
-                tagRoot = tagRoot.Parent;
-            // the rows in the order the control sets
-            Assert.Equal(new[] { "SwEntitlementRequired", "ProductTitle", "ProductVersion", "SwUniqueId", "TagCreatorName", "TagCreatorRegId",
-                "SwCreatorName", "SwCreatorRegId", "SwLicensorName", "SwLicensorRegId" }, Flatten(tagRoot).Skip(1).Select(i => i.PropertyDescriptor.Name));
+            Func<string> saved = () => new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMSoftwareTag>().Select(t => t.SwCreatorRegId + "|" + t.DirtyRecord).Single();
             Ui.Answer(() => edit("regid.2020-13.com.x"), ("MessageBoxForm", f => f.Close()));
             Assert.False(control.UpdateSoftTags.Enabled);
-            ASCMSoftwareTag saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMSoftwareTag>().Single();
-            Assert.Equal("unknown", saved.SwCreatorRegId);
-            Assert.False(saved.DirtyRecord);
+            Assert.Equal("unknown|False", saved());
 
             edit("regid.2020-01.com.example");
             Assert.True(control.UpdateSoftTags.Enabled);
-            saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMSoftwareTag>().Single();
-            Assert.Equal("regid.2020-01.com.example", saved.SwCreatorRegId);
-            Assert.True(saved.DirtyRecord);
+            Assert.Equal("regid.2020-01.com.example|True", saved());
         }
 
         static IEnumerable<GridItem> Flatten(GridItem item)
@@ -150,42 +135,40 @@ namespace AdminStudio.Tests
         [Fact]
         public void EnterprisePolicyViewShowsThePolicyFromTheStoredProcedure()
         {
-            ASCMMobileEnterprisePolicy policy = _cdl.CreateObject<ASCMMobileEnterprisePolicy>();
-            ASCMFeature feature = _cdl.CreateObject<ASCMFeature>();
+            var policy = _cdl.CreateObject<ASCMMobileEnterprisePolicy>();
+            var feature = _cdl.CreateObject<ASCMFeature>();
             feature.FeatureName = "Camera";
             feature.FeatureListValue = "false";
             policy.Features.Add(feature);
             policy.Save();
 
-            EnterprisePolicyViewControl view = new EnterprisePolicyViewControl(_cdl.ConnectionString);
+            var view = new EnterprisePolicyViewControl(_cdl.ConnectionString);
             view.LoadEnterprisePolicy(policy.Oid, "iOS Baseline");
 
             Assert.Equal("iOS Baseline", view.Controls.Find("labelProductName", true).Single().Text);
             // the host's EP import plug-in view lays out the features; those the policy does not set show "Not Set"
-            DataTable rows = (DataTable)Ui.Find<DevExpress.XtraGrid.GridControl>(view, "gcFeatures").DataSource;
+            var rows = (DataTable)Ui.Find<DevExpress.XtraGrid.GridControl>(view, "gcFeatures").DataSource;
             Assert.Equal("Camera|Camera|false", string.Join("|", rows.Select("Name = 'Camera'").Single().ItemArray));
             Assert.Equal("Not Set", rows.Select("Name = 'Cloud backup'").Single()["Value"]);
         }
 
         [Fact]
-        public void WsusPatchWizardSavesThePatchPropertiesForThePackage()
+        public void WsusPatchWizardSavesThePatchWithItsSupersedenceAndARuleOfEachKindOnBothRulePages()
         {
-            ASCMPackage package = AddPackage("Editor", "Acme");
+            int current = AddPackage("Editor", "Acme").RowID, earlier = AddPackage("Editor 1", "Acme").RowID;
             ASPatchService.ConnectionString = _cdl.ConnectionString;
-            new ASPatchService().SavePatch(new PatchDataContext(AddPackage("Editor 1", "Acme").RowID) { PropertyValueMap = new Dictionary<string, string> { ["Title"] = "Editor Fix 1" } });
+            var service = new ASPatchService();
+            service.SavePatch(new PatchDataContext(earlier) { PropertyValueMap = new Dictionary<string, string> { ["Title"] = "Editor Fix 1" } });
 
             string output = null;
-            Ui.Drive(new WsusPatchWizard(package.RowID), (nameof(WsusPatchWizard), f =>
+            var rules = new List<string>();
+            Ui.Drive(new WsusPatchWizard(current), new[] { (nameof(WsusPatchWizard), (Action<Form>)(f =>
             {
-                Ui.Find<TextEdit>(f, "editTitle").Text = "Editor Fix";
-                Ui.Find<TextEdit>(f, "editVendor").Text = "Acme";
-                Ui.Find<TextEdit>(f, "editProduct").Text = "Editor";
-                Ui.Find<TextEdit>(f, "editDescription").Text = "Fixes the editor";
-                Ui.Find<TextEdit>(f, "editSuccessReturnCodes").Text = "1,30,abc";
-                Ui.Find<TextEdit>(f, "editSuccessPendingReturnCodes").Text = "3010";
+                foreach (var (box, text) in new[] { ("editTitle", "Editor Fix"), ("editVendor", "Acme"), ("editProduct", "Editor"), ("editDescription", "Fixes the editor"),
+                    ("editSuccessReturnCodes", "1,30,abc"), ("editSuccessPendingReturnCodes", "3010") })
+                    Ui.Find<TextEdit>(f, box).Text = text;
                 var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
-                Button next = Ui.WizardButton(wizard, "&Next >");
-                Button back = Ui.WizardButton(wizard, "< &Back");
+                Button next = Ui.WizardButton(wizard, "&Next >"), back = Ui.WizardButton(wizard, "< &Back");
                 // a page that does not validate is not left (the More info URL is required, the return codes are not numbers)
                 Ui.Click(next);
                 Assert.Equal("pgWsusPatchProperties", wizard.SelectedPage.Name);
@@ -202,17 +185,84 @@ namespace AdminStudio.Tests
                     // the earlier patch is superseded: its Select check box is ticked
                     if (wizard.SelectedPage.Name == "pgSupersedence")
                         ((DataGridViewCheckBoxCell)Ui.All(wizard.SelectedPage).OfType<DataGridView>().Single().Rows[0].Cells[0]).Value = true;
+                    foreach (RuleControl list in Ui.All(wizard.SelectedPage).OfType<RuleControl>())
+                    {
+                        for (int kind = 0; kind < 4; kind++)
+                        {
+                            Ui.Find<ComboBoxEdit>(list, "cbRuleType").SelectedIndex = kind;
+                            Ui.Click(list, "btnAdd");
+                        }
+                        rules.Add(string.Join("|", Ui.Find<ListView>(list, "lvRules").Items.Cast<ListViewItem>().Select(item => item.Text)));
+                    }
                     Ui.Click(next);
                 }
                 output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;
                 f.Close();
-            }));
+            })) }.Concat(Enumerable.Repeat((nameof(RuleTypeControl), (Action<Form>)EditRule), 8)).ToArray());
 
-            Assert.Contains("Adding Patch Properties", output);
-            Dictionary<string, string> details = new ASPatchService().GetPatchDetails(package.RowID, false);
-            Assert.Equal("Editor Fix", details["Title"]);
-            Assert.Equal("3010", details["SuccessPendingReturnCodes"]);
-            Assert.True(new ASPatchService().GetAllSupersedencePatches(package.RowID).Single().Selected);
+            Assert.Equal(Enumerable.Repeat("File rule|Registry rule|System rule|WindowsInstaller rule", 2), rules);
+            Assert.Contains("WSUS patch data added to the catalog", output);
+            Dictionary<string, string> details = service.GetPatchDetails(current, true);
+            Assert.Equal(new[] { "Editor Fix", "3010", "Editor.msi" }, new[] { details["Title"], details["SuccessPendingReturnCodes"], details["PackagePath"] });
+            Assert.True(service.GetAllSupersedencePatches(current).Single().Selected);
+            // saved again without supersedence: the patch keeps its update id, the other package lists its new title
+            service.SavePatch(new PatchDataContext(current) { PropertyValueMap = new Dictionary<string, string> { ["Title"] = "Editor Fix 2" } });
+            Assert.Equal(details["UpdateID"], service.GetPatchDetails(current, false)["UpdateID"]);
+            Assert.Equal("Editor Fix 2", service.GetAllSupersedencePatches(earlier).Single().Title);
+            Assert.False(service.GetAllSupersedencePatches(current).Single().Selected);
+            Assert.False(service.SavePatch(new PatchDataContext(999)).Key);
+        }
+
+        // Makes the editor's mistake, sees OK refused with the editor's message beside the field, mends it and OKs.
+        static void EditRule(Form dialog)
+        {
+            var rule = Ui.Find<PanelControl>(dialog, "panelRule").Controls[0];
+            Button ok = Ui.Find<Button>(dialog, "btnOk");
+            Func<string, System.Windows.Forms.Control> field = name => rule.Controls.Find(name, true).Single();
+            Func<string, string> error = name => ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)rule.GetType()
+                .GetField(rule is SystemRuleControl ? "ErrorProvider" : "errorProvider", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(rule)).GetError(field(name));
+            Action refused = () => { Ui.Click(ok); Assert.Equal(DialogResult.None, dialog.DialogResult); };
+            // the dialog shows the whole editor
+            Assert.True(rule.Controls.Cast<System.Windows.Forms.Control>().All(c => c.Right <= rule.ClientSize.Width && c.Bottom <= rule.ClientSize.Height));
+            switch (rule)
+            {
+                case FileRuleControl _:
+                    // the registry boxes are checked when the file is found through the registry; each empty box shows its error at once
+                    var useRegistry = (CheckEdit)field("checkEdit1");
+                    useRegistry.Checked = true;
+                    refused();
+                    Assert.Equal(new[] { Required, Required }, new[] { error("textEditSubKey"), error("textEditValue") });
+                    field("textEditSubKey").Text = @"SOFTWARE\Acme\Editor";
+                    refused();
+                    Assert.Equal(new[] { "", Required }, new[] { error("textEditSubKey"), error("textEditValue") });
+                    useRegistry.Checked = false;
+                    break;
+                case RegistryRuleControl _:
+                    refused();
+                    Assert.Equal(Required, error("txtSubKey"));
+                    field("txtSubKey").Text = @"SOFTWARE\Acme\Editor";
+                    break;
+                case SystemRuleControl _:
+                    ((RadioButton)field("radioButtonQuery")).Checked = true;
+                    refused();
+                    Assert.Equal(Required, error("TextWmiQuery"));
+                    field("TextWmiQuery").Text = "SELECT * FROM Win32_OperatingSystem";
+                    break;
+                case WindowsInstallerRuleControl _:
+                    TextBox productCode = Ui.All(field("textEditProductCode")).OfType<TextBox>().Single();
+                    productCode.Text = "abc";
+                    Assert.False(ok.Enabled);
+                    Assert.StartsWith("if supplied, value must be in format", error("textEditProductCode"));
+                    // typed as the user does, braces and all
+                    productCode.Clear();
+                    Ui.Type(productCode, "{4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}");
+                    Assert.Equal("{4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}", productCode.Text);
+                    Assert.Equal("", error("textEditProductCode"));
+                    break;
+            }
+            Ui.Click(ok);
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
         }
     }
 }

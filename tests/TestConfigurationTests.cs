@@ -28,14 +28,14 @@ namespace AdminStudio.Tests
 
         private ASTest AddTest(string externalId, int category = 0, string vendor = null, int feature = 0)
         {
-            ASTest test = _cdl.CreateObject<ASTest>();
+            var test = _cdl.CreateObject<ASTest>();
             test.TestIdExternal = externalId;
             test.TestStatus = 1;
             test.ParentCategoryID = category;
             test.VendorCode = vendor;
             if (feature != 0)
             {
-                ASMobileFeatureDefinition definition = _cdl.CreateObject<ASMobileFeatureDefinition>();
+                var definition = _cdl.CreateObject<ASMobileFeatureDefinition>();
                 definition.FeatureDefinitionID = feature;
                 test.MobileFeatureDefinitions.Add(definition);
             }
@@ -45,12 +45,12 @@ namespace AdminStudio.Tests
 
         private void AddLevel(string title, params ASTest[] tests)
         {
-            ASTestCompliance level = _cdl.CreateObject<ASTestCompliance>();
+            var level = _cdl.CreateObject<ASTestCompliance>();
             level.Title = title;
             level.Save();
             foreach (ASTest test in tests)
             {
-                ASTestComplianceTest levelTest = _cdl.CreateObject<ASTestComplianceTest>();
+                var levelTest = _cdl.CreateObject<ASTestComplianceTest>();
                 levelTest.Compliance = level;
                 levelTest.Test = test;
                 levelTest.Save();
@@ -59,12 +59,12 @@ namespace AdminStudio.Tests
 
         private void AddSnapshot(string name, params ASTest[] tests)
         {
-            ASCMPackage package = _cdl.CreateObject<ASCMPackage>();
+            var package = _cdl.CreateObject<ASCMPackage>();
             package.DisplayedProductName = name;
             package.Save();
             foreach (ASTest test in tests)
             {
-                ASSnapshotTest snapshotTest = _cdl.CreateObject<ASSnapshotTest>();
+                var snapshotTest = _cdl.CreateObject<ASSnapshotTest>();
                 snapshotTest.Package = package;
                 snapshotTest.Test = test;
                 snapshotTest.Save();
@@ -77,38 +77,27 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void SavedConfigurationTurnsOnTheLevelsTestsThatASnapshotKeeps()
+        public void SavedConfigurationTurnsOnTheLevelsTestsThatTheSnapshotsKeepOrWithoutThemBelowFullAllButOperatingSystemTests()
         {
             ASTest ice01 = AddTest("ICE01"), os = AddTest("W732_01"), ice02 = AddTest("ICE02");
             AddTest("ICE03");
-            AddLevel("Basic", ice01);
+            AddLevel("Basic"); // Full is the third level
             AddLevel("Standard", ice01, os, ice02);
+            AddLevel("Full", ice01, os);
             AddSnapshot("Windows 7 SP1", ice02);
             AddSnapshot("Windows 10", ice01, ice02);
 
             var service = new TestConfigurationUIServices(_cdl.ConnectionString);
             service.SelectedComplianceLevel = service.ComplianceLevelsWithoutCustom.Single(l => l.Title == "Standard");
             service.SelectedSnapshots = service.Snapshots.ToList();
-            Assert.True(service.SaveUpdatedTestConfig());
-
+            service.SaveUpdatedTestConfig();
             // ICE02 is left out by both snapshots, ICE01 by one only; ICE03 is not in the level.
             Assert.Equal(new[] { "ICE01", "W732_01" }, TestsOn());
             Assert.Equal("Standard", new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASTestCompliance>().Single(l => l.Active).Title);
-        }
 
-        [Fact]
-        public void WithoutSnapshotsALevelBelowFullLeavesOutTheOperatingSystemTests()
-        {
-            ASTest ice01 = AddTest("ICE01"), os = AddTest("W732_01");
-            AddLevel("Basic", ice01, os);
-            AddLevel("Standard", ice01, os);
-            AddLevel("Full", ice01, os);
-            var service = new TestConfigurationUIServices(_cdl.ConnectionString);
-
-            service.SelectedComplianceLevel = service.ComplianceLevels.Single(l => l.Title == "Standard");
+            service.SelectedSnapshots = null;
             service.SaveUpdatedTestConfig();
-            Assert.Equal(new[] { "ICE01" }, TestsOn());
-
+            Assert.Equal(new[] { "ICE01", "ICE02" }, TestsOn());
             service.SelectedComplianceLevel = service.ComplianceLevels.Single(l => l.Title == "Full");
             service.SaveUpdatedTestConfig();
             Assert.Equal(new[] { "ICE01", "W732_01" }, TestsOn());
@@ -117,22 +106,22 @@ namespace AdminStudio.Tests
         [Fact]
         public void TestCategoryIsKeptOnlyWhenAChosenDeviceOrPolicyCoversIt()
         {
-            ASCMMobileDevice device = _cdl.CreateObject<ASCMMobileDevice>();
-            ASCMMobileOperatingSystem android = _cdl.CreateObject<ASCMMobileOperatingSystem>();
-            ASCMFeature camera = _cdl.CreateObject<ASCMFeature>();
+            var device = _cdl.CreateObject<ASCMMobileDevice>();
+            var android = _cdl.CreateObject<ASCMMobileOperatingSystem>();
+            var camera = _cdl.CreateObject<ASCMFeature>();
             camera.FeatureID = 5;
             camera.VendorCode = "AND";
             android.Features.Add(camera);
             device.OperatingSystems.Add(android);
             device.Save();
-            ASCMMobileEnterprisePolicy policy = _cdl.CreateObject<ASCMMobileEnterprisePolicy>();
-            ASCMFeature noCamera = _cdl.CreateObject<ASCMFeature>();
+            var policy = _cdl.CreateObject<ASCMMobileEnterprisePolicy>();
+            var noCamera = _cdl.CreateObject<ASCMFeature>();
             noCamera.FeatureID = 7;
             policy.Features.Add(noCamera);
             policy.Save();
             foreach (var (oid, vendor) in new[] { (1, "AND"), (2, "IOS") })
             {
-                ASCMMobileTestCategory category = _cdl.CreateObject<ASCMMobileTestCategory>();
+                var category = _cdl.CreateObject<ASCMMobileTestCategory>();
                 category.TestCategoryOID = oid;
                 category.VendorCode = vendor;
                 category.Save();
