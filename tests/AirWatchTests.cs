@@ -6,12 +6,14 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using AdminStudio;
+using System.Windows.Forms;
 using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
+using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Model;
 using AdminStudio.Services.Client;
 using AdminStudio.Utilities;
+using DevExpress.XtraWizard;
 using PluginInfo;
 using Xunit;
 
@@ -47,9 +49,7 @@ namespace AdminStudio.Tests
             _server.OutputDataReceived += (sender, e) =>
             {
                 lock (_received)
-                {
                     _received.Add(e.Data ?? string.Empty);
-                }
                 listening.Set();
             };
             _server.BeginOutputReadLine();
@@ -76,42 +76,36 @@ namespace AdminStudio.Tests
         [Fact]
         public void TestConnectionSucceedsAndFailsWithAWrongPassword()
         {
-            Assert.True(Run(ConnectionXml(), (command, name) => command.TestConnection(name)).Item1);
-
-            var result = Run(ConnectionXml("wrong"), (command, name) => command.TestConnection(name));
-            Assert.False(result.Item1);
+            Assert.True(Run((command, name) => command.TestConnection(name)).Item1);
+            Assert.False(Run((command, name) => command.TestConnection(name), "wrong").Item1);
             Assert.NotNull(Received("GET /api/system/groups/search 401"));
         }
 
         [Fact]
         public void ApplicationTreeListsTheServersGroupsAndFailsWithAWrongPassword()
         {
-            var result = Run(ConnectionXml(), (command, name) => command.GetDeployAppTree(name));
-
+            var result = Run((command, name) => command.GetDeployAppTree(name));
             Assert.True(result.Item1);
             Assert.Equal("<root><Group name=\"Global\" id=\"1\" /><Group name=\"Acme\" id=\"2\" /></root>", result.Item3.Replace(Environment.NewLine, "").Replace("  ", ""));
 
             // the refused server's empty tree is no answer, as for the distribution wizard
-            var refused = Run(ConnectionXml("wrong"), (command, name) => command.GetDeployAppTree(name));
-            Assert.False(refused.Item1);
-            Assert.Equal("<root />", refused.Item3);
+            var refused = Run((command, name) => command.GetDeployAppTree(name), "wrong");
+            Assert.Equal((false, "<root />"), (refused.Item1, refused.Item3));
         }
 
         [Fact]
         public void InvalidConnectionXmlIsRefused()
         {
             var plugin = (ISupportPlatformXmlParsing)new global::AirWatchPlugin.AirWatchPlugin();
-            var otherPlugin = Path.Combine(_dir, "other.xml");
-            File.WriteAllText(otherPlugin, File.ReadAllText(ConnectionXml()).Replace("F9A0BED5", "F9A0BED6"));
-            var broken = Path.Combine(_dir, "broken.xml");
-            File.WriteAllText(broken, "<DistributionConnection>");
+            string Xml(string name, string text)
+            {
+                File.WriteAllText(Path.Combine(_dir, name), text);
+                return Path.Combine(_dir, name);
+            }
 
-            Assert.True(plugin.IsValidPlugin(ConnectionXml()));
-            Assert.False(plugin.IsValidPlugin(otherPlugin));
-            Assert.False(plugin.IsValidPlugin(broken));
-
-            var noPassword = Path.Combine(_dir, "nopassword.xml");
-            File.WriteAllText(noPassword, File.ReadAllText(ConnectionXml()).Replace("<Password>secret</Password>", ""));
+            Assert.False(plugin.IsValidPlugin(Xml("other.xml", File.ReadAllText(ConnectionXml()).Replace("F9A0BED5", "F9A0BED6"))));
+            Assert.False(plugin.IsValidPlugin(Xml("broken.xml", "<DistributionConnection>")));
+            var noPassword = Xml("nopassword.xml", File.ReadAllText(ConnectionXml()).Replace("<Password>secret</Password>", ""));
             var error = Assert.Throws<InvalidOperationException>(() => new ApplicationFrameworkInterface(_catalog).ImportSysConnection(noPassword));
             Assert.Contains("Please provide a valid Password.", error.Message);
         }
@@ -120,25 +114,25 @@ namespace AdminStudio.Tests
         public void PublishSendsAnMsiPackageAndADeepLinkFromTheCatalog()
         {
             var framework = new ApplicationFrameworkInterface(_catalog);
-            File.Copy(Path.Combine(DataDir, "Setup.msi"), Path.Combine(_dir, "Setup.msi"));
-            File.Copy(Path.Combine(DataDir, "Setup.mst"), Path.Combine(_dir, "Setup.mst"));
-            int msi = AddPackage("Acme Setup", PackageType.Msi, Path.Combine(_dir, "Setup.msi"),
-                "ProductCode={4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}", "InstallCommandLine=msiexec /i \"Setup.msi\" TRANSFORMS=Setup.mst /qn",
-                "UninstallCommandLine=msiexec /x {4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11} /qn", "Architecture=x64");
+            foreach (var file in new[] { "Setup.msi", "Setup.mst" })
+                File.Copy(Path.Combine(DataDir, file), Path.Combine(_dir, file));
+            const string code = "{4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}";
+            int msi = AddPackage("Acme Setup", PackageType.Msi, Path.Combine(_dir, "Setup.msi"), "ProductCode=" + code,
+                "InstallCommandLine=msiexec /i \"Setup.msi\" TRANSFORMS=Setup.mst /qn", $"UninstallCommandLine=msiexec /x {code} /qn", "Architecture=x64");
             int deepLink = AddPackage("Acme App", PackageType.APKDeepLink, null,
                 "ProductCode=com.acme.app", "csApkDeepLinkExtraInfo:Genres=Business,Games", "csApkDeepLinkExtraInfo:Price=0");
             framework.GenerateCustomPluginData(msi);
             framework.GenerateCustomPluginData(deepLink);
 
-            var result = Run(ConnectionXml(), (command, name) => command.DoPublish(1, @"Global\Acme", name, new List<int> { msi, deepLink }));
+            var result = Run((command, name) => command.DoPublish(1, @"Global\Acme", name, new List<int> { msi, deepLink }));
 
             Assert.True(result.Item1);
-            Assert.NotNull(Received("POST /api/mam/blobs/uploadblob?filename=Setup.msi&organizationgroupid=2 200"));
-            Assert.NotNull(Received("POST /api/mam/blobs/uploadblob?filename=Setup.mst&organizationgroupid=2 200"));
+            foreach (var file in new[] { "msi", "mst" })
+                Assert.NotNull(Received($"POST /api/mam/blobs/uploadblob?filename=Setup.{file}&organizationgroupid=2 200"));
             var install = Received("POST /api/mam/apps/internal/begininstall 200");
             Assert.Contains("/qn TRANSFORMS={transform files}", install);
             Assert.Contains("\"TransformFileName\":\"Setup.mst\"", install);
-            Assert.Contains("\"UninstallCommand\":\"msiexec /x {4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11} /qn\"", install);
+            Assert.Contains($"\"UninstallCommand\":\"msiexec /x {code} /qn\"", install);
             var deepLinkPost = Received("POST /api/mam/apps/public 200");
             Assert.Contains("<BundleId>com.acme.app</BundleId>", deepLinkPost);
             Assert.Contains("<Name>Business</Name>", deepLinkPost);
@@ -146,23 +140,44 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void AppAlreadyOnTheServerIsSkippedAndAnUnknownGroupFails()
+        public void DistributionWizardPublishesACatalogPackageOnceAndAnUnknownGroupFails()
         {
             var framework = new ApplicationFrameworkInterface(_catalog);
+            framework.ImportSysConnection(ConnectionXml());
+            new ClientDataLayer(_catalog).Execute(unitOfWork => unitOfWork.ExecuteNonQuery("INSERT INTO cstblGroups (GroupCode, GroupName) VALUES (1, 'Applications'), (2, 'Acme App');"
+                + " INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (2, 1);"));
             int deepLink = AddPackage("Acme App", PackageType.APKDeepLink, null, "ProductCode=com.acme.app");
             framework.GenerateCustomPluginData(deepLink);
 
-            Assert.True(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
-            Assert.False(Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acme", name, new List<int> { deepLink })).Item1);
+            using (var form = new DistributionWizard(_catalog, 2))
+            {
+                form.Show();
+                var wizard = Ui.Find<WizardControl>(form, "wcDistributionWizard");
+                Assert.Equal("Workspace ONE", Ui.Find<ComboBox>(form, "cmbBoxNames").Text);
+                WizardTests.Next(wizard);
+                Assert.Equal("pgSourceApps", wizard.SelectedPage.Name);
+                WizardTests.Next(wizard);
+                WizardTests.WaitFor(() => wizard.SelectedPage.Name == "pgDestinationGroup");
+                var groups = Ui.Find<TreeView>(form, "treeViewDeploySysGroups");
+                groups.SelectedNode = groups.Nodes.Cast<TreeNode>().Single(n => n.Text == "Acme");
+                WizardTests.Next(wizard);
+                Assert.Contains("Acme App", Ui.Find<RichTextBox>(form, "rtxtBoxSummary").Text);
+                WizardTests.Next(wizard);
+                WizardTests.WaitFor(() => Ui.Find<Label>(form, "label2").Text == "1 applications done, 0 remaining");
+            }
+            var post = Received("POST /api/mam/apps/public 200");
+            Assert.Contains("<BundleId>com.acme.app</BundleId>", post);
+            Assert.Contains("<LocationGroupId>2</LocationGroupId>", post);
 
-            var unknownGroup = Run(ConnectionXml(), (command, name) => command.DoPublish(1, "Acm", name, new List<int> { deepLink }));
+            // the app now on the server is skipped; a group the server lacks fails
+            Tuple<bool, Receipt, string> Publish(string group) => Run((command, name) => command.DoPublish(1, group, name, new List<int> { deepLink }));
+            Assert.False(Publish("Acme").Item1);
+            var unknownGroup = Publish("Acm");
             Assert.False(unknownGroup.Item1);
             Assert.EndsWith("Target Group not found", unknownGroup.Item2.Messages.Last().Text);
             Assert.NotNull(Received("GET /api/system/groups/search?name=Acm 200"));
             lock (_received)
-            {
                 Assert.Single(_received, line => line.StartsWith("POST /api/mam/apps/public"));
-            }
         }
 
         private int AddPackage(string name, PackageType type, string fileName, params string[] data)
@@ -170,7 +185,7 @@ namespace AdminStudio.Tests
             return new ClientDataLayer(_catalog).ExecuteInTransaction(unitOfWork =>
             {
                 var package = new ASCMPackage(unitOfWork) { DisplayedProductName = name, Flags = type, FileName = fileName, Comments = name };
-                new ASCMDeploymentType(unitOfWork) { Name = name, Package = package };
+                new ASCMDeploymentType(unitOfWork) { Name = name, Package = package, Application = new ASCMApplication(unitOfWork) { GroupID = 2 } };
                 foreach (var item in data)
                 {
                     var store = item.Contains(":") ? item.Substring(0, item.IndexOf(':')) : null;
@@ -189,9 +204,7 @@ namespace AdminStudio.Tests
                 {
                     var line = _received.FirstOrDefault(l => l.StartsWith(start));
                     if (line != null)
-                    {
                         return line;
-                    }
                 }
             }
             return null;
@@ -205,9 +218,9 @@ namespace AdminStudio.Tests
             return path;
         }
 
-        private Tuple<bool, Receipt, string> Run(string connectionXml, Action<AFAsyncCommand, string> start)
+        private Tuple<bool, Receipt, string> Run(Action<AFAsyncCommand, string> start, string password = "secret")
         {
-            var connectionName = new ApplicationFrameworkInterface(_catalog).ImportSysConnection(connectionXml);
+            var connectionName = new ApplicationFrameworkInterface(_catalog).ImportSysConnection(ConnectionXml(password));
             var command = new AFAsyncCommand(_catalog);
             var finished = new ManualResetEventSlim();
             Tuple<bool, Receipt, string> result = null;

@@ -4,9 +4,11 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AdminStudio.ApplicationFramework.SharedObjects;
 using AdminStudio.DataLayer;
 using AdminStudio.SCCM.Control;
 using AdminStudio.SCCM.Model;
+using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -29,9 +31,18 @@ namespace AdminStudio.Tests
             File.Delete(_catalog);
         }
 
+        IEnumerable<T> Saved<T>() => new ClientDataLayer(_cdl.ConnectionString).FindObjects<T>();
+
+        static void Edit(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
         ASCMDeploymentType AddDeploymentType(string name, string file)
         {
-            ASCMDeploymentType deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
+            var deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
             deploymentType.Name = name;
             deploymentType.Package = _cdl.CreateObject<ASCMPackage>();
             deploymentType.Package.FileName = deploymentType.Package.OriginalMsiFileName = file;
@@ -40,66 +51,43 @@ namespace AdminStudio.Tests
         }
 
         [Fact]
-        public void AppVEnvironmentWithAGroupOfDeploymentTypesIsSavedToTheCatalog()
+        public void AppVEnvironmentGroupIsSavedWithItsAppVPackagesInTheOrderChosenAndCancelKeepsADeletedGroup()
         {
-            AddDeploymentType("Office App-V", @"C:\pkgs\office.appv");
+            foreach (string name in new[] { "Office", "Visio", "Project" })
+                AddDeploymentType(name, $@"C:\pkgs\{name}.appv");
             AddDeploymentType("Office MSI", @"C:\pkgs\office.msi");
 
-            DialogResult result = Ui.Drive(new AppvEnvironMentForm(_cdl, null),
-                (nameof(AppvEnvironMentForm), f => { Ui.Find<TextEdit>(f, "teEnvName").Text = "Office Env"; Ui.Click(f, "btnAddGroup"); }),
-                (nameof(AppVEnvGroupForm), f => { Ui.Find<TextEdit>(f, "teGrpName").Text = "Office Group"; Ui.Click(f, "btnAddGroupObject"); }),
-                (nameof(AppvEnvGroupObjectForm), f =>
-                {
-                    CheckedListBoxControl list = Ui.Find<CheckedListBoxControl>(f, "clbDeploymentTypes");
-                    Assert.Single(list.Items);
-                    list.SetItemChecked(0, true);
-                    Ui.Click(f, "btnOK");
-                }),
-                (nameof(AppVEnvGroupForm), f => Ui.Click(f, "btnOK")),
-                (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnOK")));
-
-            Assert.Equal(DialogResult.OK, result);
-            ASCMAppVEnv env = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMAppVEnv>().Single();
-            Assert.Equal("Office Env", env.AppVEnvName);
-            ASCMAppVEnvGroup group = env.AppVEnvGroups.Single();
-            Assert.Equal("Office Group", group.AppVEnvGroupName);
-            ASCMAppVEnvGroupObject groupObject = group.GroupDeploymentTypes.Single();
-            Assert.Equal("Office App-V", groupObject.PackageName);
-            Assert.Equal(1, groupObject.DTOrder);
-        }
-
-        [Fact]
-        public void AppVEnvironmentGroupKeepsTheOrderChosenAndCancelKeepsADeletedGroup()
-        {
-            ASCMAppVEnv env = _cdl.CreateObject<ASCMAppVEnv>();
-            env.AppVEnvName = "Office Env";
-            ASCMAppVEnvGroup group = _cdl.CreateObject<ASCMAppVEnvGroup>();
-            group.AppVEnvGroupName = "Office Group";
-            env.AppVEnvGroups.Add(group);
-            foreach (string name in new[] { "Office", "Visio", "Project" })
-            {
-                ASCMAppVEnvGroupObject groupObject = _cdl.CreateObject<ASCMAppVEnvGroupObject>();
-                groupObject.PackageName = name;
-                groupObject.DTOrder = group.GroupDeploymentTypes.Count + 1;
-                group.GroupDeploymentTypes.Add(groupObject);
-            }
-            env.Save();
-
-            Ui.Drive(new AppvEnvironMentForm(_cdl, env),
+            Assert.Equal(DialogResult.OK, Ui.Drive(new AppvEnvironMentForm(_cdl, null),
                 (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnAddGroup")),
                 (nameof(AppVEnvGroupForm), f =>
                 {
                     Ui.Click(f, "btnCancel");
-                    DialogResult closed = f.DialogResult;
+                    var closed = f.DialogResult;
                     if (closed != DialogResult.Cancel)
                         f.DialogResult = DialogResult.Cancel; // a dialog that Cancel left open, so that the test ends
                     Assert.Equal(DialogResult.Cancel, closed);
                 }),
+                (nameof(AppvEnvironMentForm), f => { Ui.Find<TextEdit>(f, "teEnvName").Text = "Office Env"; Ui.Click(f, "btnAddGroup"); }),
+                (nameof(AppVEnvGroupForm), f => { Ui.Find<TextEdit>(f, "teGrpName").Text = "Office Group"; Ui.Click(f, "btnAddGroupObject"); }),
+                (nameof(AppvEnvGroupObjectForm), f =>
+                {
+                    var list = Ui.Find<CheckedListBoxControl>(f, "clbDeploymentTypes");
+                    Assert.Equal(3, list.Items.Count);
+                    for (int i = 0; i < 3; i++)
+                        list.SetItemChecked(i, true);
+                    Ui.Click(f, "btnOK");
+                }),
+                (nameof(AppVEnvGroupForm), f => Ui.Click(f, "btnOK")),
+                (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnOK"))));
+
+            // the saved environment as the program opens it again, in a new session
+            var other = new ClientDataLayer(_cdl.ConnectionString);
+            Ui.Drive(new AppvEnvironMentForm(other, other.FindObjects<ASCMAppVEnv>().Single()),
                 (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnEditGroup")),
                 (nameof(AppVEnvGroupForm), f =>
                 {
                     // Office goes after Visio, then Project is deleted
-                    GridView objects = (GridView)Ui.Find<GridControl>(f, "gcGroupObjects").MainView;
+                    var objects = (GridView)Ui.Find<GridControl>(f, "gcGroupObjects").MainView;
                     objects.FocusedRowHandle = 0;
                     Ui.Click(f, "btnIncOrder");
                     Assert.Equal("Office", ((ASCMAppVEnvGroupObject)objects.GetFocusedRow()).PackageName);
@@ -109,10 +97,9 @@ namespace AdminStudio.Tests
                 }),
                 (nameof(AppvEnvironMentForm), f => { Ui.Click(f, "btnDeleteGroup"); Ui.Click(f, "btnCancel"); }));
 
-            ClientDataLayer other = new ClientDataLayer(_cdl.ConnectionString);
-            ASCMAppVEnvGroup saved = other.FindObjects<ASCMAppVEnvGroup>().Single();
-            Assert.Equal("Office Env", saved.AppVEnv.AppVEnvName);
-            Assert.Equal(new[] { ("Visio", 1), ("Office", 2) }, saved.GroupDeploymentTypes.OrderBy(o => o.DTOrder).Select(o => (o.PackageName, o.DTOrder)));
+            var group = Saved<ASCMAppVEnvGroup>().Single();
+            Assert.Equal(("Office Env", "Office Group"), (group.AppVEnv.AppVEnvName, group.AppVEnvGroupName));
+            Assert.Equal(new[] { ("Visio", 1), ("Office", 2) }, group.GroupDeploymentTypes.OrderBy(o => o.DTOrder).Select(o => (o.PackageName, o.DTOrder)));
         }
 
         [Fact]
@@ -123,10 +110,10 @@ namespace AdminStudio.Tests
 
             Ui.Drive(new AppVServerConnectionGroupForm(_cdl.ConnectionString),
                 (nameof(AppVServerConnectionGroupForm), f => Ui.Click(f, "btnAddGroup")),
-                (nameof(AppVServerConfigureConnectionGroupForm), f => { Ui.Find<System.Windows.Forms.Control>(f, "txtGrpName").Text = "Office Suite"; Ui.Click(f, "btnAddPackage"); }),
+                (nameof(AppVServerConfigureConnectionGroupForm), f => { Ui.Find<TextBox>(f, "txtGrpName").Text = "Office Suite"; Ui.Click(f, "btnAddPackage"); }),
                 (nameof(AppVServerConnectionGroupPackagesForm), f =>
                 {
-                    CheckedListBoxControl list = Ui.Find<CheckedListBoxControl>(f, "clbPackages");
+                    var list = Ui.Find<CheckedListBoxControl>(f, "clbPackages");
                     list.SetItemChecked(0, true);
                     list.SetItemChecked(1, true);
                     Ui.Click(f, "btnOK");
@@ -139,11 +126,10 @@ namespace AdminStudio.Tests
                 }),
                 (nameof(AppVServerConnectionGroupForm), f =>
                 {
-                    DataGridViewRow row = Ui.All(f).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single();
+                    var row = Ui.All(f).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single();
                     Assert.Equal("Office Suite", row.Cells[0].Value);
                     Assert.Equal("Visio,\nOffice", ((string)row.Cells[1].Value).Replace("\r", ""));
-                    ASAppVServerConnectionGroup saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASAppVServerConnectionGroup>().Single();
-                    Assert.Equal(new[] { ("Visio", 1), ("Office", 2) }, saved.APPVConGroupPkgCollection.OrderBy(p => p.Order).Select(p => (p.PackageName, p.Order)));
+                    Assert.Equal(new[] { ("Visio", 1), ("Office", 2) }, Saved<ASAppVServerConnectionGroup>().Single().APPVConGroupPkgCollection.OrderBy(p => p.Order).Select(p => (p.PackageName, p.Order)));
 
                     Ui.Click(f, "btnDeleteGroup");
                     Assert.Equal(0, Ui.Find<GridControl>(f, "gcAppvServerConGroups").MainView.DataRowCount);
@@ -151,41 +137,31 @@ namespace AdminStudio.Tests
                     f.Close();
                 }));
 
-            Assert.Empty(new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASAppVServerConnectionGroup>());
+            Assert.Empty(Saved<ASAppVServerConnectionGroup>());
         }
 
         [Fact]
         public void CitrixProfileFormKeepsAValidAddressRangeAndRefusesABadOne()
         {
-            // as the example's citrixprofiles job (the host) opens it
             var form = new CitrixAlternateProfileForm { dataSource = new DataTable { Columns = { "IP", "Profile" } } };
             form.dataSource.Rows.Add("10.0.0.1-10.0.0.255", @"\\srv\a.profile");
             form.SetDataSource();
             string refusal = null;
 
-            DialogResult result = Ui.Drive(form, (nameof(CitrixAlternateProfileForm), f =>
+            Assert.Equal(DialogResult.OK, Ui.Drive(form, (nameof(CitrixAlternateProfileForm), f =>
             {
-                // the user types into the address cell and leaves it
-                DataGridView grid = Ui.All(f).OfType<DataGridView>().Single();
-                grid.CurrentCell = grid.Rows[0].Cells[0];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "10.0.0.1-10.0.0.256";
+                // a bad range keeps the user in its cell; then a new range and profile go into the new-item row
+                var grid = Ui.All(f).OfType<DataGridView>().Single();
+                Edit(grid, 0, 0, "10.0.0.1-10.0.0.256");
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Assert.Equal(0, grid.CurrentCell.ColumnIndex);
                 grid.EditingControl.Text = "10.0.0.1-10.0.0.99";
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-                // then types a new range and profile into the new-item row below the rows
-                grid.CurrentCell = grid.Rows[1].Cells[0];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "10.0.1.1-10.0.1.9";
-                grid.CurrentCell = grid.Rows[1].Cells[1];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = @"\\srv\b.profile";
+                Edit(grid, 1, 0, "10.0.1.1-10.0.1.9");
+                Edit(grid, 1, 1, @"\\srv\b.profile");
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Ui.Click(f, "btnOK");
-            }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); }));
+            }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); })));
 
-            Assert.Equal(DialogResult.OK, result);
             Assert.Equal("Provide a valid IP range in the format FromIP-ToIP (1.0.0.0-255.255.255.255)", refusal);
             Assert.Equal(new[] { "10.0.0.1-10.0.0.99 \\\\srv\\a.profile", "10.0.1.1-10.0.1.9 \\\\srv\\b.profile" },
                 form.dataSource.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
@@ -202,18 +178,12 @@ namespace AdminStudio.Tests
 
             Ui.Drive(form, (nameof(CitrixAccessGatewayFiltersForm), f =>
             {
-                DataGridView grid = Ui.All(f).OfType<DataGridView>().Single();
-                grid.CurrentCell = grid.Rows[2].Cells[0];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "Farm C";
-                grid.CurrentCell = grid.Rows[2].Cells[1];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "Filter C";
+                var grid = Ui.All(f).OfType<DataGridView>().Single();
+                Edit(grid, 2, 0, "Farm C");
+                Edit(grid, 2, 1, "Filter C");
                 grid.CurrentCell = grid.Rows[1].Cells[1];
                 Ui.Click(f, "btnDelete");
-                grid.CurrentCell = grid.Rows[0].Cells[0];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "";
+                Edit(grid, 0, 0, "");
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 grid.CancelEdit();
                 Ui.Click(f, "btnOK");
@@ -226,13 +196,12 @@ namespace AdminStudio.Tests
         [Fact]
         public void DependencyGroupEditSavesNameAndPriorityOrder()
         {
-            ASCMDeploymentType deploymentType = AddDeploymentType("App", @"C:\pkgs\app.msi");
-            ASCMDependencyGroup group = _cdl.CreateObject<ASCMDependencyGroup>();
+            var group = _cdl.CreateObject<ASCMDependencyGroup>();
             group.GroupName = "Runtimes";
-            group.DeploymentType = deploymentType;
+            group.DeploymentType = AddDeploymentType("App", @"C:\pkgs\app.msi");
             foreach (string name in new[] { "VC++ 2015", ".NET 4.8" })
             {
-                ASCMDependency dependency = _cdl.CreateObject<ASCMDependency>();
+                var dependency = _cdl.CreateObject<ASCMDependency>();
                 dependency.DependentDT = AddDeploymentType(name, @"C:\pkgs\" + name + ".msi");
                 dependency.Priority = group.Dependency.Count + 1;
                 group.Dependency.Add(dependency);
@@ -247,9 +216,56 @@ namespace AdminStudio.Tests
                 Ui.Click(f, "btnOK");
             }));
 
-            ASCMDependencyGroup saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMDependencyGroup>().Single();
+            var saved = Saved<ASCMDependencyGroup>().Single();
             Assert.Equal("Frameworks", saved.GroupName);
             Assert.Equal(new[] { ".NET 4.8", "VC++ 2015" }, saved.Dependency.OrderBy(d => d.Priority).Select(d => d.DependentDT.Name));
+        }
+
+        [Fact]
+        public void InstallBehaviorNeedsANewExecutableNameForItsDeploymentType()
+        {
+            var deploymentType = AddDeploymentType("Setup", null);
+            ASCMInstallBehavior.CreateInstallBehavior(deploymentType, " notepad.exe ", "Notepad").Save();
+
+            Assert.True(ASCMInstallBehavior.Exists(deploymentType, "NOTEPAD.EXE"));
+            Assert.False(ASCMInstallBehavior.Exists(_cdl.CreateObject<ASCMDeploymentType>(), "notepad.exe"));
+            Assert.Equal(new[] { true, false, false, false }, new[] { "calc.exe", "calc.txt", @"C:\Windows\calc.exe", ".exe" }.Select(ASCMInstallBehavior.IsValidFileName));
+        }
+
+        [Fact]
+        public void CasperSubstitutePackageRecordsTheCatalogPackageChosenInItsTree()
+        {
+            var session = new Session(_cdl.ConnectionString);
+            session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (2, 'Tools'), (3, 'Editor');"
+                + " INSERT INTO cstblGroupPackages (MemberGroupCode, ParentGroupCode) VALUES (2, 1), (3, 2);");
+            var plugin = new SupportedPlugin { PluginID = Guid.NewGuid(), FileExtensions = "pkg,dmg" };
+            new ASCMSupportedPackageTypes(session) { PluginID = plugin.PluginID }.Save();
+            var application = new ASCMApplication(session) { GroupID = 3 };
+            ASCMDeploymentType DeploymentType(string name, string extension)
+            {
+                var package = new ASCMPackage(session) { ProductName = name, PkgType = new ASCMPackageType(session) { FileExtension = extension } };
+                var deploymentType = new ASCMDeploymentType(session) { Application = application, Package = package };
+                deploymentType.Save();
+                return deploymentType;
+            }
+            var casper = DeploymentType("Editor (Casper)", "pkg");
+            var substitute = DeploymentType("Editor 2.pkg", "pkg");
+            DeploymentType("Editor.msi", "msi");
+
+            using (var dialog = new CasperSubstitutePackage(session, casper, plugin, new List<string>(), 1))
+            {
+                dialog.Show();
+                Ui.Find<RadioGroup>(dialog, "rgApplications").SelectedIndex = 1;
+                var tree = Ui.Find<TreeView>(dialog, "tvApplicationTreeView");
+                var editor = tree.Nodes[0].Nodes[0].Nodes[0];
+                Assert.Equal(@"Applications\Tools\Editor", editor.FullPath);
+                tree.SelectedNode = editor.Nodes.Cast<TreeNode>().Single();
+                Ui.Click(dialog, "btnOK");
+                Assert.Equal("Editor 2.pkg", dialog.SubstitutePackage);
+            }
+
+            var row = session.ExecuteQuery("SELECT PackageId, ApplicationId, DependentPackageId, Active FROM Dependency_D66C6D178DD549419D129CED61BA4C9E").ResultSet[0].Rows.Single().Values;
+            Assert.Equal(new object[] { (long)casper.Package.RowID, 3L, (long)substitute.Package.RowID, true }, row);
         }
     }
 }
