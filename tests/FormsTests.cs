@@ -80,9 +80,8 @@ namespace AdminStudio.Tests
                 (nameof(AppVEnvGroupForm), f => Ui.Click(f, "btnOK")),
                 (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnOK"))));
 
-            // the saved environment as the program opens it again, in a new session
-            var other = new ClientDataLayer(_cdl.ConnectionString);
-            Ui.Drive(new AppvEnvironMentForm(other, other.FindObjects<ASCMAppVEnv>().Single()),
+            // the saved environment opened again in the same session, its group edited
+            Ui.Drive(new AppvEnvironMentForm(_cdl, _cdl.FindObjects<ASCMAppVEnv>().Single()),
                 (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnEditGroup")),
                 (nameof(AppVEnvGroupForm), f =>
                 {

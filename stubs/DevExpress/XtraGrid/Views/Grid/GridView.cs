@@ -922,6 +922,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // a disposed grid no longer follows its list (its dialog closed while the list lives on in the session)
+            if (GridControl?.IsDisposed == true)
+            {
+                ((IBindingList)sender).ListChanged -= OnListChanged;
+                return;
+            }
             if (_filling)
             {
                 return;
