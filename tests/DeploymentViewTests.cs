@@ -237,6 +237,16 @@ namespace AdminStudio.Tests
                     ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + EditorProductCode }, ShowTab(control, "Programs"));
 
+                ShowTab(control, "Return Codes");
+                Ui.Answer(() => ClickTool(control, "btnAddReturnCode"),
+                    (nameof(ReturnCodesForm), f =>
+                    {
+                        Ui.Find<TextEdit>(f, "teValue").Text = "3010";
+                        Ui.Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
+                        Ui.Find<TextEdit>(f, "teName").Text = "Reboot required";
+                        Ui.Click(f, "btnOK");
+                    }));
+                Assert.Equal(new[] { "3010|Soft Reboot|Reboot required|" }, ShowTab(control, "Return Codes"));
                 ShowTab(control, "Detection Method");
                 foreach (var (type, fill) in new (DetectionTypes, Action<Form>)[]
                 {
@@ -283,16 +293,6 @@ namespace AdminStudio.Tests
                 // the Clause column ("DetectionClause!") shows each clause
                 var grid = Grid(control, "Detection Method");
                 clauses = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Clause").Index].FormattedValue).ToList();
-                ShowTab(control, "Return Codes");
-                Ui.Answer(() => ClickTool(control, "btnAddReturnCode"),
-                    (nameof(ReturnCodesForm), f =>
-                    {
-                        Ui.Find<TextEdit>(f, "teValue").Text = "3010";
-                        Ui.Find<ComboBoxEdit>(f, "cbCodeType").Text = "Soft Reboot";
-                        Ui.Find<TextEdit>(f, "teName").Text = "Reboot required";
-                        Ui.Click(f, "btnOK");
-                    }));
-                Assert.Equal(new[] { "3010|Soft Reboot|Reboot required|" }, ShowTab(control, "Return Codes"));
 
                 // as the view does when it closes, with the focus in a tab
                 control.SaveDeploymentView();

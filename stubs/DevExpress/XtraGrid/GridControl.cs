@@ -133,10 +133,18 @@ namespace DevExpress.XtraGrid
                 return;
             }
 
-            // Mono's TabControl fails when the page holding the focus is removed: the focus goes back to the master view first
+            // Mono's TabControl fails when the page holding the focus, or a container's active control, is removed:
+            // they go back to the master view first
             if (_detailTabs.ContainsFocus)
             {
                 master.Grid.Focus();
+            }
+            for (Control parent = _detailTabs.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is ContainerControl container && _detailTabs.Contains(container.ActiveControl))
+                {
+                    container.ActiveControl = master.Grid;
+                }
             }
             _detailTabs.TabPages.Clear();
             foreach (GridView view in details)
