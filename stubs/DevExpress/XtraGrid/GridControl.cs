@@ -133,12 +133,8 @@ namespace DevExpress.XtraGrid
                 return;
             }
 
-            // Mono's TabControl fails when the page holding the focus, or a container's active control, is removed:
-            // they go back to the master view first
-            if (_detailTabs.ContainsFocus)
-            {
-                master.Grid.Focus();
-            }
+            // Mono's TabControl fails when the page holding a container's active control (and so the focus) is removed:
+            // it goes back to the master view first
             for (Control parent = _detailTabs.Parent; parent != null; parent = parent.Parent)
             {
                 if (parent is ContainerControl container && _detailTabs.Contains(container.ActiveControl))
