@@ -38,12 +38,8 @@ namespace AdminStudio.Tests
                 keyword.Keyword = word;
                 keyword.Save();
             }
-            var value = _cdl.CreateObject<ASCMPropertyValue>();
-            value.Application = _application;
-            value.Property = _cdl.CreateObject<ASCMProperty>();
-            value.Property.Name = "Keywords";
-            value.Value = "Tools,Util";
-            value.Save();
+            // the application's Keywords value as an import writes it into a new catalog
+            _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO ASCMPropertyValue (Application, Property, Value) SELECT " + _application.Oid + ", Oid, 'Tools,Util' FROM ASCMProperty WHERE Name = 'Keywords'"));
             string warning = null;
 
             using (var keywords = new KeywordControl(_cdl, _application))

@@ -203,7 +203,7 @@ namespace AdminStudio.Tests
             var tools = new ASCMDeploymentType(deploymentType.Session) { Name = "Acme Tools MSI", Type = "MSI", Application = new ASCMApplication(deploymentType.Session) { GroupID = 8 } };
             tools.Save();
             // as the host's import stores them: program settings, User Experience settings last
-            foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "SourceUpdateProductCode=", "ExecuteTime=10", "MaxExecuteTime=120" })
+            foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "SourceUpdateProductCode=", "InstallBehaviour=System", "ExecuteTime=10", "MaxExecuteTime=120" })
             {
                 var value = _cdl.CreateObject<ASCMPropertyValue>();
                 value.Property = _cdl.CreateObject<ASCMProperty>();
@@ -225,7 +225,9 @@ namespace AdminStudio.Tests
                 control.LoadApplicationDeploymentData(7, deploymentType.Oid, _cdl);
 
                 Assert.Equal("Acme Editor MSI|MSI|0", string.Join("|", Ui.All(control).OfType<DataGridView>().First().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
-                Assert.Equal(new[] { "ExecuteTime|10", "MaxExecuteTime|120" }, ShowTab(control, "User Experience"));
+                Assert.Equal(new[] { "InstallBehaviour|System", "ExecuteTime|10", "MaxExecuteTime|120" }, ShowTab(control, "User Experience"));
+                // a new catalog lists the install behaviours by the execution context names the editor parses
+                Assert.Equal(new[] { "Any", "User", "System" }, ((System.Collections.IEnumerable)Grid(control, "User Experience").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single().DataSource).Cast<ASCMPropertyValueEnum>().Select(v => v.DisplayText));
                 Assert.Equal(new[] { "Runtimes|Acme Tools MSI|MSI|True|Catalog" }, ShowTab(control, "Dependencies"));
                 Assert.Equal(new[] { "True", "False" }, Grid(control, "Dependencies").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single().Items.Cast<object>());
                 Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));

@@ -1,7 +1,8 @@
 -- Application catalog schema for SQLite: the tables that the code reaches only by raw SQL, and the stored
 -- procedures as parameterised SELECTs (parameters @p0, @p1 ...) in XPStoredProcedure, run by GetObjectsFromSproc.
 -- The tables of the persistent classes are made by XPO when first used; those the stored procedures read are
--- created here with the columns they read (XPO adds the others).
+-- created here with the columns they read, a deployment type also with its name and type, which an import writes
+-- (XPO adds the others).
 CREATE TABLE IF NOT EXISTS wftblTools (ToolID INTEGER PRIMARY KEY, ExeLocation TEXT, ToolName TEXT);
 CREATE TABLE IF NOT EXISTS cstblGroups (GroupCode INTEGER PRIMARY KEY, GroupName TEXT);
 CREATE TABLE IF NOT EXISTS cstblGroupPackages (MemberGroupCode INTEGER, ParentGroupCode INTEGER, DeploymentSystemConnection TEXT);
@@ -18,7 +19,7 @@ CREATE TABLE IF NOT EXISTS ASCMApplication (Oid INTEGER PRIMARY KEY AUTOINCREMEN
 CREATE TABLE IF NOT EXISTS ASCMPackageType (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, FileExtension TEXT, Type INTEGER);
 CREATE TABLE IF NOT EXISTS ASCMPackage (RowID INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, FileName TEXT, ProductName TEXT,
     DisplayedProductName TEXT, Flags INTEGER, PkgType INTEGER, OriginalMsiFileName TEXT);
-CREATE TABLE IF NOT EXISTS ASCMDeploymentType (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, Application INTEGER, Package INTEGER);
+CREATE TABLE IF NOT EXISTS ASCMDeploymentType (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, Application INTEGER, Package INTEGER, Name TEXT, Type TEXT);
 CREATE TABLE IF NOT EXISTS ASCMFeature (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, EnterprisePolicy INTEGER);
 -- The catalog tree: the groups (folders and applications) under their parents, and the packages of the deployment
 -- types under their applications (MemberGroupId of a package is minus its RowID, so that it is no group's id).
@@ -62,3 +63,39 @@ INSERT INTO ASCMOperatingSystem (LogicalName, DisplayName, CategoryType, Authori
     ('Windows/All_x64_Windows_Server_2016', 'All Windows Server 2016 (64-bit)', 'Windows', 'Windows Server 2016', 4),
     ('Windows/All_x64_Windows_Server_2019', 'All Windows Server 2019 (64-bit)', 'Windows', 'Windows Server 2019', 5),
     ('Windows/All_x64_Windows_Server_2022', 'All Windows Server 2022 (64-bit)', 'Windows', 'Windows Server 2022', 6);
+-- The properties whose values (ASCMPropertyValue) the Keywords dialog reads by raw SQL and the deployment type editor
+-- by name: the application's Keywords, the Content, Programs and User Experience settings of a deployment type (Type:
+-- the .NET type name, Boolean ones edited as check boxes), and the values of the editor's look-ups (ASCMPropertyValueEnum,
+-- by Enum), in the form the editor compares: InstallBehaviour as ExecutionContextType (Any, User, System), LogonRequirement
+-- True, Null and False, UninstallContentSettings as UnInstallContentSettings, content handling as ConfigMgr names it
+-- (DoNothing, Download, DownloadContentForStreaming); the lists the code compares with nothing by ConfigMgr's names
+-- (program visibility and enforce behaviour) and Intune's (Win32 app install behaviour and device restart behaviour).
+CREATE TABLE IF NOT EXISTS ASCMProperty (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, Name TEXT, Type TEXT);
+CREATE TABLE IF NOT EXISTS ASCMPropertyValue (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, Application INTEGER, DeploymentType INTEGER,
+    Content INTEGER, Property INTEGER, Value TEXT);
+CREATE TABLE IF NOT EXISTS ASCMPropertyValueEnum (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, Enum TEXT, Value TEXT, DisplayText TEXT);
+INSERT INTO ASCMProperty (Name, Type) VALUES ('Keywords', 'String'),
+    ('Location', 'String'), ('PinOnClient', 'Boolean'), ('PeerCache', 'Boolean'), ('FallbackToUnprotectedDP', 'Boolean'),
+    ('OnFastNetwork', 'String'), ('OnSlowNetwork', 'String'), ('OnSlowNetworkMsi', 'String'), ('RequireLoad', 'Boolean'),
+    ('UninstallContentSettings', 'String'), ('UninstallContentLocation', 'String'),
+    ('InstallCommandLine', 'String'), ('UninstallCommandLine', 'String'), ('RepairCommandLine', 'String'),
+    ('SourceUpdateProductCode', 'String'), ('RunAs32', 'Boolean'),
+    ('InstallBehaviour', 'String'), ('LogonRequirement', 'String'), ('ProgramVisibility', 'String'), ('EnforceBehaviour', 'String'),
+    ('ExecuteTime', 'Int32'), ('MaxExecuteTime', 'Int32'), ('RequiresUserInteraction', 'Boolean'), ('ProvisionForAllUsers', 'Boolean');
+INSERT INTO ASCMPropertyValueEnum (Enum, Value, DisplayText) VALUES
+    ('ContentHandlingMode', 'Download', 'Download'), ('ContentHandlingMode', 'DownloadContentForStreaming', 'DownloadContentForStreaming'),
+    ('OnSlowNetwork', 'DoNothing', 'DoNothing'), ('OnSlowNetwork', 'Download', 'Download'),
+    ('OnSlowNetwork', 'DownloadContentForStreaming', 'DownloadContentForStreaming'),
+    ('OnSlowNetworkMsi', 'DoNothing', 'DoNothing'), ('OnSlowNetworkMsi', 'Download', 'Download'),
+    ('UninstallContentSettings', 'UseThesePackageContent', 'UseThesePackageContent'),
+    ('UninstallContentSettings', 'CliendCacheDataOnly', 'CliendCacheDataOnly'),
+    ('UninstallContentSettings', 'NoContentIsDownloadedNeccessary', 'NoContentIsDownloadedNeccessary'),
+    ('InstallBehaviour', 'Any', 'Any'), ('InstallBehaviour', 'User', 'User'), ('InstallBehaviour', 'System', 'System'),
+    ('LogonRequirement', 'True', 'True'), ('LogonRequirement', 'Null', 'Null'), ('LogonRequirement', 'False', 'False'),
+    ('ProgramVisibility', 'Normal', 'Normal'), ('ProgramVisibility', 'Minimized', 'Minimized'),
+    ('ProgramVisibility', 'Maximized', 'Maximized'), ('ProgramVisibility', 'Hidden', 'Hidden'),
+    ('EnforceBehaviour', 'BasedOnExitCode', 'BasedOnExitCode'), ('EnforceBehaviour', 'NoAction', 'NoAction'),
+    ('EnforceBehaviour', 'ProgramReboot', 'ProgramReboot'), ('EnforceBehaviour', 'ForceReboot', 'ForceReboot'),
+    ('IntuneInstallBehavior', 'system', 'system'), ('IntuneInstallBehavior', 'user', 'user'),
+    ('DeviceRestartBehavior', 'basedOnReturnCode', 'basedOnReturnCode'), ('DeviceRestartBehavior', 'allow', 'allow'),
+    ('DeviceRestartBehavior', 'suppress', 'suppress'), ('DeviceRestartBehavior', 'force', 'force');
