@@ -97,7 +97,7 @@ namespace AdminStudio.Tests
                 form =>
                 {
                     DevicePage(form, LogicalName.RAM, "Greater than or equal to");
-                    Ui.Find<TextEdit>(form, "txtValue").Text = "4096";
+                    Ui.Type(Ui.All(Ui.Find<TextEdit>(form, "txtValue")).OfType<TextBox>().Single(), "4096 MB");
                 },
                 form =>
                 {

@@ -1,5 +1,6 @@
 // Stands in for DevExpress: DevExpress.XtraEditors.TextEdit (a text editor; hosts a TextBox).
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -94,11 +95,24 @@ namespace DevExpress.XtraEditors
             return false;
         }
 
+        /// <summary>A text that does not complete its RegEx mask keeps the focus.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            e.Cancel |= !Properties.Mask.Accepts(Text, false);
+        }
+
         private void TextBox_TextChanged(object sender, EventArgs e)
         {
             if (!IsShowingValue)
             {
-                // Typed text: EditValueChanging may cancel it, then the old text comes back.
+                // Typed text: a RegEx mask refuses text that cannot lead to a match, and EditValueChanging may cancel it;
+                // then the old text comes back.
+                if (!Properties.Mask.Accepts(_textBox.Text, true))
+                {
+                    ShowValue();
+                    return;
+                }
                 ChangeEditValue(_textBox.Text);
             }
             OnTextChanged(e);
