@@ -90,6 +90,11 @@ namespace AdminStudio.Tests
             })));
             var deploymentType = AddApplication();
             var summaries = new List<string>();
+            var count = _cdl.CreateObject<ASCMCustomRequirementTemplateMetaData>();
+            count.Name = "GC_Count";
+            count.SettingType = SettingType.WQL;
+            count.DataType = DataType.Numeric;
+            count.Save();
 
             // a new catalog has the device conditions and the operating systems
             foreach (Action<Form> choose in new Action<Form>[]
@@ -136,6 +141,16 @@ namespace AdminStudio.Tests
                 {
                     CustomPage(form, CustomRequirementProperty.Attributes);
                     Ui.Find<RadioButton>(form, "rbReadOnlyOn1").Checked = Ui.Find<RadioButton>(form, "rbHiddenOff2").Checked = true;
+                },
+                form =>
+                {
+                    Ui.Find<RadioGroup>(form, "rgRequirementTypes").SelectedIndex = 0;
+                    Ui.Find<WizardControl>(form, "wcRequirement").SetNextPage();
+                    Ui.Find<ComboBoxEdit>(form, "cbCustomCondition").Text = "GC_Count";
+                    Ui.Find<LookUpEdit>(form, "cbCustomOperator").EditValue = ASExpressionOperator.GreaterThan;
+                    Ui.Find<TextBox>(form, "tbCustomValue").Text = "abc";
+                    Ui.Find<WizardControl>(form, "wcRequirement").SetNextPage();
+                    Ui.Find<TextBox>(form, "tbCustomValue").Text = "42";
                 }
             })
             {
@@ -153,7 +168,7 @@ namespace AdminStudio.Tests
                 }
             }
 
-            Assert.Empty(_messages);
+            Assert.Equal(new[] { "Specify Valid Value for the Integer Type - ADMINSTUDIO SCCM INTEGRATOR" }, _messages);
             Assert.Contains("4096", summaries[0]);
             var saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().OrderBy(r => r.Oid).ToArray();
             Assert.All(saved, r => Assert.Equal(deploymentType.Oid, r.DeploymentType.Oid));
@@ -161,7 +176,8 @@ namespace AdminStudio.Tests
             Assert.Equal(new[] { "Device Total physical memory (MB) Greater than or equal to 4096",
                 "Device Operating system One of Windows/All_x86_Windows_10_and_higher_Clients,Windows/All_x64_Windows_10_and_higher_Clients",
                 "Device Operating system language One of en-US,de-DE", "Custom GC_EditorFile Equals Full Control User {Admins}",
-                "Custom GC_EditorFile Greater than " + new DateTime(2024, 3, 1, 8, 30, 0), "Custom GC_EditorFile Equals {ReadOnly}" },
+                "Custom GC_EditorFile Greater than " + new DateTime(2024, 3, 1, 8, 30, 0), "Custom GC_EditorFile Equals {ReadOnly}",
+                "Custom GC_Count Greater than 42" },
                 saved.Select(r => r.Category + " " + r.Clause));
             Assert.Equal(new[] { "Admins Full Control" }, saved[3].FilePermissionGroup.FilePermissions.Select(p => p.GroupName + " " + p.PermissionType));
             using (var form = new RequirementWizardForm(deploymentType, _cdl))
