@@ -330,6 +330,8 @@ namespace AdminStudio.Tests
                 host.Show();
                 view.LoadDeploymentView(7, package.RowID, _cdl.ConnectionString, IntPtr.Zero);
                 Assert.Equal("Acme Editor 2.0", Ui.Find<System.Windows.Forms.Control>(view, "labelProductName").Text);
+                var tabs = Ui.Find<TabControl>(view, "xtcCatalogDeployment");
+                Assert.True(tabs.DisplayRectangle.Top > tabs.Font.Height, "the pages start below the tab headers");
 
                 Application.DoEvents();
                 // the user types the new manufacturer into the Value cell of the Manufacturer row

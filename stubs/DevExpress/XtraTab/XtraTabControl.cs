@@ -1,5 +1,7 @@
 // Stands in for DevExpress: DevExpress.XtraTab.XtraTabControl (a tab control whose pages can be hidden; derives from TabControl).
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -64,6 +66,7 @@ namespace DevExpress.XtraTab
         /// <summary>Makes the WinForms tabs the visible pages, in order.</summary>
         internal void ShowPages()
         {
+            FitHeaders();
             List<TabPage> shown = new List<TabPage>();
             foreach (XtraTabPage page in TabPages)
             {
@@ -102,6 +105,23 @@ namespace DevExpress.XtraTab
             {
                 SelectedTab = selected;
             }
+        }
+
+        /// <summary>A header is as high as its text and image (Mono measures the first page's text only, and an empty one as 0).</summary>
+        private void FitHeaders()
+        {
+            int height = Font.Height;
+            foreach (XtraTabPage page in TabPages)
+            {
+                height = Math.Max(height, page.Image?.Height ?? 0);
+            }
+            ItemSize = new Size(0, height + Padding.Y * 2);
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitHeaders();
         }
 
         protected override void OnControlAdded(ControlEventArgs e)

@@ -8,6 +8,7 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : TabPage
     {
         private bool _pageVisible = true;
+        private Image _image;
 
         public XtraTabPage()
         {
@@ -23,7 +24,15 @@ namespace DevExpress.XtraTab
 
         public XtraTabPageImageOptions ImageOptions { get; private set; }
 
-        public Image Image { get; set; }
+        public Image Image
+        {
+            get { return _image; }
+            set
+            {
+                _image = value;
+                Owner?.ShowPages();
+            }
+        }
 
         /// <summary>The tab control that holds the page (also while the page is hidden).</summary>
         internal XtraTabControl Owner { get; set; }
