@@ -74,7 +74,7 @@ namespace Example
                     return Show(new DistributionWizard(catalog, long.Parse(args[2])));
                 case "deploymentview":
                     var deploymentView = new CatalogDeploymentViewControl { Dock = DockStyle.Fill };
-                    var viewForm = new Form { Text = "Deployment Type View", Width = 1000, Height = 700, Controls = { deploymentView } };
+                    var viewForm = new Form { Text = "Deployment Type View", StartPosition = FormStartPosition.Manual, Bounds = Screen.PrimaryScreen.WorkingArea, Controls = { deploymentView } };
                     deploymentView.LoadDeploymentView(int.Parse(args[2]), int.Parse(args[3]), catalog, IntPtr.Zero);
                     viewForm.FormClosing += (sender, e) => deploymentView.SaveDeploymentView();
                     return Show(viewForm);
