@@ -258,6 +258,8 @@ namespace AdminStudio.Tests
                 var tree = Ui.Find<TreeView>(dialog, "tvApplicationTreeView");
                 var editor = tree.Nodes[0].Nodes[0].Nodes[0];
                 Assert.Equal(@"Applications\Tools\Editor", editor.FullPath);
+                tree.SelectedNode = editor;
+                Assert.False(Ui.Find<SimpleButton>(dialog, "btnOK").Enabled, "an application is no package");
                 tree.SelectedNode = editor.Nodes.Cast<TreeNode>().Single();
                 Ui.Click(dialog, "btnOK");
                 Assert.Equal("Editor 2.pkg", dialog.SubstitutePackage);
