@@ -65,7 +65,8 @@ namespace AdminStudio.Tests
         {
             string file = Path.Combine(_dir, "notepad.msi");
             File.WriteAllText(file, string.Empty);
-            File.WriteAllText(Path.Combine(_dir, "packages.json"), "[{ \"PackageFeedId\": 101, \"ProductName\": \"7-Zip\", \"Version\": \"23.01\", \"Platform\": \"x64\" }]");
+            File.WriteAllText(Path.Combine(_dir, "packages.json"), "[{ \"PackageFeedId\": 101, \"ProductName\": \"7-Zip\", \"Version\": \"23.01\", \"Platform\": \"x64\", \"FileName\": \"notepad.msi\", \"MD5\": \"d41d8cd98f00b204e9800998ecf8427e\" }]");
+            File.Copy(file, Path.Combine(Directory.CreateDirectory(Path.Combine(_dir, "101")).FullName, "notepad.msi"));
             Environment.SetEnvironmentVariable("PACKAGE_FEED", _dir);
             RegHelper.regUserSftISASCSMain.DeleteValue("ImportWizardPackageType", false);
             try
@@ -78,8 +79,15 @@ namespace AdminStudio.Tests
                     Assert.Equal("pgSearchPackageFeed", wizard.SelectedPage.Name);
                     var listed = (IEnumerable<ASPackageFeedViewModel>)Ui.Find<GridControl>(form, "gridControlPackageFeed").DataSource;
                     Assert.Equal("101 7-Zip 23.01 x64", string.Join(", ", listed.Select(p => $"{p.PackageFeedId} {p.ProductName} {p.Version} {p.Platform}")));
+                    // the feed's package is downloaded, its MD5 checked, and the host's import plug-in takes it
+                    Next(wizard);
+                    Ui.Click(form, "btnBrowseOrDownload");
+                    WaitFor(() => Ui.Find<TextEdit>(form, "textEditPFDownloadFilePath").Text.EndsWith("notepad.msi"));
+                    Next(wizard);
+                    Assert.Equal("pgInstallCommandLine", wizard.SelectedPage.Name);
 
-                    Ui.WizardButton(wizard, "< &Back").PerformClick();
+                    for (int i = 0; i < 3; i++)
+                        Ui.WizardButton(wizard, "< &Back").PerformClick();
                     Ui.Find<RadioButton>(form, "rdoBtnFile").Checked = true;
                     Next(wizard);
                     // with no type remembered, the first type is selected and Next goes on

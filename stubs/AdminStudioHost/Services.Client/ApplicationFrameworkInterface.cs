@@ -69,13 +69,13 @@ namespace AdminStudio.Services.Client
         }
 
         /// <summary>
-        /// The host's own import plug-ins: the Windows Installer one (its import requests are recorded by AFAsyncCommand).
+        /// The host's own import plug-ins: the Windows Installer one, for files and the package feed (its import requests are recorded by AFAsyncCommand).
         /// </summary>
         public IEnumerable<SupportedPlugin> GetImportPluginsSupported()
         {
             return new List<SupportedPlugin>
             {
-                new SupportedPlugin { PluginID = new Guid("6D5D3A2B-0F4C-4C59-9E0A-5B1F3C2E7A10"), PluginName = "Windows Installer", Description = "Windows Installer Package", FileExtensions = "msi", SupportedInterfaces = new List<string> { "ISupportFileImport" } }
+                new SupportedPlugin { PluginID = new Guid("6D5D3A2B-0F4C-4C59-9E0A-5B1F3C2E7A10"), PluginName = "Windows Installer", Description = "Windows Installer Package", FileExtensions = "msi", SupportedInterfaces = new List<string> { "ISupportFileImport", "ISupportPackageFeedImport" } }
             };
         }
 
