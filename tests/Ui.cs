@@ -85,6 +85,10 @@ namespace AdminStudio.Tests
             List<Form> opened = new List<Form>();
             EventHandler idle = (s, e) =>
             {
+                // after a failure, the dialogs that a step still opens are left as well
+                if (failure != null)
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        f.DialogResult = DialogResult.Abort;
                 if (next >= steps.Length || failure != null)
                     return;
                 opened.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Visible && !opened.Contains(f)).ToList());

@@ -269,12 +269,12 @@ namespace DevExpress.XtraWizard
         }
 
         /// <summary>
-        /// Validates the editors of the shown page, as leaving each of them does; the first one that does not validate
-        /// takes the focus, and the page is not left.
+        /// Validates every editor of the shown page, as leaving each of them does (each marks its own error); the first
+        /// one that does not validate takes the focus, and the page is not left.
         /// </summary>
         private bool ValidatePage()
         {
-            BaseEdit invalid = _selectedPage == null ? null : Editors(_selectedPage).FirstOrDefault(editor => !editor.ValidateEditor());
+            BaseEdit invalid = _selectedPage == null ? null : Editors(_selectedPage).Where(editor => !editor.ValidateEditor()).ToList().FirstOrDefault();
             invalid?.Select();
             return invalid == null;
         }
