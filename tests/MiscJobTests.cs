@@ -244,9 +244,18 @@ namespace AdminStudio.Tests
                 case RegistryRuleControl _:
                     refused();
                     Assert.Equal(Required, error("txtSubKey"));
-                    field("txtSubKey").Text = @"SOFTWARE\Acme\Editor";
+                    // a REG_DWORD value is a number
+                    foreach (var (name, text) in new[] { ("txtSubKey", @"SOFTWARE\Acme\Editor"), ("textEditValueName", "Version"), ("textEditRegValue", "abc") })
+                        field(name).Text = text;
+                    ((RadioGroup)field("rdoGrpRegistryApplicability")).SelectedIndex = 1;
+                    refused();
+                    Assert.Equal("A valid DWORD value is required.", error("textEditRegValue"));
+                    field("textEditRegValue").Text = "42";
                     break;
                 case SystemRuleControl _:
+                    // a Custom version needs one of its numbers
+                    refused();
+                    Assert.Equal(Required, error("textEditMajorVersion"));
                     ((RadioButton)field("radioButtonQuery")).Checked = true;
                     refused();
                     Assert.Equal(Required, error("TextWmiQuery"));

@@ -10,7 +10,9 @@ namespace AdminStudio.SCCM.Control.PatchControls
         /// <summary>Validates the rule's fields (the errors show beside them); the rule is taken only when they are valid.</summary>
         public bool Save()
         {
-            return IsValidState = ValidateChildren(ValidationConstraints.Enabled);
+            // a REG_DWORD value that is not a number is marked without cancelling its validation
+            errorProvider.ClearErrors();
+            return IsValidState = ValidateChildren(ValidationConstraints.Enabled) && errorProvider.GetError(textEditRegValue).Length == 0;
         }
     }
 }

@@ -10,7 +10,8 @@ namespace AdminStudio.SCCM.Control.PatchControls
         /// <summary>Validates the rule's fields (the errors show beside them); the rule is taken only when they are valid.</summary>
         public bool Save()
         {
-            return IsValidState = ValidateControl();
+            // a Custom version needs one valid box, which the version boxes' validation keeps in _IsVersionValid
+            return IsValidState = ValidateControl() && (_IsVersionValid || !panelVersion.Enabled);
         }
     }
 }
