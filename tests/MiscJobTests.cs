@@ -196,12 +196,16 @@ namespace AdminStudio.Tests
                             Ui.Click(list, "btnAdd");
                         }
                         rules.Add(string.Join("|", Ui.Find<ListView>(list, "lvRules").Items.Cast<ListViewItem>().Select(item => item.Text)));
+                        // the Registry rule edited again and cancelled keeps its value
+                        Ui.Find<ListView>(list, "lvRules").Items[1].Selected = true;
+                        typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Find<ListView>(list, "lvRules"), new object[] { EventArgs.Empty });
+                        Assert.Equal("42", ((System.Windows.Forms.Control)Ui.Find<ListView>(list, "lvRules").Items[1].Tag).Controls.Find("textEditRegValue", true).Single().Text);
                     }
                     Ui.Click(next);
                 }
                 output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;
                 f.Close();
-            })) }.Concat(Enumerable.Repeat((nameof(RuleTypeControl), (Action<Form>)EditRule), 8)).ToArray());
+            })) }.Concat(Enumerable.Repeat((nameof(RuleTypeControl), (Action<Form>)EditRule), 10)).ToArray());
 
             Assert.Equal(Enumerable.Repeat("File rule|Registry rule|System rule|WindowsInstaller rule", 2), rules);
             Assert.Contains("WSUS patch data added to the catalog", output);
@@ -241,6 +245,10 @@ namespace AdminStudio.Tests
                     Assert.Equal(new[] { "", Required }, new[] { error("textEditSubKey"), error("textEditValue") });
                     useRegistry.Checked = false;
                     break;
+                case RegistryRuleControl registry when registry.IsValidState:
+                    field("textEditRegValue").Text = "7";
+                    Ui.Click(dialog, "btnCancel");
+                    return;
                 case RegistryRuleControl _:
                     refused();
                     Assert.Equal(Required, error("txtSubKey"));

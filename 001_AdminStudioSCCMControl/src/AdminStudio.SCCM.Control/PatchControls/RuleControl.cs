@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -70,10 +71,39 @@ namespace AdminStudio.SCCM.Control.PatchControls
 
         private bool EditRule(System.Windows.Forms.Control rule)
         {
+            // the editor's values before the edit, put back when the edit is cancelled
+            var values = Fields(rule).ToDictionary(field => field, field => field is BaseEdit ? ((BaseEdit)field).EditValue : ((RadioButton)field).Checked);
             using (RuleTypeControl dialog = new RuleTypeControl(rule, RuleName(rule.GetType()) + " Rule"))
             {
-                return dialog.ShowDialog(this) == DialogResult.OK;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    return true;
+                }
             }
+            // twice, as a choice put back may reset the fields that depend on it
+            for (int pass = 0; pass < 2; pass++)
+            {
+                foreach (var value in values)
+                {
+                    if (value.Key is BaseEdit)
+                    {
+                        ((BaseEdit)value.Key).EditValue = value.Value;
+                    }
+                    else
+                    {
+                        ((RadioButton)value.Key).Checked = (bool)value.Value;
+                    }
+                }
+            }
+            // the marks beside the fields as the values left them
+            (rule as IPatchControl)?.Save();
+            return false;
+        }
+
+        /// <summary>The editors and option buttons of a rule.</summary>
+        private static IEnumerable<System.Windows.Forms.Control> Fields(System.Windows.Forms.Control parent)
+        {
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(control => control is BaseEdit || control is RadioButton ? new[] { control } : Fields(control));
         }
     }
 }
