@@ -164,15 +164,18 @@ namespace AdminStudio.Tests
             var rules = new List<string>();
             Ui.Drive(new WsusPatchWizard(current), new[] { (nameof(WsusPatchWizard), (Action<Form>)(f =>
             {
-                foreach (var (box, text) in new[] { ("editTitle", "Editor Fix"), ("editVendor", "Acme"), ("editProduct", "Editor"), ("editDescription", "Fixes the editor"),
+                foreach (var (box, text) in new[] { ("editTitle", "Editor Fix"), ("editVendor", "Acme"), ("editProduct", "Editor"),
                     ("editSuccessReturnCodes", "1,30,abc"), ("editSuccessPendingReturnCodes", "3010") })
                     Ui.Find<TextEdit>(f, box).Text = text;
                 var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
                 Button next = Ui.WizardButton(wizard, "&Next >"), back = Ui.WizardButton(wizard, "< &Back");
-                // a page that does not validate is not left (the More info URL is required, the return codes are not numbers)
+                // a page that does not validate is not left, each box in error marked (the More info URL and Description are required, the return codes are not numbers)
                 Ui.Click(next);
                 Assert.Equal("pgWsusPatchProperties", wizard.SelectedPage.Name);
+                Assert.All(new[] { "editMoreInfoUrl", "editDescription" }, box => Assert.Equal(Required, ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)typeof(WsusPatchWizard)
+                    .GetField("patchPropertiesErrorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).GetError(Ui.Find<TextEdit>(f, box))));
                 Ui.Find<TextEdit>(f, "editMoreInfoUrl").Text = "https://acme.example/fix";
+                Ui.Find<TextEdit>(f, "editDescription").Text = "Fixes the editor";
                 Ui.Click(next);
                 Ui.Click(back);
                 Assert.Equal("pgWsusPatchBinaryProperties", wizard.SelectedPage.Name);
@@ -193,12 +196,16 @@ namespace AdminStudio.Tests
                             Ui.Click(list, "btnAdd");
                         }
                         rules.Add(string.Join("|", Ui.Find<ListView>(list, "lvRules").Items.Cast<ListViewItem>().Select(item => item.Text)));
+                        // the Registry rule edited again and cancelled keeps its value
+                        Ui.Find<ListView>(list, "lvRules").Items[1].Selected = true;
+                        typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Find<ListView>(list, "lvRules"), new object[] { EventArgs.Empty });
+                        Assert.Equal("42", ((System.Windows.Forms.Control)Ui.Find<ListView>(list, "lvRules").Items[1].Tag).Controls.Find("textEditRegValue", true).Single().Text);
                     }
                     Ui.Click(next);
                 }
                 output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;
                 f.Close();
-            })) }.Concat(Enumerable.Repeat((nameof(RuleTypeControl), (Action<Form>)EditRule), 8)).ToArray());
+            })) }.Concat(Enumerable.Repeat((nameof(RuleTypeControl), (Action<Form>)EditRule), 10)).ToArray());
 
             Assert.Equal(Enumerable.Repeat("File rule|Registry rule|System rule|WindowsInstaller rule", 2), rules);
             Assert.Contains("WSUS patch data added to the catalog", output);
@@ -238,12 +245,25 @@ namespace AdminStudio.Tests
                     Assert.Equal(new[] { "", Required }, new[] { error("textEditSubKey"), error("textEditValue") });
                     useRegistry.Checked = false;
                     break;
+                case RegistryRuleControl registry when registry.IsValidState:
+                    field("textEditRegValue").Text = "7";
+                    Ui.Click(dialog, "btnCancel");
+                    return;
                 case RegistryRuleControl _:
                     refused();
                     Assert.Equal(Required, error("txtSubKey"));
-                    field("txtSubKey").Text = @"SOFTWARE\Acme\Editor";
+                    // a REG_DWORD value is a number
+                    foreach (var (name, text) in new[] { ("txtSubKey", @"SOFTWARE\Acme\Editor"), ("textEditValueName", "Version"), ("textEditRegValue", "abc") })
+                        field(name).Text = text;
+                    ((RadioGroup)field("rdoGrpRegistryApplicability")).SelectedIndex = 1;
+                    refused();
+                    Assert.Equal("A valid DWORD value is required.", error("textEditRegValue"));
+                    field("textEditRegValue").Text = "42";
                     break;
                 case SystemRuleControl _:
+                    // a Custom version needs one of its numbers
+                    refused();
+                    Assert.Equal(Required, error("textEditMajorVersion"));
                     ((RadioButton)field("radioButtonQuery")).Checked = true;
                     refused();
                     Assert.Equal(Required, error("TextWmiQuery"));
