@@ -125,9 +125,13 @@ namespace AdminStudio.Tests
                 }),
                 (nameof(AppVServerConnectionGroupForm), f =>
                 {
-                    var row = Ui.All(f).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single();
+                    var grid = Ui.All(f).OfType<DataGridView>().Single();
+                    var row = grid.Rows.Cast<DataGridViewRow>().Single();
                     Assert.Equal("Office Suite", row.Cells[0].Value);
                     Assert.Equal("Visio,\nOffice", ((string)row.Cells[1].Value).Replace("\r", ""));
+                    // the row is as high as its two lines; the columns share the grid's width
+                    Assert.True(row.Height > 2 * grid.Font.Height);
+                    Assert.InRange(grid.RowHeadersWidth + grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width), grid.ClientSize.Width - 4, grid.ClientSize.Width);
                     Assert.Equal(new[] { ("Visio", 1), ("Office", 2) }, Saved<ASAppVServerConnectionGroup>().Single().APPVConGroupPkgCollection.OrderBy(p => p.Order).Select(p => (p.PackageName, p.Order)));
 
                     Ui.Click(f, "btnDeleteGroup");

@@ -547,6 +547,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 shown.Name = column.Name;
                 shown.HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
                 shown.Width = column.Width;
+                // DevExpress's default OptionsView.ColumnAutoWidth: the columns fill the view in proportion to their widths
+                shown.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                shown.FillWeight = Math.Max(1, column.Width);
                 shown.SortMode = DataGridViewColumnSortMode.NotSortable;
                 shown.ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
                 shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
@@ -666,6 +669,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (ShowsNewItemRow)
             {
                 AddGridRow(GridControl.NewItemRowHandle);
+            }
+            if (OptionsView.RowAutoHeight)
+            {
+                // Mono does not size the rows by AutoSizeRowsMode, and draws a cell's text 4 px within the height it measures
+                Grid.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
+                foreach (DataGridViewRow row in Grid.Rows)
+                {
+                    row.Height += 4;
+                }
             }
             _rowModified = false;
             _filling = false;
