@@ -203,7 +203,7 @@ namespace AdminStudio.Tests
             var tools = new ASCMDeploymentType(deploymentType.Session) { Name = "Acme Tools MSI", Type = "MSI", Application = new ASCMApplication(deploymentType.Session) { GroupID = 8 } };
             tools.Save();
             // as the host's import stores them: program settings, User Experience settings last
-            foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "SourceUpdateProductCode=", "ExecuteTime=10", "MaxExecuteTime=120" })
+            foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "SourceUpdateProductCode=", "ExecuteTime=10", "MaxExecuteTime=120", "LogonRequirement=Null" })
             {
                 var value = _cdl.CreateObject<ASCMPropertyValue>();
                 value.Property = _cdl.CreateObject<ASCMProperty>();
@@ -212,6 +212,8 @@ namespace AdminStudio.Tests
                 value.DeploymentType = deploymentType;
                 value.Save();
             }
+            foreach (var (value, text) in new[] { ("True", "Only when a user is logged on"), ("Null", "Whether or not a user is logged on") })
+                new ASCMPropertyValueEnum(deploymentType.Session) { Enum = "LogonRequirement", Value = value, DisplayText = text }.Save();
             var group = new ASCMDependencyGroup(deploymentType.Session) { GroupName = "Runtimes", DeploymentType = deploymentType };
             new ASCMDependency(deploymentType.Session) { DeploymentType = deploymentType, DependencyGroup = group, DependentDT = tools, Source = PackageSource.Catalog, AutoInstall = true }.Save();
             new ASCMSupercedence(deploymentType.Session) { DeploymentType = deploymentType, SupercededDT = tools, Source = PackageSource.Catalog, Uninstall = true }.Save();
@@ -225,7 +227,13 @@ namespace AdminStudio.Tests
                 control.LoadApplicationDeploymentData(7, deploymentType.Oid, _cdl);
 
                 Assert.Equal("Acme Editor MSI|MSI|0", string.Join("|", Ui.All(control).OfType<DataGridView>().First().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
-                Assert.Equal(new[] { "ExecuteTime|10", "MaxExecuteTime|120" }, ShowTab(control, "User Experience"));
+                // a look-up cell shows the display text of its value and keeps the value chosen by its text
+                Assert.Equal(new[] { "ExecuteTime|10", "MaxExecuteTime|120", "LogonRequirement|Whether or not a user is logged on" }, ShowTab(control, "User Experience"));
+                var userExperience = Grid(control, "User Experience");
+                userExperience.CurrentCell = userExperience.Rows[2].Cells[1];
+                userExperience.BeginEdit(true);
+                ((ComboBox)userExperience.EditingControl).SelectedItem = "Only when a user is logged on";
+                userExperience.EndEdit();
                 Assert.Equal(new[] { "Runtimes|Acme Tools MSI|MSI|True|Catalog" }, ShowTab(control, "Dependencies"));
                 Assert.Equal(new[] { "True", "False" }, Grid(control, "Dependencies").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single().Items.Cast<object>());
                 Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));
@@ -304,6 +312,7 @@ namespace AdminStudio.Tests
             Assert.Equal(new object[] { 3010, "Soft Reboot", "Reboot required", deploymentType.Package.RowID, deploymentType.Installer.Oid },
                 new object[] { saved.Value, saved.CodeType, saved.Name, saved.Package.RowID, saved.Installer.Oid });
             Assert.Equal(EditorProductCode, catalog.FindObjects<ASCMPropertyValue>().Single(v => v.Property.Name == "SourceUpdateProductCode").FormattedValue);
+            Assert.Equal("True", catalog.FindObjects<ASCMPropertyValue>().Single(v => v.Property.Name == "LogonRequirement").Value);
             var methods = catalog.FindObjects<ASCMDetectionMethod>().OrderBy(m => m.Oid).ToArray();
             Assert.All(methods, m => Assert.Equal(deploymentType.Oid, m.DeploymentType.Oid));
             Assert.Equal(new[] { @"Registry SOFTWARE\Acme\Editor\Version exists", "File " + Path.Combine(@"%ProgramFiles%\Acme", "editor.exe") + " Version Greater than or equal to 2.0.0.0",

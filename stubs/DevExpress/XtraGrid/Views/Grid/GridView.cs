@@ -750,12 +750,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             if (item is RepositoryItemLookUpEditBase lookUpItem && lookUpItem.DataSource != null)
             {
-                return new DataGridViewComboBoxColumn
-                {
-                    DataSource = lookUpItem.DataSource,
-                    DisplayMember = lookUpItem.DisplayMember,
-                    ValueMember = lookUpItem.ValueMember
-                };
+                return new DataGridViewComboBoxColumn { CellTemplate = new LookUpEditCell { Item = lookUpItem } };
             }
 
             if (item?.GetType() == typeof(RepositoryItemButtonEdit))
@@ -773,7 +768,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return value is bool ? value : false;
             }
 
-            if (cell is DataGridViewComboBoxCell combo && combo.DataSource == null && value != null && !combo.Items.Contains(value))
+            if (cell is DataGridViewComboBoxCell combo && !(cell is LookUpEditCell) && value != null && !combo.Items.Contains(value))
             {
                 // the item whose text is the value stands for it (a boolean field with the items "True" and "False")
                 object item = combo.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == Convert.ToString(value));
