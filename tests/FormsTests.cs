@@ -149,7 +149,8 @@ namespace AdminStudio.Tests
             var form = new CitrixAlternateProfileForm { dataSource = new DataTable { Columns = { "IP", "Profile" } } };
             form.dataSource.Rows.Add("10.0.0.1-10.0.0.255", @"\\srv\a.profile");
             form.SetDataSource();
-            string refusal = null;
+            string refusal = null, profile = Path.ChangeExtension(_catalog, ".profile");
+            File.WriteAllText(profile, "");
 
             Assert.Equal(DialogResult.OK, Ui.Drive(form, (nameof(CitrixAlternateProfileForm), f =>
             {
@@ -160,13 +161,16 @@ namespace AdminStudio.Tests
                 Assert.Equal(0, grid.CurrentCell.ColumnIndex);
                 grid.EditingControl.Text = "10.0.0.1-10.0.0.99";
                 Edit(grid, 1, 0, "10.0.1.1-10.0.1.9");
-                Edit(grid, 1, 1, @"\\srv\b.profile");
+                // a click in a Profile cell browses for the profile
+                var cell = grid.GetCellDisplayRectangle(1, 1, false);
+                Ui.Answer(() => Ui.ClickAt(grid, new System.Drawing.Point(cell.X + 5, cell.Y + 5)), ("DialogForm", dialog => Ui.ChooseFile(dialog, profile)));
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Ui.Click(f, "btnOK");
             }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); })));
 
+            File.Delete(profile);
             Assert.Equal("Provide a valid IP range in the format FromIP-ToIP (1.0.0.0-255.255.255.255)", refusal);
-            Assert.Equal(new[] { "10.0.0.1-10.0.0.99 \\\\srv\\a.profile", "10.0.1.1-10.0.1.9 \\\\srv\\b.profile" },
+            Assert.Equal(new[] { "10.0.0.1-10.0.0.99 \\\\srv\\a.profile", "10.0.1.1-10.0.1.9 " + profile },
                 form.dataSource.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
@@ -194,6 +198,8 @@ namespace AdminStudio.Tests
 
             Assert.Equal("Please enter a Farm name", refusal);
             Assert.Equal(new[] { "Farm A Filter A", "Farm C Filter C" }, form.dataSource.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            // a new farm and filter join the recently used ones
+            Assert.True(CustomDeploymentTypeControl.AccessGatewayFarm.Contains("Farm C") && CustomDeploymentTypeControl.AccessGatewayFilter.Contains("Filter C"));
         }
 
         [Fact]

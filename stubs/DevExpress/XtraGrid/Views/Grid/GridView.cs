@@ -10,6 +10,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -109,7 +110,24 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
-                    (Grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as ButtonEditCell)?.Click(e.Location);
+                    DataGridViewCell cell = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    (cell as ButtonEditCell)?.Click(e.Location);
+                    RaiseInPlace(cell, (item, editor) => item.RaiseClick(editor, e));
+                }
+            };
+            Grid.CellEndEdit += (s, e) =>
+            {
+                if (e.RowIndex < Grid.RowCount)
+                {
+                    RaiseInPlace(Grid.Rows[e.RowIndex].Cells[e.ColumnIndex], (item, editor) => item.RaiseLeave(editor, EventArgs.Empty));
+                }
+            };
+            // a value picked in a look-up cell is its editor's new value at once
+            Grid.EditingControlShowing += (s, e) =>
+            {
+                if (Grid.CurrentCell is LookUpEditCell && e.Control is ComboBox combo)
+                {
+                    combo.SelectionChangeCommitted += (c, a) => Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             };
             Grid.MouseUp += OnMouseUp;
@@ -699,6 +717,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     row.Cells.RemoveAt(shown.Index);
                     row.Cells.Insert(shown.Index, (DataGridViewCell)CreateColumn(args.RepositoryItem).CellTemplate.Clone());
                 }
+                row.Cells[shown.Index].Tag = args.RepositoryItem;
             }
             return row;
         }
@@ -988,7 +1007,58 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             else if (!_filling && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
-                SetRowCellValue(e.RowIndex, (GridColumn)Grid.Columns[e.ColumnIndex].Tag, Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                // the cell's in-place editor takes the new value first (the item's EditValueChanging may keep the old one);
+                // its value goes into the row even when a handler of the change fails
+                var column = (GridColumn)Grid.Columns[e.ColumnIndex].Tag;
+                var item = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag as RepositoryItem;
+                object value = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                using (BaseEdit editor = InPlaceEditor(item, GetRowCellValue(e.RowIndex, column)))
+                {
+                    try
+                    {
+                        if (editor != null)
+                        {
+                            editor.EditValueChanging += (s, a) => item.RaiseEditValueChanging(s, a);
+                            editor.EditValueChanged += (s, a) => item.RaiseEditValueChanged(s, a);
+                            editor.EditValue = value;
+                        }
+                    }
+                    finally
+                    {
+                        SetRowCellValue(e.RowIndex, column, editor != null ? editor.EditValue : value);
+                    }
+                }
+            }
+        }
+
+        /// <summary>DevExpress's in-place editor of a repository item, of the editor type its handlers take the sender for, holding the value.</summary>
+        private static BaseEdit InPlaceEditor(RepositoryItem item, object value)
+        {
+            var lookUpItem = item as RepositoryItemLookUpEditBase;
+            BaseEdit editor = lookUpItem != null
+                ? new LookUpEdit { Properties = { DataSource = lookUpItem.DataSource, DisplayMember = lookUpItem.DisplayMember, ValueMember = lookUpItem.ValueMember } }
+                : item is RepositoryItemMRUEdit ? new MRUEdit() : item is RepositoryItemTextEdit ? new TextEdit() : (BaseEdit)null;
+            if (editor != null)
+            {
+                editor.EditValue = value;
+            }
+            return editor;
+        }
+
+        /// <summary>Raises an event of the cell's repository item with its in-place editor as sender; a value the handler gives the editor goes into the cell.</summary>
+        private static void RaiseInPlace(DataGridViewCell cell, Action<RepositoryItem, BaseEdit> raise)
+        {
+            using (BaseEdit editor = InPlaceEditor(cell.Tag as RepositoryItem, cell.Value))
+            {
+                if (editor == null)
+                {
+                    return;
+                }
+                raise((RepositoryItem)cell.Tag, editor);
+                if (!Equals(editor.EditValue, cell.Value) && cell.DataGridView != null && !cell.ReadOnly)
+                {
+                    cell.Value = editor.EditValue;
+                }
             }
         }
 
