@@ -67,10 +67,11 @@ INSERT INTO ASCMOperatingSystem (LogicalName, DisplayName, CategoryType, Authori
 -- The properties whose values (ASCMPropertyValue) the Keywords dialog reads by raw SQL and the deployment type editor
 -- by name: the application's Keywords, the Content, Programs and User Experience settings of a deployment type (Type:
 -- the .NET type name, Boolean ones edited as check boxes), and the values of the editor's look-ups (ASCMPropertyValueEnum,
--- by Enum), in the form the editor compares: InstallBehaviour as ExecutionContextType (Any, User, System), LogonRequirement
--- True, Null and False, UninstallContentSettings as UnInstallContentSettings, content handling as ConfigMgr names it
--- (DoNothing, Download, DownloadContentForStreaming); the lists the code compares with nothing by ConfigMgr's names
--- (program visibility and enforce behaviour) and Intune's (Win32 app install behaviour and device restart behaviour).
+-- by Enum), in the form the editor compares: InstallBehaviour as ExecutionContextType (Any, User, System, also the texts
+-- it parses), LogonRequirement True, Null and False, UninstallContentSettings as UnInstallContentSettings, content
+-- handling as ConfigMgr names it (DoNothing, Download, DownloadContentForStreaming), these two shown with ConfigMgr's
+-- texts; the lists the code compares with nothing by ConfigMgr's names (program visibility and enforce behaviour) and
+-- Intune's (Win32 app install behaviour and device restart behaviour).
 CREATE TABLE IF NOT EXISTS ASCMProperty (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, Name TEXT, Type TEXT);
 CREATE TABLE IF NOT EXISTS ASCMPropertyValue (Oid INTEGER PRIMARY KEY AUTOINCREMENT, ObjectType TEXT, Application INTEGER, DeploymentType INTEGER,
     Content INTEGER, Property INTEGER, Value TEXT);
@@ -84,15 +85,19 @@ INSERT INTO ASCMProperty (Name, Type) VALUES ('Keywords', 'String'),
     ('InstallBehaviour', 'String'), ('LogonRequirement', 'String'), ('ProgramVisibility', 'String'), ('EnforceBehaviour', 'String'),
     ('ExecuteTime', 'Int32'), ('MaxExecuteTime', 'Int32'), ('RequiresUserInteraction', 'Boolean'), ('ProvisionForAllUsers', 'Boolean');
 INSERT INTO ASCMPropertyValueEnum (Enum, Value, DisplayText) VALUES
-    ('ContentHandlingMode', 'Download', 'Download'), ('ContentHandlingMode', 'DownloadContentForStreaming', 'DownloadContentForStreaming'),
-    ('OnSlowNetwork', 'DoNothing', 'DoNothing'), ('OnSlowNetwork', 'Download', 'Download'),
-    ('OnSlowNetwork', 'DownloadContentForStreaming', 'DownloadContentForStreaming'),
-    ('OnSlowNetworkMsi', 'DoNothing', 'DoNothing'), ('OnSlowNetworkMsi', 'Download', 'Download'),
+    ('ContentHandlingMode', 'Download', 'Download content from distribution point and run locally'),
+    ('ContentHandlingMode', 'DownloadContentForStreaming', 'Stream content from distribution point'),
+    ('OnSlowNetwork', 'DoNothing', 'Do not download content'),
+    ('OnSlowNetwork', 'Download', 'Download content from distribution point and run locally'),
+    ('OnSlowNetwork', 'DownloadContentForStreaming', 'Stream content from distribution point'),
+    ('OnSlowNetworkMsi', 'DoNothing', 'Do not download content'),
+    ('OnSlowNetworkMsi', 'Download', 'Download content from distribution point and run locally'),
     ('UninstallContentSettings', 'UseThesePackageContent', 'UseThesePackageContent'),
     ('UninstallContentSettings', 'CliendCacheDataOnly', 'CliendCacheDataOnly'),
     ('UninstallContentSettings', 'NoContentIsDownloadedNeccessary', 'NoContentIsDownloadedNeccessary'),
     ('InstallBehaviour', 'Any', 'Any'), ('InstallBehaviour', 'User', 'User'), ('InstallBehaviour', 'System', 'System'),
-    ('LogonRequirement', 'True', 'True'), ('LogonRequirement', 'Null', 'Null'), ('LogonRequirement', 'False', 'False'),
+    ('LogonRequirement', 'True', 'Only when a user is logged on'), ('LogonRequirement', 'Null', 'Whether or not a user is logged on'),
+    ('LogonRequirement', 'False', 'Only when no user is logged on'),
     ('ProgramVisibility', 'Normal', 'Normal'), ('ProgramVisibility', 'Minimized', 'Minimized'),
     ('ProgramVisibility', 'Maximized', 'Maximized'), ('ProgramVisibility', 'Hidden', 'Hidden'),
     ('EnforceBehaviour', 'BasedOnExitCode', 'BasedOnExitCode'), ('EnforceBehaviour', 'NoAction', 'NoAction'),

@@ -10,6 +10,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -109,7 +110,24 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
-                    (Grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as ButtonEditCell)?.Click(e.Location);
+                    DataGridViewCell cell = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    (cell as ButtonEditCell)?.Click(e.Location);
+                    RaiseInPlace(cell, (item, editor) => item.RaiseClick(editor, e));
+                }
+            };
+            Grid.CellEndEdit += (s, e) =>
+            {
+                if (e.RowIndex < Grid.RowCount)
+                {
+                    RaiseInPlace(Grid.Rows[e.RowIndex].Cells[e.ColumnIndex], (item, editor) => item.RaiseLeave(editor, EventArgs.Empty));
+                }
+            };
+            // a value picked in a look-up cell is its editor's new value at once
+            Grid.EditingControlShowing += (s, e) =>
+            {
+                if (Grid.CurrentCell is LookUpEditCell && e.Control is ComboBox combo)
+                {
+                    combo.SelectionChangeCommitted += (c, a) => Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             };
             Grid.MouseUp += OnMouseUp;
@@ -547,6 +565,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 shown.Name = column.Name;
                 shown.HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
                 shown.Width = column.Width;
+                // DevExpress's default OptionsView.ColumnAutoWidth: the columns fill the view in proportion to their widths
+                shown.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                shown.FillWeight = Math.Max(1, column.Width);
                 shown.SortMode = DataGridViewColumnSortMode.NotSortable;
                 shown.ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
                 shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
@@ -667,6 +688,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 AddGridRow(GridControl.NewItemRowHandle);
             }
+            if (OptionsView.RowAutoHeight)
+            {
+                // Mono does not size the rows by AutoSizeRowsMode, and draws a cell's text 4 px within the height it measures
+                Grid.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
+                foreach (DataGridViewRow row in Grid.Rows)
+                {
+                    row.Height += 4;
+                }
+            }
             _rowModified = false;
             _filling = false;
         }
@@ -687,6 +717,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     row.Cells.RemoveAt(shown.Index);
                     row.Cells.Insert(shown.Index, (DataGridViewCell)CreateColumn(args.RepositoryItem).CellTemplate.Clone());
                 }
+                row.Cells[shown.Index].Tag = args.RepositoryItem;
             }
             return row;
         }
@@ -738,12 +769,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             if (item is RepositoryItemLookUpEditBase lookUpItem && lookUpItem.DataSource != null)
             {
-                return new DataGridViewComboBoxColumn
-                {
-                    DataSource = lookUpItem.DataSource,
-                    DisplayMember = lookUpItem.DisplayMember,
-                    ValueMember = lookUpItem.ValueMember
-                };
+                return new DataGridViewComboBoxColumn { CellTemplate = new LookUpEditCell { Item = lookUpItem } };
             }
 
             if (item?.GetType() == typeof(RepositoryItemButtonEdit))
@@ -761,7 +787,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return value is bool ? value : false;
             }
 
-            if (cell is DataGridViewComboBoxCell combo && combo.DataSource == null && value != null && !combo.Items.Contains(value))
+            if (cell is DataGridViewComboBoxCell combo && !(cell is LookUpEditCell) && value != null && !combo.Items.Contains(value))
             {
                 // the item whose text is the value stands for it (a boolean field with the items "True" and "False")
                 object item = combo.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == Convert.ToString(value));
@@ -981,7 +1007,58 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             else if (!_filling && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
-                SetRowCellValue(e.RowIndex, (GridColumn)Grid.Columns[e.ColumnIndex].Tag, Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                // the cell's in-place editor takes the new value first (the item's EditValueChanging may keep the old one);
+                // its value goes into the row even when a handler of the change fails
+                var column = (GridColumn)Grid.Columns[e.ColumnIndex].Tag;
+                var item = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag as RepositoryItem;
+                object value = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                using (BaseEdit editor = InPlaceEditor(item, GetRowCellValue(e.RowIndex, column)))
+                {
+                    try
+                    {
+                        if (editor != null)
+                        {
+                            editor.EditValueChanging += (s, a) => item.RaiseEditValueChanging(s, a);
+                            editor.EditValueChanged += (s, a) => item.RaiseEditValueChanged(s, a);
+                            editor.EditValue = value;
+                        }
+                    }
+                    finally
+                    {
+                        SetRowCellValue(e.RowIndex, column, editor != null ? editor.EditValue : value);
+                    }
+                }
+            }
+        }
+
+        /// <summary>DevExpress's in-place editor of a repository item, of the editor type its handlers take the sender for, holding the value.</summary>
+        private static BaseEdit InPlaceEditor(RepositoryItem item, object value)
+        {
+            var lookUpItem = item as RepositoryItemLookUpEditBase;
+            BaseEdit editor = lookUpItem != null
+                ? new LookUpEdit { Properties = { DataSource = lookUpItem.DataSource, DisplayMember = lookUpItem.DisplayMember, ValueMember = lookUpItem.ValueMember } }
+                : item is RepositoryItemMRUEdit ? new MRUEdit() : item is RepositoryItemTextEdit ? new TextEdit() : (BaseEdit)null;
+            if (editor != null)
+            {
+                editor.EditValue = value;
+            }
+            return editor;
+        }
+
+        /// <summary>Raises an event of the cell's repository item with its in-place editor as sender; a value the handler gives the editor goes into the cell.</summary>
+        private static void RaiseInPlace(DataGridViewCell cell, Action<RepositoryItem, BaseEdit> raise)
+        {
+            using (BaseEdit editor = InPlaceEditor(cell.Tag as RepositoryItem, cell.Value))
+            {
+                if (editor == null)
+                {
+                    return;
+                }
+                raise((RepositoryItem)cell.Tag, editor);
+                if (!Equals(editor.EditValue, cell.Value) && cell.DataGridView != null && !cell.ReadOnly)
+                {
+                    cell.Value = editor.EditValue;
+                }
             }
         }
 
