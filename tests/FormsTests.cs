@@ -83,6 +83,8 @@ namespace AdminStudio.Tests
             // the saved environment opened again in the same session, its group edited
             Ui.Drive(new AppvEnvironMentForm(_cdl, _cdl.FindObjects<ASCMAppVEnv>().Single()),
                 (nameof(AppvEnvironMentForm), f => Ui.Click(f, "btnEditGroup")),
+                (nameof(AppVEnvGroupForm), f => { Ui.Click(f, "btnIncOrder"); Ui.Click(f, "btnCancel"); }), // Cancel keeps the order as loaded
+                (nameof(AppvEnvironMentForm), f => { Assert.Equal("Office", _cdl.FindObjects<ASCMAppVEnvGroupObject>().OrderBy(o => o.DTOrder).First().PackageName); Ui.Click(f, "btnEditGroup"); }),
                 (nameof(AppVEnvGroupForm), f =>
                 {
                     // Office goes after Visio, then Project is deleted
@@ -123,6 +125,9 @@ namespace AdminStudio.Tests
                     Ui.Click(f, "btnIncOrder");
                     Ui.Click(f, "btnOK");
                 }),
+                (nameof(AppVServerConnectionGroupForm), f => Ui.Click(f, "btnEditGroup")),
+                (nameof(AppVServerConfigureConnectionGroupForm), f => // Cancel keeps the order as loaded
+                { Ui.Click(f, "btnIncOrder"); Ui.Click(f, "btnCancel"); Assert.Equal("Visio", ((IEnumerable<ASAppVServerConnectionGroupPackages>)Ui.Find<GridControl>(f, "gcGroupPackages").DataSource).OrderBy(p => p.Order).First().PackageName); }),
                 (nameof(AppVServerConnectionGroupForm), f =>
                 {
                     var row = Ui.All(f).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single();

@@ -190,6 +190,7 @@ namespace AdminStudio.SCCM.Control
             foreach (ASCMAppVEnvGroupObject obj in grp.GroupDeploymentTypes)
             {
                 obj.isDeleted = false;
+                obj.Reload(); // the order as saved in the catalog
                 if (obj.isNewlyAdded)
                 {
                     listToDelete.Add(obj);

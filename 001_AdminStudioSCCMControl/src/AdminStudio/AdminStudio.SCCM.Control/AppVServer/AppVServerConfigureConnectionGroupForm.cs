@@ -275,6 +275,10 @@ namespace AdminStudio.SCCM.Control
         {
             IList<ASAppVServerConnectionGroupPackages> grpPkgListForDelete = new List<ASAppVServerConnectionGroupPackages>();
 
+            // the order as saved in the catalog, renumbered below
+            foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection)
+                appvGroupPackage.Reload();
+
             //Cheking for cancelling New objects Packages
             int i = 1;
             foreach (ASAppVServerConnectionGroupPackages appvGroupPackage in _appvConGroup.APPVConGroupPkgCollection.OrderBy(p => p.Order))
