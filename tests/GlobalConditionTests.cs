@@ -89,8 +89,8 @@ namespace AdminStudio.Tests
             expression.Group = 1;
             expression.Save();
             var key = AddCondition("GC_Key");
-            AddCondition("GC_Expr", expression);
-            AddCondition("GC_Old");
+            var gcExpr = AddCondition("GC_Expr", expression);
+            AddRequirement(AddCondition("GC_Old"), "3"); // a requirement that nothing holds (a removed clause's)
             new ASCMRequirementGroup(key.Session) { Group = 1, Requirement = AddRequirement(key, "1"), RequirementGroup = -1 }.Save();
             var deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
             deploymentType.Name = "App1 [MSI]";
@@ -129,6 +129,8 @@ namespace AdminStudio.Tests
                 ("GlobalConditions", f =>
                 {
                     Assert.Equal("3 items", Ui.Find<LabelControl>(f, "lblCount").Text);
+                    AddRequirement(gcExpr, "4", deploymentType); // in use since the grid was loaded
+                    Assert.True(((IEnumerable<ASCMCustomRequirementTemplateMetaData>)Ui.Find<GridControl>(f, "gcGlobalCondition").DataSource).Single(c => c.Name == "GC_Expr").IsInUse);
                     f.Close();
                 })));
 

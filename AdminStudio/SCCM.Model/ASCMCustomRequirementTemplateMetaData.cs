@@ -1,4 +1,6 @@
+using System.Linq;
 using AdminStudio.Utilities;
+using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 
 namespace AdminStudio.SCCM.Model
@@ -33,7 +35,8 @@ namespace AdminStudio.SCCM.Model
         [Association("ASCMCustomRequirementTemplateMetaData-Requirements")]
         public XPCollection<ASCMRequirement> Requirements => GetCollection<ASCMRequirement>(nameof(Requirements));
 
-        /// <summary>True when a requirement uses this global condition.</summary>
-        public bool IsInUse => Requirements.Count > 0;
+        /// <summary>True when a requirement that a deployment type or an expression holds uses this global condition, read from the catalog when asked.</summary>
+        public bool IsInUse => new XPCollection<ASCMRequirement>(Session, new BinaryOperator("CustomRequirementTemplate", Oid))
+            .Any(r => r.DeploymentType != null || new XPCollection<ASCMRequirementGroup>(Session, new BinaryOperator("Requirement", r.Oid)).Count > 0);
     }
 }
