@@ -85,7 +85,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var args = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, args);
-                e.Cancel = args.Cancel;
+                // a cell whose repository item is read-only (now) takes no edit
+                e.Cancel = args.Cancel || (Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag as RepositoryItem)?.ReadOnly == true;
             };
             Grid.CellValidating += OnCellValidating;
             Grid.CurrentCellDirtyStateChanged += (s, e) =>
