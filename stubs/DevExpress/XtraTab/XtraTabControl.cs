@@ -108,7 +108,7 @@ namespace DevExpress.XtraTab
         }
 
         /// <summary>A header is as high as its text and image (Mono measures the first page's text only, and an empty one as 0).</summary>
-        private void FitHeaders()
+        internal void FitHeaders()
         {
             int height = Font.Height;
             foreach (XtraTabPage page in TabPages)

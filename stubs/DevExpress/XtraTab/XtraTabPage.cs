@@ -30,7 +30,7 @@ namespace DevExpress.XtraTab
             set
             {
                 _image = value;
-                Owner?.ShowPages();
+                Owner?.FitHeaders();
             }
         }
 
