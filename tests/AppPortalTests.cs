@@ -61,6 +61,14 @@ namespace AdminStudio.Tests
                 Assert.StartsWith("One or more Application is associated to the Keyword selected for delete.", warning);
                 Ui.Answer(editKeywords, (nameof(AppKeywords), edit =>
                 {
+                    // a keyword renamed and back is held once
+                    foreach (var (from, to) in new[] { ("Tools", "Tooling"), ("Tooling", "Tools") })
+                    {
+                        Ui.Find<ListView>(edit, "lstVwKeyword").Items[from].Selected = true;
+                        Ui.Find<ButtonEdit>(edit, "txtKeyword").Text = to;
+                        Ui.Find<SimpleButton>(edit, "btnUpdate").PerformClick();
+                        Ui.Find<ListView>(edit, "lstVwKeyword").SelectedItems.Clear();
+                    }
                     Ui.Find<ListView>(edit, "lstVwKeyword").Items["Util"].Selected = true;
                     Ui.Find<ButtonEdit>(edit, "txtKeyword").Text = "Utility";
                     Ui.Find<SimpleButton>(edit, "btnUpdate").PerformClick();

@@ -93,7 +93,7 @@ namespace AdminStudio.SCCM.Control
 
                         foreach (var key in appKeyewords)
                         {
-                            if (_updatedApps.Keys.Contains(key))
+                            if (_updatedApps.Keys.Contains(key) && !finalkeywords.Contains(_updatedApps[key]))
                                 finalkeywords.Add(_updatedApps[key]);
 
                             if (!lstVwKeyword.Items.ContainsKey(key.ToString()))
