@@ -97,7 +97,7 @@ namespace AdminStudio.Tests
             deploymentType.Save();
             AddRequirement(key, "2", deploymentType);
             string refusal = null, duplicate = null;
-            string[] applications = null, conditions = null;
+            string[] applications = null, conditions = null, found = null;
 
             Assert.Equal(DialogResult.Cancel, Ui.Drive((Form)ApplicationManagerControlFactory.CreateGlobalConditionControl(_cdl.ConnectionString),
                 ("GlobalConditions", f => ChooseFromMenu(f, 0, "&References")),
@@ -131,11 +131,17 @@ namespace AdminStudio.Tests
                     Assert.Equal("3 items", Ui.Find<LabelControl>(f, "lblCount").Text);
                     AddRequirement(gcExpr, "4", deploymentType); // in use since the grid was loaded
                     Assert.True(((IEnumerable<ASCMCustomRequirementTemplateMetaData>)Ui.Find<GridControl>(f, "gcGlobalCondition").DataSource).Single(c => c.Name == "GC_Expr").IsInUse);
+                    // the find panel's text narrows the rows to those with a cell that contains it, whatever its case
+                    GridControl grid = Ui.Find<GridControl>(f, "gcGlobalCondition");
+                    Ui.Type(Ui.All(grid).OfType<TextBox>().Single(), "KEY");
+                    var view = (GridView)grid.MainView;
+                    found = Enumerable.Range(0, view.DataRowCount).Select(i => (string)view.GetRowCellValue(i, "Name")).ToArray();
                     f.Close();
                 })));
 
             Assert.Equal(new[] { "App1 [MSI]" }, applications);
             Assert.Equal(new[] { "GC_Expr" }, conditions);
+            Assert.Equal(new[] { "GC_Key", "GC_AppKey" }, found);
             Assert.Equal("Global Condition is in use.Can not be deleted!", refusal);
             Assert.Equal("A global condition named GC_Old already exists. Specify another name.", duplicate);
             var other = new ClientDataLayer(_cdl.ConnectionString);

@@ -61,6 +61,7 @@ namespace DevExpress.XtraGrid
                 if (_mainView is GridView old)
                 {
                     Controls.Remove(old.Grid);
+                    Controls.Remove(old.FindPanel);
                 }
 
                 _mainView = value;
@@ -69,6 +70,7 @@ namespace DevExpress.XtraGrid
                 {
                     view.GridControl = this;
                     Controls.Add(view.Grid);
+                    Controls.Add(view.FindPanel);
                     view.Grid.BringToFront();
                     view.Grid.DoubleClick += (s, e) => OnDoubleClick(e);
                     if (_dataSource != null)

@@ -33,6 +33,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _filling;
         private bool _rowModified;
         private bool _shown;
+        private readonly TextBox _findBox = new TextBox { Location = new Point(10, 10), Width = 300 };
 
         public GridView()
         {
@@ -59,6 +60,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsView = new GridOptionsView();
             Appearance = new GridViewAppearances();
             DetailHeight = 350;
+            FindPanel = new Panel { Dock = DockStyle.Top, Height = 40, Visible = false, Controls = { _findBox } };
+            _findBox.TextChanged += (s, e) => RefreshData();
 
             Grid.CurrentCellChanged += (s, e) =>
             {
@@ -103,7 +106,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (_rows.Count == 0)
                 {
-                    CustomDrawEmptyForeground?.Invoke(this, new CustomDrawEventArgs(e.Graphics, Grid.DisplayRectangle));
+                    // the bounds are the rows' area, below the column headers
+                    CustomDrawEmptyForeground?.Invoke(this, new CustomDrawEventArgs(e.Graphics,
+                        new Rectangle(0, Grid.ColumnHeadersHeight, Grid.Width, Grid.Height - Grid.ColumnHeadersHeight)));
                 }
             };
             Grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
@@ -195,6 +200,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The DataGridView that shows the view's rows.</summary>
         internal DataGridView Grid { get; private set; }
+
+        /// <summary>DevExpress's find panel, above the column headers where OptionsFind.AlwaysVisible is set: its text narrows the rows.</summary>
+        internal Panel FindPanel { get; private set; }
 
         public GridColumnCollection Columns { get; private set; }
 
@@ -551,6 +559,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
 
             Grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            FindPanel.Visible = OptionsFind.AlwaysVisible;
             Grid.MultiSelect = OptionsSelection.MultiSelect;
             Grid.RowHeadersVisible = OptionsView.ShowIndicator;
             Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
@@ -634,8 +643,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             Match filter = Regex.Match(_activeFilterString ?? string.Empty, @"^\s*\[([^\]]+)\]\s*=\s*'?([^']*)'?\s*$");
             for (int i = 0; i < _list.Count; i++)
             {
-                bool visible = !filter.Success
-                    || string.Equals(Convert.ToString(GetFieldValue(_list[i], filter.Groups[1].Value)), filter.Groups[2].Value.Trim(), StringComparison.OrdinalIgnoreCase);
+                // the find panel's text: a shown cell contains it, whatever its case
+                bool visible = (!filter.Success
+                    || string.Equals(Convert.ToString(GetFieldValue(_list[i], filter.Groups[1].Value)), filter.Groups[2].Value.Trim(), StringComparison.OrdinalIgnoreCase))
+                    && (_findBox.Text.Length == 0 || Columns.Where(c => c.Visible).Any(c => FormatValue(GetListValue(i, c), c).IndexOf(_findBox.Text, StringComparison.CurrentCultureIgnoreCase) >= 0));
                 var e = new RowFilterEventArgs(i, visible);
                 CustomRowFilter?.Invoke(this, e);
                 if (e.Handled ? e.Visible : visible)
