@@ -170,7 +170,9 @@ namespace AdminStudio.SCCM.Control
             {
                 if (deploymentType.Programs == null || deploymentType.Programs.Count == 0 || e.RowHandle >= deploymentType.Programs.Count || e.RowHandle < 0)
                     continue;
-                ASCMPropertyValue packageProgram = deploymentType.Programs[e.RowHandle];
+                ASCMPropertyValue packageProgram = ((GridView)sender).GetRow(e.RowHandle) as ASCMPropertyValue;
+                if (packageProgram?.DeploymentType != deploymentType)
+                    continue;
 
                 if (packageProgram.Property.Type == typeof(bool).Name)
                 {
