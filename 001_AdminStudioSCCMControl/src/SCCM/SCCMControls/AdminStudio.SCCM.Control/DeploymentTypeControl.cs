@@ -560,7 +560,7 @@ namespace AdminStudio.SCCM.Control
             if (proValue.Property.Name != "UninstallContentLocation" && proValue.Property.Name != "Location")
                 return;
 
-            if ((gv.GetRow(e.RowHandle - 1) as ASCMPropertyValue).FormattedValue == UnInstallContentSettings.CliendCacheDataOnly.ToString() && proValue.Property.Name != "Location")
+            if ((gv.GetRow(e.RowHandle - 1) as ASCMPropertyValue)?.FormattedValue == UnInstallContentSettings.CliendCacheDataOnly.ToString() && proValue.Property.Name != "Location")
                 return;
 
             if (!Uri.TryCreate(proValue.FormattedValue, UriKind.Absolute, out Uri uncPath) || !uncPath.IsUnc)

@@ -201,6 +201,7 @@ namespace AdminStudio.SCCM.Control
       this.gvContent.OptionsMenu.ShowGroupSortSummaryItems = false;
       this.gvContent.DragObjectOver += new DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler(this.GridView_DragDropOver);
       this.gvContent.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvContent_FocusedRowChanged);
+      this.gvContent.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.GvContent_ValidateRow);
       // 
       // colContentPropertyName
       // 
