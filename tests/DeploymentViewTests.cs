@@ -207,6 +207,19 @@ namespace AdminStudio.Tests
             Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey(name)).Items[name].PerformClick();
         }
 
+        static void Edit(DataGridView grid, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        string Stored(string setting)
+        {
+            return new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMPropertyValue>().Single(v => v.Property.Name == setting).Value;
+        }
+
         // a small MSI built with wixl (msitools): Acme Editor 2.1.0
         static readonly string EditorMsi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "editor.msi");
         const string EditorProductCode = "{8E3C1A2B-4D5F-4A6B-9C7D-1E2F3A4B5C6D}";
@@ -218,8 +231,9 @@ namespace AdminStudio.Tests
             _cdl.Execute(session => session.ExecuteNonQuery("INSERT INTO cstblGroups VALUES (7, 'Acme Editor'); INSERT INTO cstblGroups VALUES (8, 'Acme Tools');"));
             var tools = new ASCMDeploymentType(deploymentType.Session) { Name = "Acme Tools MSI", Type = "MSI", Application = new ASCMApplication(deploymentType.Session) { GroupID = 8 } };
             tools.Save();
-            // as the host's import stores them: program settings, User Experience settings last
-            foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "SourceUpdateProductCode=", "InstallBehaviour=System", "ExecuteTime=10", "MaxExecuteTime=120", "LogonRequirement=Null" })
+            // program settings, the User Experience settings (in the editor's order) stored before the product code
+            foreach (string setting in new[] { "InstallCommandLine=msiexec /i editor.msi /qn", "InstallBehaviour=System", "LogonRequirement=Null", "ProgramVisibility=Normal",
+                "EnforceBehaviour=BasedOnExitCode", "ExecuteTime=10", "MaxExecuteTime=120", "RequiresUserInteraction=True", "SourceUpdateProductCode=" })
             {
                 var value = _cdl.CreateObject<ASCMPropertyValue>();
                 value.Property = _cdl.CreateObject<ASCMProperty>();
@@ -228,6 +242,10 @@ namespace AdminStudio.Tests
                 value.DeploymentType = deploymentType;
                 value.Save();
             }
+            // content settings, the content location first
+            var content = new ASCMContent(deploymentType.Session) { DeploymentType = deploymentType };
+            foreach (string setting in new[] { @"Location=\\fileserver\pkgs", "UninstallContentSettings=UseThesePackageContent", @"UninstallContentLocation=\\fileserver\pkgs" })
+                new ASCMPropertyValue(deploymentType.Session) { Property = new ASCMProperty(deploymentType.Session) { Name = setting.Split('=')[0] }, Value = setting.Split('=')[1], Content = content }.Save();
             var group = new ASCMDependencyGroup(deploymentType.Session) { GroupName = "Runtimes", DeploymentType = deploymentType };
             new ASCMDependency(deploymentType.Session) { DeploymentType = deploymentType, DependencyGroup = group, DependentDT = tools, Source = PackageSource.Catalog, AutoInstall = true }.Save();
             new ASCMSupercedence(deploymentType.Session) { DeploymentType = deploymentType, SupercededDT = tools, Source = PackageSource.Catalog, Uninstall = true }.Save();
@@ -242,16 +260,19 @@ namespace AdminStudio.Tests
 
                 Assert.Equal("Acme Editor MSI|MSI|0", string.Join("|", Ui.All(control).OfType<DataGridView>().First().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
                 // a look-up cell shows the display text of its value and keeps the value chosen by its text
-                Assert.Equal(new[] { "InstallBehaviour|System", "ExecuteTime|10", "MaxExecuteTime|120", "LogonRequirement|Whether or not a user is logged on" }, ShowTab(control, "User Experience"));
+                Assert.Equal(new[] { "InstallBehaviour|System", "LogonRequirement|Whether or not a user is logged on", "ProgramVisibility|Normal", "EnforceBehaviour|BasedOnExitCode",
+                    "ExecuteTime|10", "MaxExecuteTime|120", "RequiresUserInteraction|True" }, ShowTab(control, "User Experience"));
                 var userExperience = Grid(control, "User Experience");
                 // a new catalog lists the install behaviours by the execution context names the editor parses
                 userExperience.CurrentCell = userExperience.Rows[0].Cells[1];
                 userExperience.BeginEdit(true);
                 Assert.Equal(new[] { "Any", "User", "System" }, ((ComboBox)userExperience.EditingControl).Items.Cast<object>());
-                userExperience.CurrentCell = userExperience.Rows[3].Cells[1];
+                userExperience.CurrentCell = userExperience.Rows[1].Cells[1];
                 userExperience.BeginEdit(true);
                 ((ComboBox)userExperience.EditingControl).SelectedItem = "Only when a user is logged on";
                 userExperience.EndEdit();
+                // the logon requirement's handler clears Requires User Interaction in the catalog at once
+                Assert.Equal("False", Stored("RequiresUserInteraction"));
                 Assert.Equal(new[] { "Runtimes|Acme Tools MSI|MSI|True|Catalog" }, ShowTab(control, "Dependencies"));
                 Assert.Equal(new[] { "True", "False" }, Grid(control, "Dependencies").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single().Items.Cast<object>());
                 Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));
@@ -262,6 +283,17 @@ namespace AdminStudio.Tests
                 Ui.Answer(() => Ui.ClickAt(programs, new System.Drawing.Point(cell.Right - 6, cell.Top + cell.Height / 2)),
                     ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + EditorProductCode }, ShowTab(control, "Programs"));
+                Edit(programs, 1, "abc");
+                programs.CancelEdit();
+
+                // the Content tab's row check refuses a location that is no UNC path, and copies a UNC path to the uninstall content location
+                ShowTab(control, "Content");
+                foreach (string location in new[] { @"fs02\pkgs", @"\\fs02\pkgs\Acme" })
+                {
+                    Edit(Grid(control, "Content"), 0, location);
+                    Grid(control, "Content").CurrentCell = Grid(control, "Content").Rows[1].Cells[1];
+                }
+                Assert.Equal(new[] { @"Location|\\fs02\pkgs\Acme", "UninstallContentSettings|UseThesePackageContent", @"UninstallContentLocation|\\fs02\pkgs\Acme" }, ShowTab(control, "Content"));
 
                 ShowTab(control, "Return Codes");
                 Ui.Answer(() => ClickTool(control, "btnAddReturnCode"),
@@ -324,7 +356,7 @@ namespace AdminStudio.Tests
                 control.SaveDeploymentView();
             }
 
-            Assert.Empty(_messages);
+            Assert.Equal(new[] { "Specify a valid GUID", "Please enter valid UNC path" }, _messages);
             var catalog = new ClientDataLayer(_cdl.ConnectionString);
             var saved = catalog.FindObjects<ASCMReturnCodes>().Single();
             Assert.Equal(new object[] { 3010, "Soft Reboot", "Reboot required", deploymentType.Package.RowID, deploymentType.Installer.Oid },
