@@ -359,6 +359,9 @@ namespace AdminStudio.Tests
                 Assert.Equal("Acme Editor 2.0", Ui.Find<System.Windows.Forms.Control>(view, "labelProductName").Text);
                 var tabs = Ui.Find<TabControl>(view, "xtcCatalogDeployment");
                 Assert.True(tabs.DisplayRectangle.Top > tabs.Font.Height, "the pages start below the tab headers");
+                // the Designer's disabled spacer page (the first header) cannot be chosen
+                Ui.ClickAt(tabs, tabs.GetTabRect(0).Location + new System.Drawing.Size(2, 2));
+                Assert.Equal("xtpPackageView", tabs.SelectedTab.Name);
 
                 Application.DoEvents();
                 // the user types the new manufacturer into the Value cell of the Manufacturer row

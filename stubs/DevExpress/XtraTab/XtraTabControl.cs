@@ -124,6 +124,13 @@ namespace DevExpress.XtraTab
             FitHeaders();
         }
 
+        /// <summary>A page with PageEnabled false cannot be selected.</summary>
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            e.Cancel |= e.TabPage is XtraTabPage page && !page.PageEnabled;
+            base.OnSelecting(e);
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
