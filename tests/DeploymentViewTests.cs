@@ -101,8 +101,17 @@ namespace AdminStudio.Tests
             {
                 form =>
                 {
-                    DevicePage(form, LogicalName.RAM, "Greater than or equal to");
+                    DevicePage(form, LogicalName.FreeDiskSpace, "Greater than or equal to");
                     Ui.Type(Ui.All(Ui.Find<TextEdit>(form, "txtValue")).OfType<TextBox>().Single(), "4096 MB");
+                    // an incomplete drive letter holds the page, marked with the error icon until it matches its mask
+                    Ui.Find<ComboBoxEdit>(form, "cbLogicalDrive").Text = "Specific Drive";
+                    var drive = Ui.Find<TextEdit>(form, "txtDriveLetter");
+                    drive.Text = "D";
+                    Ui.Click(Ui.WizardButton(Ui.Find<WizardControl>(form, "wcRequirement"), "&Next >"));
+                    var mark = (ErrorProvider)typeof(TextEdit).GetField("_maskError", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(drive);
+                    Assert.Equal(("wpDevice", "Invalid Value"), (Ui.Find<WizardControl>(form, "wcRequirement").SelectedPage.Name, mark.GetError(drive)));
+                    drive.Text = "D:";
+                    Assert.Equal("", mark.GetError(drive));
                 },
                 form =>
                 {
@@ -173,7 +182,8 @@ namespace AdminStudio.Tests
             var saved = new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMRequirement>().OrderBy(r => r.Oid).ToArray();
             Assert.All(saved, r => Assert.Equal(deploymentType.Oid, r.DeploymentType.Oid));
             // the date as the editor shows dates (DateTime.ToString), the attributes as the attribute control shows them
-            Assert.Equal(new[] { "Device Total physical memory (MB) Greater than or equal to 4096",
+            Assert.Equal("Specific Drive,D:", saved[0].Drive);
+            Assert.Equal(new[] { "Device Disk space Greater than or equal to 4096",
                 "Device Operating system One of Windows/All_x86_Windows_10_and_higher_Clients,Windows/All_x64_Windows_10_and_higher_Clients",
                 "Device Operating system language One of en-US,de-DE", "Custom GC_EditorFile Equals Full Control User {Admins}",
                 "Custom GC_EditorFile Greater than " + new DateTime(2024, 3, 1, 8, 30, 0), "Custom GC_EditorFile Equals {ReadOnly}",

@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         private readonly TextBox _textBox = new TextBox();
+        private ErrorProvider _maskError;
 
         public TextEdit()
             : this(new RepositoryItemTextEdit())
@@ -95,11 +96,16 @@ namespace DevExpress.XtraEditors
             return false;
         }
 
-        /// <summary>A text that does not complete its RegEx mask keeps the focus.</summary>
+        /// <summary>A text that does not complete its RegEx mask keeps the focus and shows the error icon until it matches.</summary>
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
-            e.Cancel |= !Properties.Mask.Accepts(Text, false);
+            if (!Properties.Mask.Accepts(Text, false))
+            {
+                e.Cancel = true;
+                _maskError = _maskError ?? new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+                _maskError.SetError(this, "Invalid Value");
+            }
         }
 
         private void TextBox_TextChanged(object sender, EventArgs e)
@@ -114,6 +120,10 @@ namespace DevExpress.XtraEditors
                     return;
                 }
                 ChangeEditValue(_textBox.Text);
+            }
+            if (_maskError != null && Properties.Mask.Accepts(_textBox.Text, false))
+            {
+                _maskError.SetError(this, string.Empty);
             }
             OnTextChanged(e);
         }
