@@ -164,18 +164,16 @@ namespace AdminStudio.Tests
             var rules = new List<string>();
             Ui.Drive(new WsusPatchWizard(current), new[] { (nameof(WsusPatchWizard), (Action<Form>)(f =>
             {
-                foreach (var (box, text) in new[] { ("editTitle", "Editor Fix"), ("editVendor", "Acme"), ("editProduct", "Editor"),
-                    ("editSuccessReturnCodes", "1,30,abc"), ("editSuccessPendingReturnCodes", "3010") })
-                    Ui.Find<TextEdit>(f, box).Text = text;
                 var wizard = Ui.Find<DevExpress.XtraWizard.WizardControl>(f, "wsusPatchWizardControl");
                 Button next = Ui.WizardButton(wizard, "&Next >"), back = Ui.WizardButton(wizard, "< &Back");
-                // a page that does not validate is not left, each box in error marked (the More info URL and Description are required, the return codes are not numbers)
+                // a page that does not validate is not left, each box in error marked (the five required boxes of the empty page; later the return codes are not numbers)
                 Ui.Click(next);
                 Assert.Equal("pgWsusPatchProperties", wizard.SelectedPage.Name);
-                Assert.All(new[] { "editMoreInfoUrl", "editDescription" }, box => Assert.Equal(Required, ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)typeof(WsusPatchWizard)
+                Assert.All(new[] { "editTitle", "editVendor", "editProduct", "editMoreInfoUrl", "editDescription" }, box => Assert.Equal(Required, ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)typeof(WsusPatchWizard)
                     .GetField("patchPropertiesErrorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).GetError(Ui.Find<TextEdit>(f, box))));
-                Ui.Find<TextEdit>(f, "editMoreInfoUrl").Text = "https://acme.example/fix";
-                Ui.Find<TextEdit>(f, "editDescription").Text = "Fixes the editor";
+                foreach (var (box, text) in new[] { ("editTitle", "Editor Fix"), ("editVendor", "Acme"), ("editProduct", "Editor"), ("editMoreInfoUrl", "https://acme.example/fix"),
+                    ("editDescription", "Fixes the editor"), ("editSuccessReturnCodes", "1,30,abc"), ("editSuccessPendingReturnCodes", "3010") })
+                    Ui.Find<TextEdit>(f, box).Text = text;
                 Ui.Click(next);
                 Ui.Click(back);
                 Assert.Equal("pgWsusPatchBinaryProperties", wizard.SelectedPage.Name);

@@ -139,9 +139,15 @@ namespace AdminStudio.Tests
                 form.Show();
                 var wizard = Ui.Find<WizardControl>(form, "wizardControlAppAttach");
                 Ui.Find<TextEdit>(form, "textBoxRootDirectory").Text = "Notepad";
-                Ui.Find<TextEdit>(form, "textEditImageSize").Text = "30";
+                var size = Ui.Find<TextEdit>(form, "textEditImageSize");
+                size.Text = "10";
                 Ui.Find<ButtonEdit>(form, "buttonBrowseDialog").Text = target;
                 Ui.Find<ComboBoxEdit>(form, "comboBoxEditImageType").SelectedIndex = 1;
+                // a refused size holds the page with its mark (each box's check clears the others' marks first)
+                Next(wizard);
+                Assert.Equal("At least 20MB required.", ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)typeof(AppAttachWizard)
+                    .GetField("dxErrorProvider", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).GetError(size));
+                size.Text = "30";
                 Next(wizard);
                 Assert.Equal("completionWizardPage", wizard.SelectedPage.Name);
                 WaitFor(() => Ui.WizardButton(wizard, "&Finish").Enabled);

@@ -270,12 +270,14 @@ namespace DevExpress.XtraWizard
 
         /// <summary>
         /// Validates every editor of the shown page, as leaving each of them does (each marks its own error); the first
-        /// one that does not validate takes the focus, and the page is not left.
+        /// one that does not validate takes the focus and is validated last, as the focused editor is when Next takes the
+        /// focus (so its mark stays where each check clears the others' first), and the page is not left.
         /// </summary>
         private bool ValidatePage()
         {
             BaseEdit invalid = _selectedPage == null ? null : Editors(_selectedPage).Where(editor => !editor.ValidateEditor()).ToList().FirstOrDefault();
             invalid?.Select();
+            invalid?.ValidateEditor();
             return invalid == null;
         }
 
