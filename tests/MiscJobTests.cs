@@ -246,8 +246,12 @@ namespace AdminStudio.Tests
                     useRegistry.Checked = false;
                     break;
                 case RegistryRuleControl registry when registry.IsValidState:
-                    field("textEditRegValue").Text = "7";
-                    Ui.Click(dialog, "btnCancel");
+                    // Cancel closes while the focused box does not validate (a version 1.2.x)
+                    ((CheckEdit)field("chkVersion")).Checked = true;
+                    field("textEditRegValue").Text = "1.2.x";
+                    dialog.ActiveControl = Ui.All(field("textEditRegValue")).OfType<TextBox>().Single();
+                    Ui.MouseClick(Ui.Find<Button>(dialog, "btnCancel"));
+                    Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
                     return;
                 case RegistryRuleControl _:
                     refused();
@@ -264,6 +268,12 @@ namespace AdminStudio.Tests
                     // a Custom version needs one of its numbers
                     refused();
                     Assert.Equal(Required, error("textEditMajorVersion"));
+                    // a number left in the box and then typed over is judged as it is now
+                    field("textEditMajorVersion").Text = "10";
+                    ((SystemRuleControl)rule).ValidateControl();
+                    field("textEditMajorVersion").Text = "abc";
+                    refused();
+                    Assert.Equal("if supplied, value must be in integer format", error("textEditMajorVersion"));
                     ((RadioButton)field("radioButtonQuery")).Checked = true;
                     refused();
                     Assert.Equal(Required, error("TextWmiQuery"));
@@ -279,6 +289,23 @@ namespace AdminStudio.Tests
                     Ui.Type(productCode, "{4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}");
                     Assert.Equal("{4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}", productCode.Text);
                     Assert.Equal("", error("textEditProductCode"));
+                    // component mode: Add, Delete and Clear act on the list below each box
+                    ((CheckEdit)field("optionButtonComponent")).Checked = true;
+                    Ui.All(field("textEditCompProductCode")).OfType<TextBox>().Single().Text = "{4B3F0C4E-1D7A-4F51-9B0E-8E6B7D9A1C11}";
+                    Ui.Click(rule, "buttonProdCodeAdd");
+                    var names = Ui.Find<ListBoxControl>(rule, "listBoxControl2");
+                    foreach (string name in new[] { "Editor", "Help" })
+                    {
+                        Ui.All(field("textEditCompName")).OfType<TextBox>().Single().Text = name;
+                        Assert.True(field("buttonCompAdd").Enabled);
+                        Ui.Click(rule, "buttonCompAdd");
+                    }
+                    names.SelectedIndex = 0;
+                    Assert.True(field("buttonCompDelete").Enabled);
+                    Ui.Click(rule, "buttonCompDelete");
+                    Assert.Equal(new[] { "Help" }, names.Items.Cast<string>());
+                    Ui.Click(rule, "buttonCompClear");
+                    Assert.Equal(new object[] { 1, 0, false }, new object[] { Ui.Find<ListBoxControl>(rule, "listBoxControl1").Items.Count, names.Items.Count, field("buttonCompClear").Enabled });
                     break;
             }
             Ui.Click(ok);

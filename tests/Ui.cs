@@ -39,6 +39,14 @@ namespace AdminStudio.Tests
                 typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
+        /// <summary>A left mouse click as Mono receives it: the control takes the focus (validating the one that had it) first.</summary>
+        public static void MouseClick(System.Windows.Forms.Control control)
+        {
+            MethodInfo wndProc = control.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (int message in new[] { 0x201 /* WM_LBUTTONDOWN */, 0x202 /* WM_LBUTTONUP */ })
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)1, IntPtr.Zero) });
+        }
+
         /// <summary>Answers Mono's file dialog: types the path into its File name box and clicks Open.</summary>
         public static void ChooseFile(Form dialog, string path)
         {

@@ -54,6 +54,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Text = "Cancel";
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.CausesValidation = false;
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Size = new System.Drawing.Size(85, 27);
             this.btnCancel.TabIndex = 2;

@@ -10,7 +10,8 @@ namespace AdminStudio.SCCM.Control.PatchControls
         /// <summary>Validates the rule's fields (the errors show beside them); the rule is taken only when they are valid.</summary>
         public bool Save()
         {
-            // a Custom version needs one valid box, which the version boxes' validation keeps in _IsVersionValid
+            // a Custom version needs one valid box, which the version boxes' validation finds again as they are now
+            _IsVersionValid = false;
             return IsValidState = ValidateControl() && (_IsVersionValid || !panelVersion.Enabled);
         }
     }

@@ -170,6 +170,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.listBoxControl1.Name = "listBoxControl1";
             this.listBoxControl1.Size = new System.Drawing.Size(386, 73);
             this.listBoxControl1.TabIndex = 8;
+            this.listBoxControl1.SelectedIndexChanged += new System.EventHandler(this.listBoxControl1_SelectedIndexChanged);
             // 
             // labelControl1
             // 
@@ -188,6 +189,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.buttonProdCodeAdd.Name = "buttonProdCodeAdd";
             this.buttonProdCodeAdd.Size = new System.Drawing.Size(64, 19);
             this.buttonProdCodeAdd.TabIndex = 10;
+            this.buttonProdCodeAdd.Click += new System.EventHandler(this.buttonProdCodeAdd_Click);
             this.buttonProdCodeAdd.Text = "Add";
             // 
             // buttonProdCodeDelete
@@ -198,6 +200,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.buttonProdCodeDelete.Name = "buttonProdCodeDelete";
             this.buttonProdCodeDelete.Size = new System.Drawing.Size(64, 19);
             this.buttonProdCodeDelete.TabIndex = 11;
+            this.buttonProdCodeDelete.Click += new System.EventHandler(this.buttonProdCodeDelete_Click);
             this.buttonProdCodeDelete.Text = "Delete";
             // 
             // checkEdit3
@@ -279,6 +282,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.buttonCompClear.Name = "buttonCompClear";
             this.buttonCompClear.Size = new System.Drawing.Size(64, 19);
             this.buttonCompClear.TabIndex = 18;
+            this.buttonCompClear.Click += new System.EventHandler(this.buttonCompClear_Click);
             this.buttonCompClear.Text = "Clear";
             // 
             // checkEdit4
@@ -299,6 +303,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.buttonCompDelete.Name = "buttonCompDelete";
             this.buttonCompDelete.Size = new System.Drawing.Size(64, 19);
             this.buttonCompDelete.TabIndex = 17;
+            this.buttonCompDelete.Click += new System.EventHandler(this.buttonCompDelete_Click);
             this.buttonCompDelete.Text = "Delete";
             // 
             // buttonCompAdd
@@ -309,6 +314,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.buttonCompAdd.Name = "buttonCompAdd";
             this.buttonCompAdd.Size = new System.Drawing.Size(64, 19);
             this.buttonCompAdd.TabIndex = 16;
+            this.buttonCompAdd.Click += new System.EventHandler(this.buttonCompAdd_Click);
             this.buttonCompAdd.Text = "Add";
             // 
             // listBoxControl2
@@ -318,6 +324,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.listBoxControl2.Name = "listBoxControl2";
             this.listBoxControl2.Size = new System.Drawing.Size(386, 80);
             this.listBoxControl2.TabIndex = 15;
+            this.listBoxControl2.SelectedIndexChanged += new System.EventHandler(this.listBoxControl2_SelectedIndexChanged);
             // 
             // textEditCompProductCode
             // 

@@ -195,6 +195,44 @@ namespace AdminStudio.SCCM.Control.PatchControls
             this.IsValidState = this.buttonCompAdd.Enabled = ValidateAndReturn<Guid>(this.textEditCompName, ValidationType.Empty);
         }
 
+        private void buttonProdCodeAdd_Click(object sender, EventArgs e)
+        {
+            this.listBoxControl1.Items.Add(this.textEditCompProductCode.Text);
+        }
+
+        private void buttonProdCodeDelete_Click(object sender, EventArgs e)
+        {
+            this.listBoxControl1.Items.Remove(this.listBoxControl1.SelectedItem);
+        }
+
+        private void listBoxControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.buttonProdCodeDelete.Enabled = this.listBoxControl1.SelectedIndex >= 0;
+        }
+
+        private void buttonCompAdd_Click(object sender, EventArgs e)
+        {
+            this.listBoxControl2.Items.Add(this.textEditCompName.Text);
+            this.buttonCompClear.Enabled = true;
+        }
+
+        private void buttonCompDelete_Click(object sender, EventArgs e)
+        {
+            this.listBoxControl2.Items.Remove(this.listBoxControl2.SelectedItem);
+            this.buttonCompClear.Enabled = this.listBoxControl2.Items.Count > 0;
+        }
+
+        private void buttonCompClear_Click(object sender, EventArgs e)
+        {
+            this.listBoxControl2.Items.Clear();
+            this.buttonCompClear.Enabled = false;
+        }
+
+        private void listBoxControl2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.buttonCompDelete.Enabled = this.listBoxControl2.SelectedIndex >= 0;
+        }
+
         private void optionButtonProduct_CheckedChanged(object sender, EventArgs e)
         {
             this.groupControlProduct.Enabled = this.optionButtonProduct.Checked;
