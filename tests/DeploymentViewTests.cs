@@ -256,10 +256,14 @@ namespace AdminStudio.Tests
                 Assert.Equal(new[] { "True", "False" }, Grid(control, "Dependencies").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Single().Items.Cast<object>());
                 Assert.Equal(new[] { "Acme Tools|Acme Tools MSI|Acme Editor MSI|True|Catalog" }, ShowTab(control, "Supersedence"));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" }, ShowTab(control, "Programs"));
-                // the product code's browse button, at the right of its value cell, takes the code of the MSI chosen
+                // the product code's browse button, at the right of its value cell, left clear by the cell's open editor, takes the code of the MSI chosen
                 var programs = Grid(control, "Programs");
                 var cell = programs.GetCellDisplayRectangle(1, 1, false);
-                Ui.Answer(() => Ui.ClickAt(programs, new System.Drawing.Point(cell.Right - 6, cell.Top + cell.Height / 2)),
+                var button = new System.Drawing.Point(cell.Right - 6, cell.Top + cell.Height / 2);
+                Application.DoEvents(); // the grid shows its focused row once its window is made
+                programs.CurrentCell = programs.Rows[1].Cells[1];
+                programs.BeginEdit(true);
+                Ui.Answer(() => Ui.ClickAt(programs.GetChildAtPoint(button) ?? programs, button),
                     ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + EditorProductCode }, ShowTab(control, "Programs"));
 

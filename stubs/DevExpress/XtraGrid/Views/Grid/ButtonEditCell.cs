@@ -46,6 +46,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>The open editor leaves the buttons uncovered, as DevExpress's in-place ButtonEdit shows them beside its text.</summary>
+        public override void PositionEditingControl(bool setLocation, bool setSize, Rectangle cellBounds, Rectangle cellClip, DataGridViewCellStyle cellStyle,
+            bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
+        {
+            cellBounds.Width = Buttons(cellBounds.Size).Select(b => b.bounds.X).DefaultIfEmpty(cellBounds.Width).Min();
+            base.PositionEditingControl(setLocation, setSize, cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded,
+                isFirstDisplayedColumn, isFirstDisplayedRow);
+        }
+
         /// <summary>A click on a button raises the item's ButtonClick, with an editor holding the cell's value as DevExpress's in-place editor.</summary>
         internal void Click(Point location)
         {
