@@ -154,8 +154,9 @@ namespace AdminStudio.Tests
             var form = new CitrixAlternateProfileForm { dataSource = new DataTable { Columns = { "IP", "Profile" } } };
             form.dataSource.Rows.Add("10.0.0.1-10.0.0.255", @"\\srv\a.profile");
             form.SetDataSource();
-            string refusal = null, profile = Path.ChangeExtension(_catalog, ".profile");
+            string refusal = null, profile = Path.ChangeExtension(_catalog, ".profile"), other = _catalog + "b.profile";
             File.WriteAllText(profile, "");
+            File.WriteAllText(other, "");
 
             Assert.Equal(DialogResult.OK, Ui.Drive(form, (nameof(CitrixAlternateProfileForm), f =>
             {
@@ -166,14 +167,18 @@ namespace AdminStudio.Tests
                 Assert.Equal(0, grid.CurrentCell.ColumnIndex);
                 grid.EditingControl.Text = "10.0.0.1-10.0.0.99";
                 Edit(grid, 1, 0, "10.0.1.1-10.0.1.9");
-                // a click in a Profile cell browses for the profile
+                // each click in a Profile cell browses for the profile: in another cell, in the current one (which opens its editor), inside the open editor
                 var cell = grid.GetCellDisplayRectangle(1, 1, false);
-                Ui.Answer(() => Ui.ClickAt(grid, new System.Drawing.Point(cell.X + 5, cell.Y + 5)), ("DialogForm", dialog => Ui.ChooseFile(dialog, profile)));
+                foreach (string file in new[] { profile, other })
+                    Ui.Answer(() => Ui.ClickAt(grid, new System.Drawing.Point(cell.X + 5, cell.Y + 5)), ("DialogForm", dialog => Ui.ChooseFile(dialog, file)));
+                Assert.Equal(other, grid.EditingControl.Text);
+                Ui.Answer(() => Ui.ClickAt(grid.EditingControl, new System.Drawing.Point(5, 5)), ("DialogForm", dialog => Ui.ChooseFile(dialog, profile)));
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Ui.Click(f, "btnOK");
             }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); })));
 
             File.Delete(profile);
+            File.Delete(other);
             Assert.Equal("Provide a valid IP range in the format FromIP-ToIP (1.0.0.0-255.255.255.255)", refusal);
             Assert.Equal(new[] { "10.0.0.1-10.0.0.99 \\\\srv\\a.profile", "10.0.1.1-10.0.1.9 " + profile },
                 form.dataSource.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));

@@ -130,6 +130,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     combo.SelectionChangeCommitted += (c, a) => Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
+                // a click inside the open editor is a click in its cell (the editor is reused: one handler)
+                e.Control.MouseClick -= OnEditorMouseClick;
+                e.Control.MouseClick += OnEditorMouseClick;
             };
             Grid.MouseUp += OnMouseUp;
             Grid.MouseMove += (s, e) => GridControl?.ToolTipController?.RaiseGetActiveObjectInfo(GridControl, e.Location);
@@ -1059,7 +1062,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!Equals(editor.EditValue, cell.Value) && cell.DataGridView != null && !cell.ReadOnly)
                 {
                     cell.Value = editor.EditValue;
+                    // the cell's open editor shows the new value (and posts it when it closes)
+                    if (cell.IsInEditMode)
+                    {
+                        cell.DataGridView.RefreshEdit();
+                    }
                 }
+            }
+        }
+
+        private void OnEditorMouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && Grid.CurrentCell != null)
+            {
+                RaiseInPlace(Grid.CurrentCell, (item, editor) => item.RaiseClick(editor, e));
             }
         }
 
