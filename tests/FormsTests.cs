@@ -198,6 +198,13 @@ namespace AdminStudio.Tests
                 var grid = Ui.All(f).OfType<DataGridView>().Single();
                 Edit(grid, 2, 0, "Farm C");
                 Edit(grid, 2, 1, "Filter C");
+                // the new farm is offered in another row's drop-down, which F4 opens
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                var f4 = Message.Create(grid.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.F4, IntPtr.Zero);
+                grid.PreProcessMessage(ref f4);
+                var farms = (ComboBox)grid.EditingControl;
+                Assert.True(farms.DroppedDown && farms.Items.Contains("Farm C"));
+                farms.DroppedDown = false;
                 grid.CurrentCell = grid.Rows[1].Cells[1];
                 Ui.Click(f, "btnDelete");
                 Edit(grid, 0, 0, "");

@@ -115,6 +115,12 @@ namespace DevExpress.XtraGrid
             base.OnLayout(e);
         }
 
+        /// <summary>F4 or Alt+Down opens (or closes) the drop-down of the focused cell's editor, as DevExpress's popup editors do.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return ((keyData == Keys.F4 || keyData == (Keys.Alt | Keys.Down)) && (FocusedView as GridView)?.ToggleDropDown() == true) || base.ProcessCmdKey(ref msg, keyData);
+        }
+
         internal void SetFocusedView(BaseView view)
         {
             BaseView previous = FocusedView;

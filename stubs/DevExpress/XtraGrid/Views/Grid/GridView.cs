@@ -764,7 +764,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return new DataGridViewCheckBoxColumn();
             }
 
-            if (item is RepositoryItemComboBox comboItem && !(item is RepositoryItemMRUEdit))
+            if (item is RepositoryItemMRUEdit mruItem)
+            {
+                return new DataGridViewComboBoxColumn { CellTemplate = new MRUEditCell { Item = mruItem } };
+            }
+
+            if (item is RepositoryItemComboBox comboItem)
             {
                 var combo = new DataGridViewComboBoxColumn();
                 combo.Items.AddRange(comboItem.Items.ToArray());
@@ -1069,6 +1074,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                     }
                 }
             }
+        }
+
+        /// <summary>Opens the current MRU cell's editor with its list dropped down, or closes the list; false for other cells.</summary>
+        internal bool ToggleDropDown()
+        {
+            if (!(Grid.CurrentCell is MRUEditCell) || !(Grid.IsCurrentCellInEditMode || Grid.BeginEdit(true)))
+            {
+                return false;
+            }
+            var combo = (ComboBox)Grid.EditingControl;
+            combo.DroppedDown = !combo.DroppedDown;
+            return true;
         }
 
         private void OnEditorMouseClick(object sender, MouseEventArgs e)
