@@ -135,6 +135,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     combo.SelectionChangeCommitted += (c, a) => Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
+                // a click inside the open editor is a click in its cell (the editor is reused: one handler)
+                e.Control.MouseClick -= OnEditorMouseClick;
+                e.Control.MouseClick += OnEditorMouseClick;
             };
             Grid.MouseUp += OnMouseUp;
             Grid.MouseMove += (s, e) => GridControl?.ToolTipController?.RaiseGetActiveObjectInfo(GridControl, e.Location);
@@ -772,7 +775,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return new DataGridViewCheckBoxColumn();
             }
 
-            if (item is RepositoryItemComboBox comboItem && !(item is RepositoryItemMRUEdit))
+            if (item is RepositoryItemMRUEdit mruItem)
+            {
+                return new DataGridViewComboBoxColumn { CellTemplate = new MRUEditCell { Item = mruItem } };
+            }
+
+            if (item is RepositoryItemComboBox comboItem)
             {
                 var combo = new DataGridViewComboBoxColumn();
                 combo.Items.AddRange(comboItem.Items.ToArray());
@@ -1070,7 +1078,32 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!Equals(editor.EditValue, cell.Value) && cell.DataGridView != null && !cell.ReadOnly)
                 {
                     cell.Value = editor.EditValue;
+                    // the cell's open editor shows the new value (and posts it when it closes)
+                    if (cell.IsInEditMode)
+                    {
+                        cell.DataGridView.RefreshEdit();
+                    }
                 }
+            }
+        }
+
+        /// <summary>Opens the current MRU cell's editor with its list dropped down, or closes the list; false for other cells.</summary>
+        internal bool ToggleDropDown()
+        {
+            if (!(Grid.CurrentCell is MRUEditCell) || !(Grid.IsCurrentCellInEditMode || Grid.BeginEdit(true)))
+            {
+                return false;
+            }
+            var combo = (ComboBox)Grid.EditingControl;
+            combo.DroppedDown = !combo.DroppedDown;
+            return true;
+        }
+
+        private void OnEditorMouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && Grid.CurrentCell != null)
+            {
+                RaiseInPlace(Grid.CurrentCell, (item, editor) => item.RaiseClick(editor, e));
             }
         }
 
