@@ -217,14 +217,6 @@ namespace AdminStudio.Tests
             Ui.All(control).OfType<ToolStrip>().First(t => t.Items.ContainsKey(name)).Items[name].PerformClick();
         }
 
-        static void Edit(DataGridView grid, int row, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[1];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
-        }
-
         string Stored(string setting)
         {
             return new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMPropertyValue>().Single(v => v.Property.Name == setting).Value;
@@ -297,14 +289,16 @@ namespace AdminStudio.Tests
                 Ui.Answer(() => Ui.ClickAt(programs.GetChildAtPoint(button) ?? programs, button),
                     ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
                 Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + EditorProductCode }, ShowTab(control, "Programs"));
-                Edit(programs, 1, "abc");
+                Ui.Edit(programs, 1, 1, "abc");
+                programs.EndEdit();
                 programs.CancelEdit();
 
                 // the Content tab's row check refuses a location that is no UNC path, and copies a UNC path to the uninstall content location
                 ShowTab(control, "Content");
                 foreach (string location in new[] { @"fs02\pkgs", @"\\fs02\pkgs\Acme" })
                 {
-                    Edit(Grid(control, "Content"), 0, location);
+                    Ui.Edit(Grid(control, "Content"), 0, 1, location);
+                    Grid(control, "Content").EndEdit();
                     Grid(control, "Content").CurrentCell = Grid(control, "Content").Rows[1].Cells[1];
                 }
                 Assert.Equal(new[] { @"Location|\\fs02\pkgs\Acme", "UninstallContentSettings|UseThesePackageContent", @"UninstallContentLocation|\\fs02\pkgs\Acme" }, ShowTab(control, "Content"));

@@ -33,13 +33,6 @@ namespace AdminStudio.Tests
 
         IEnumerable<T> Saved<T>() => new ClientDataLayer(_cdl.ConnectionString).FindObjects<T>();
 
-        static void Edit(DataGridView grid, int row, int column, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-        }
-
         ASCMDeploymentType AddDeploymentType(string name, string file)
         {
             var deploymentType = _cdl.CreateObject<ASCMDeploymentType>();
@@ -162,11 +155,11 @@ namespace AdminStudio.Tests
             {
                 // a bad range keeps the user in its cell; then a new range and profile go into the new-item row
                 var grid = Ui.All(f).OfType<DataGridView>().Single();
-                Edit(grid, 0, 0, "10.0.0.1-10.0.0.256");
+                Ui.Edit(grid, 0, 0, "10.0.0.1-10.0.0.256");
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Assert.Equal(0, grid.CurrentCell.ColumnIndex);
                 grid.EditingControl.Text = "10.0.0.1-10.0.0.99";
-                Edit(grid, 1, 0, "10.0.1.1-10.0.1.9");
+                Ui.Edit(grid, 1, 0, "10.0.1.1-10.0.1.9");
                 // each click in a Profile cell browses for the profile: in another cell, in the current one (which opens its editor), inside the open editor
                 var cell = grid.GetCellDisplayRectangle(1, 1, false);
                 foreach (string file in new[] { profile, other })
@@ -196,8 +189,8 @@ namespace AdminStudio.Tests
             Ui.Drive(form, (nameof(CitrixAccessGatewayFiltersForm), f =>
             {
                 var grid = Ui.All(f).OfType<DataGridView>().Single();
-                Edit(grid, 2, 0, "Farm C");
-                Edit(grid, 2, 1, "Filter C");
+                Ui.Edit(grid, 2, 0, "Farm C");
+                Ui.Edit(grid, 2, 1, "Filter C");
                 // the new farm is offered in another row's drop-down, which F4 opens
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 var f4 = Message.Create(grid.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.F4, IntPtr.Zero);
@@ -207,7 +200,7 @@ namespace AdminStudio.Tests
                 farms.DroppedDown = false;
                 grid.CurrentCell = grid.Rows[1].Cells[1];
                 Ui.Click(f, "btnDelete");
-                Edit(grid, 0, 0, "");
+                Ui.Edit(grid, 0, 0, "");
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 grid.CancelEdit();
                 Ui.Click(f, "btnOK");

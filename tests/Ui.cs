@@ -39,6 +39,14 @@ namespace AdminStudio.Tests
                 typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
+        /// <summary>Puts the grid's cell in edit and types the text into its editor.</summary>
+        public static void Edit(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
         /// <summary>A left mouse click as Mono receives it: the control takes the focus (validating the one that had it) first.</summary>
         public static void MouseClick(System.Windows.Forms.Control control)
         {
