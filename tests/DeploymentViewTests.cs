@@ -225,6 +225,7 @@ namespace AdminStudio.Tests
         // a small MSI built with wixl (msitools): Acme Editor 2.1.0
         static readonly string EditorMsi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "editor.msi");
         const string EditorProductCode = "{8E3C1A2B-4D5F-4A6B-9C7D-1E2F3A4B5C6D}";
+        static readonly string SevenZipMsi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../example/packagefeed/101/7z2301-x64.msi");
 
         [Fact]
         public void DeploymentTypeEditorShowsTheCatalogAndSavesAReturnCodeAProductCodeAndDetectionMethods()
@@ -284,11 +285,15 @@ namespace AdminStudio.Tests
                 var cell = programs.GetCellDisplayRectangle(1, 1, false);
                 var button = new System.Drawing.Point(cell.Right - 6, cell.Top + cell.Height / 2);
                 Application.DoEvents(); // the grid shows its focused row once its window is made
-                programs.CurrentCell = programs.Rows[1].Cells[1];
-                programs.BeginEdit(true);
-                Ui.Answer(() => Ui.ClickAt(programs.GetChildAtPoint(button) ?? programs, button),
-                    ("DialogForm", dialog => Ui.ChooseFile(dialog, EditorMsi)));
-                Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + EditorProductCode }, ShowTab(control, "Programs"));
+                // browsed twice: the second replaces the code, while the reloaded list closes the open editor
+                foreach (var (msi, code) in new[] { (SevenZipMsi, "{DB3DD1B0-59F3-40DE-9616-B3A07ED97E74}"), (EditorMsi, EditorProductCode) })
+                {
+                    programs.CurrentCell = programs.Rows[1].Cells[1];
+                    programs.BeginEdit(true);
+                    Ui.Answer(() => Ui.ClickAt(programs.GetChildAtPoint(button) ?? programs, button),
+                        ("DialogForm", dialog => Ui.ChooseFile(dialog, msi)));
+                    Assert.Equal(new[] { "InstallCommandLine|msiexec /i editor.msi /qn", "SourceUpdateProductCode|" + code }, ShowTab(control, "Programs"));
+                }
                 Ui.Edit(programs, 1, 1, "abc");
                 programs.EndEdit();
                 programs.CancelEdit();
@@ -301,6 +306,12 @@ namespace AdminStudio.Tests
                     Grid(control, "Content").EndEdit();
                     Grid(control, "Content").CurrentCell = Grid(control, "Content").Rows[1].Cells[1];
                 }
+                // the uninstall content location's folder browse: OK with no folder chosen is no OK
+                var contentGrid = Grid(control, "Content");
+                contentGrid.CurrentCell = contentGrid.Rows[2].Cells[1];
+                var uninstallCell = contentGrid.GetCellDisplayRectangle(1, 2, false);
+                Ui.Answer(() => Ui.ClickAt(contentGrid, new System.Drawing.Point(uninstallCell.Left + 5, uninstallCell.Top + 5)),
+                    ("DialogForm", dialog => Ui.Click(Ui.All(dialog).OfType<Button>().Single(b => b.Text == "OK"))));
                 Assert.Equal(new[] { @"Location|\\fs02\pkgs\Acme", "UninstallContentSettings|UseThesePackageContent", @"UninstallContentLocation|\\fs02\pkgs\Acme" }, ShowTab(control, "Content"));
 
                 ShowTab(control, "Return Codes");

@@ -446,6 +446,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             int focused = FocusedRowHandle;
             object focusedRow = GetFocusedRow();
             int count = _rows.Count;
+            // DevExpress closes the open editor, its value not posted, when the data is reset
+            if (Grid.IsCurrentCellInEditMode)
+            {
+                _filling = true;
+                Grid.CancelEdit();
+                Grid.EndEdit();
+                _filling = false;
+            }
             BuildRows();
             OnColumnsChanged();
             // the focused row keeps the focus where it moved to; otherwise the focus stays at its place
