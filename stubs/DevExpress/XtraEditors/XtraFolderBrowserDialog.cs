@@ -31,7 +31,12 @@ namespace DevExpress.XtraEditors
             {
                 dialog.SelectedPath = SelectedPath;
                 dialog.ShowNewFolderButton = ShowNewFolderButton;
+                // OK gives a folder: Mono's dialog also answers OK with none chosen
                 DialogResult result = dialog.ShowDialog();
+                if (result == DialogResult.OK && string.IsNullOrEmpty(dialog.SelectedPath))
+                {
+                    return DialogResult.Cancel;
+                }
                 if (result == DialogResult.OK)
                 {
                     SelectedPath = dialog.SelectedPath;
