@@ -194,16 +194,23 @@ namespace AdminStudio.Tests
                             Ui.Click(list, "btnAdd");
                         }
                         rules.Add(string.Join("|", Ui.Find<ListView>(list, "lvRules").Items.Cast<ListViewItem>().Select(item => item.Text)));
-                        // the Registry rule edited again and cancelled keeps its value
-                        Ui.Find<ListView>(list, "lvRules").Items[1].Selected = true;
-                        typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Find<ListView>(list, "lvRules"), new object[] { EventArgs.Empty });
+                        // the Registry and Windows Installer rules edited again and cancelled keep their value and lists
+                        foreach (int index in new[] { 1, 3 })
+                        {
+                            Ui.Find<ListView>(list, "lvRules").SelectedIndices.Clear();
+                            Ui.Find<ListView>(list, "lvRules").Items[index].Selected = true;
+                            typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Find<ListView>(list, "lvRules"), new object[] { EventArgs.Empty });
+                        }
                         Assert.Equal("42", ((System.Windows.Forms.Control)Ui.Find<ListView>(list, "lvRules").Items[1].Tag).Controls.Find("textEditRegValue", true).Single().Text);
+                        var installerRule = (System.Windows.Forms.Control)Ui.Find<ListView>(list, "lvRules").Items[3].Tag;
+                        Assert.Equal(new object[] { 1, 0, false }, new object[] { Ui.Find<ListBoxControl>(installerRule, "listBoxControl1").Items.Count,
+                            Ui.Find<ListBoxControl>(installerRule, "listBoxControl2").Items.Count, installerRule.Controls.Find("buttonCompClear", true).Single().Enabled });
                     }
                     Ui.Click(next);
                 }
                 output = Ui.Find<RichTextBox>(f, "richTxtBoxOutput").Text;
                 f.Close();
-            })) }.Concat(Enumerable.Repeat((nameof(RuleTypeControl), (Action<Form>)EditRule), 10)).ToArray());
+            })) }.Concat(Enumerable.Repeat((nameof(RuleTypeControl), (Action<Form>)EditRule), 12)).ToArray());
 
             Assert.Equal(Enumerable.Repeat("File rule|Registry rule|System rule|WindowsInstaller rule", 2), rules);
             Assert.Contains("WSUS patch data added to the catalog", output);
@@ -277,6 +284,13 @@ namespace AdminStudio.Tests
                     Assert.Equal(Required, error("TextWmiQuery"));
                     field("TextWmiQuery").Text = "SELECT * FROM Win32_OperatingSystem";
                     break;
+                case WindowsInstallerRuleControl _ when Ui.Find<ListBoxControl>(rule, "listBoxControl1").Items.Count > 0:
+                    // edited again: a component name added, then Cancel
+                    Ui.All(field("textEditCompName")).OfType<TextBox>().Single().Text = "Extra";
+                    Ui.Click(rule, "buttonCompAdd");
+                    Assert.True(field("buttonCompClear").Enabled);
+                    Ui.Click(dialog, "btnCancel");
+                    return;
                 case WindowsInstallerRuleControl _:
                     TextBox productCode = Ui.All(field("textEditProductCode")).OfType<TextBox>().Single();
                     productCode.Text = "abc";

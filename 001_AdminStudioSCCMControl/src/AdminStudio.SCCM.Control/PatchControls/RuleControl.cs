@@ -71,8 +71,10 @@ namespace AdminStudio.SCCM.Control.PatchControls
 
         private bool EditRule(System.Windows.Forms.Control rule)
         {
-            // the editor's values before the edit, put back when the edit is cancelled
-            var values = Fields(rule).ToDictionary(field => field, field => field is BaseEdit ? ((BaseEdit)field).EditValue : ((RadioButton)field).Checked);
+            // the editor's values, lists and buttons' enabling (where their box is enabled) before the edit, put back when the edit is cancelled
+            var values = Fields(rule).Where(field => !(field is SimpleButton) || field.Parent.Enabled).ToDictionary(field => field, field => field is BaseEdit ? ((BaseEdit)field).EditValue
+                : field is ListBoxControl ? Tuple.Create(((ListBoxControl)field).Items.Cast<object>().ToArray(), ((ListBoxControl)field).SelectedIndex)
+                : field is RadioButton ? ((RadioButton)field).Checked : (object)field.Enabled);
             using (RuleTypeControl dialog = new RuleTypeControl(rule, RuleName(rule.GetType()) + " Rule"))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -89,9 +91,21 @@ namespace AdminStudio.SCCM.Control.PatchControls
                     {
                         ((BaseEdit)value.Key).EditValue = value.Value;
                     }
-                    else
+                    else if (value.Key is ListBoxControl)
+                    {
+                        var list = (ListBoxControl)value.Key;
+                        var items = (Tuple<object[], int>)value.Value;
+                        list.Items.Clear();
+                        list.Items.AddRange(items.Item1);
+                        list.SelectedIndex = items.Item2;
+                    }
+                    else if (value.Key is RadioButton)
                     {
                         ((RadioButton)value.Key).Checked = (bool)value.Value;
+                    }
+                    else
+                    {
+                        value.Key.Enabled = (bool)value.Value;
                     }
                 }
             }
@@ -100,10 +114,10 @@ namespace AdminStudio.SCCM.Control.PatchControls
             return false;
         }
 
-        /// <summary>The editors and option buttons of a rule.</summary>
+        /// <summary>The editors, lists, option buttons and buttons of a rule.</summary>
         private static IEnumerable<System.Windows.Forms.Control> Fields(System.Windows.Forms.Control parent)
         {
-            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(control => control is BaseEdit || control is RadioButton ? new[] { control } : Fields(control));
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(control => control is BaseEdit || control is ListBoxControl || control is RadioButton || control is SimpleButton ? new[] { control } : Fields(control));
         }
     }
 }
