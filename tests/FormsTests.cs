@@ -166,6 +166,12 @@ namespace AdminStudio.Tests
                     Ui.Answer(() => Ui.ClickAt(grid, new System.Drawing.Point(cell.X + 5, cell.Y + 5)), ("DialogForm", dialog => Ui.ChooseFile(dialog, file)));
                 Assert.Equal(other, grid.EditingControl.Text);
                 Ui.Answer(() => Ui.ClickAt(grid.EditingControl, new System.Drawing.Point(5, 5)), ("DialogForm", dialog => Ui.ChooseFile(dialog, profile)));
+                // after Escape, a click in a cell gives the keyboard back to the grid
+                Ui.Edit(grid, 0, 0, "x");
+                var escape = Message.Create(grid.EditingControl.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Escape, IntPtr.Zero);
+                grid.EditingControl.PreProcessMessage(ref escape);
+                Ui.MouseClick(grid);
+                Assert.True(grid.Focused);
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Ui.Click(f, "btnOK");
             }), ("MessageBoxForm", f => { refusal = Ui.MessageText(f); f.Close(); })));

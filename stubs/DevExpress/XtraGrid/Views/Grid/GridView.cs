@@ -140,6 +140,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Control.MouseClick += OnEditorMouseClick;
             };
             Grid.MouseUp += OnMouseUp;
+            // a click gives the keyboard to the grid, as on .NET (Mono leaves it with the cell editor that Escape hid)
+            Grid.MouseDown += (s, e) =>
+            {
+                if (!Grid.IsCurrentCellInEditMode)
+                {
+                    Grid.Focus();
+                }
+            };
             Grid.MouseMove += (s, e) => GridControl?.ToolTipController?.RaiseGetActiveObjectInfo(GridControl, e.Location);
             Grid.Enter += (s, e) => GridControl?.SetFocusedView(this);
             Grid.HandleCreated += (s, e) => Grid.BeginInvoke(new Action(() =>
