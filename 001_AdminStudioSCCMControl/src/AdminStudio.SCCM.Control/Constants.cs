@@ -39,7 +39,7 @@ namespace AdminStudio.SCCM.Control
 		public const string Prp_Name_SourceUpdateProductCode = "SourceUpdateProductCode";
 
 		public const string SQL_AssIntll = "select * from SMS_AIHardwareRequirements";
-		public const string SQL_DTStausChk = "SELECT * FROM SMS_Application WHERE ModelName=' {0} ' AND IsLatest='True' AND IsEnabled='true'";
+		public const string SQL_DTStausChk = "SELECT * FROM SMS_Application WHERE ModelName='{0}' AND IsLatest='True' AND IsEnabled='true'";
 
 		/* DataGrid Child Name */
 		public const string Stc_ChldGridName_Content = "Content";
