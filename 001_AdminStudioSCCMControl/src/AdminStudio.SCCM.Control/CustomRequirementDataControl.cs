@@ -106,7 +106,7 @@ namespace AdminStudio.SCCM.Control
         {
             tbCustomMaxValue.Text = tbCustomValue.Text = string.Empty;
             _fileOperatorRequirement = cbCustomProperty.GetSelectedDataRow() as ASCMCustomRequirementPropertyDefinition;
-            switch (_fileOperatorRequirement.FileProperty)
+            switch (_fileOperatorRequirement?.FileProperty)
             {
                 case CustomRequirementProperty.FileName:
                 case CustomRequirementProperty.Path:
