@@ -26,7 +26,7 @@ namespace AdminStudio.SCCM.Control
                 {
                     returnVal = DetectionmethodGroupingPossibilities.BothFalse;
                 }
-                else if (startDetMetod.DetectionMethodGroups.Count == 0 && EndDetMethod.DetectionMethodGroups.Count == 0)
+                else if ((startDetMetod.DetectionMethodGroups == null || startDetMetod.DetectionMethodGroups.Count == 0) && (EndDetMethod.DetectionMethodGroups == null || EndDetMethod.DetectionMethodGroups.Count == 0))
                 {
                     returnVal = DetectionmethodGroupingPossibilities.BothFalse;
                 }
@@ -219,6 +219,7 @@ namespace AdminStudio.SCCM.Control
             ASCMDetectionMethod startDetMetod = gvDetectionMethod.GetRow(rowIndexes[0]) as ASCMDetectionMethod;
             ASCMDetectionMethod EndDetMethod = gvDetectionMethod.GetRow(rowIndexes[rowIndexes.Length - 1]) as ASCMDetectionMethod;
 
+            if (startDetMetod.DetectionMethodGroups != null)
             foreach (int groupId in startDetMetod.DetectionMethodGroups.Select(x => x.GroupId))
             {
                 int rowCount = _detMethodGroups.Where(x => x.GroupId == groupId).Count();
