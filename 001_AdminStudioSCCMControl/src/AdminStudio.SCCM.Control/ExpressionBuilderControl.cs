@@ -90,9 +90,13 @@ namespace AdminStudio.SCCM.Control
 
             for (int i = indices[0]; i <= indices[1]; i++)
             {
+                if (!gvExpressionClause.Rows[i].Selected)
+                    continue;
                 ASCMRequirement requirement = gvExpressionClause.Rows[i].Cells["colClause"].Tag as ASCMRequirement;
 
                 RequirementGroup group = gvExpressionClause.Rows[i].Cells["colGroupStart"].Tag as RequirementGroup;
+                while (group != null && group.parent != null && !group.parent.requirementList.Contains(group))
+                    group = group.parent;
                 if (requirement != null)
                 {
                     // Remove requirement from grp list
