@@ -138,7 +138,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
 
         private void SetError(BaseEdit control, bool isValid, string message)
         {
-            Result = isValid;
+            Result = _isPreviousValid = isValid;
             ErrorProvider.SetError(control, !Result ? message : string.Empty);
         }
 
