@@ -59,6 +59,10 @@ namespace AdminStudio.SCCM.Control
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
+            if (registryGroup == null)
+            {
+                return;
+            }
             foreach (ListViewItem item in lvPermissions.SelectedItems)
             {
                 ASCMRegistryPermission permission = (ASCMRegistryPermission)item.Tag;
