@@ -272,6 +272,8 @@ namespace AdminStudio.SCCM.Control
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = gcDeploymentTypes.FocusedView as DevExpress.XtraGrid.Views.Grid.GridView;
             int deploymentTypeIndex = GetDeploymentTypeIndexInCollection(gvDeploymentTypes.FocusedRowHandle);
+            if (deploymentTypeIndex < 0)
+                return;
             ASCMDeploymentType deploymentType = _application.DeploymentTypes[deploymentTypeIndex];
             using (ReturnCodesForm returncodesForm = new ReturnCodesForm(deploymentType.Package))
             {
