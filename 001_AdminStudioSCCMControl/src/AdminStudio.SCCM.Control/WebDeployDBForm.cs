@@ -11,6 +11,8 @@ namespace AdminStudio.SCCM.Control
     /// </summary>
     public partial class WebDeployDBForm : XtraForm
     {
+        private readonly string originalConnectionString;
+
         public WebDeployDBForm(string connectionString)
         {
             InitializeComponent();
@@ -24,6 +26,7 @@ namespace AdminStudio.SCCM.Control
             {
                 // not a connection string yet: start from an empty one
             }
+            originalConnectionString = builder.ConnectionString;
 
             teServer.Text = builder.DataSource;
             teDatabase.Text = builder.InitialCatalog;
@@ -59,15 +62,18 @@ namespace AdminStudio.SCCM.Control
                 return;
             }
 
-            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(originalConnectionString);
             builder.DataSource = teServer.Text.Trim();
             builder.InitialCatalog = teDatabase.Text.Trim();
             if (ceWindowsAuthentication.Checked)
             {
                 builder.IntegratedSecurity = true;
+                builder.Remove("User ID");
+                builder.Remove("Password");
             }
             else
             {
+                builder.Remove("Integrated Security");
                 builder.UserID = teUserName.Text.Trim();
                 builder.Password = tePassword.Text;
             }
