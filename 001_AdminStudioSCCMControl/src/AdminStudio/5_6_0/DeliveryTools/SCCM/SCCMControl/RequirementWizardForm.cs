@@ -471,6 +471,9 @@ namespace AdminStudio.SCCM.Control
 
         private bool CompareVersions(string minVersion, string maxVersion)
         {
+            if (minVersion == "*" || maxVersion == "*")
+                return false;
+
             string[] minArray = minVersion.Split('.');
             string[] maxArray = maxVersion.Split('.');
             if (minArray.Length == maxArray.Length)
