@@ -106,7 +106,7 @@ namespace AdminStudio.SCCM.Control.MsixSigning
             storeSigningService.DisplayCertDetails(
                 selectedCert.SubjectThumbPrint, 
                 ((StoreName)comboBoxStoreName.SelectedIndex).GetEnumDescription(),
-                comboBoxStoreLocation.SelectedText, 
+                comboBoxStoreLocation.Text, 
                 Logging.logger);
         }
     }
