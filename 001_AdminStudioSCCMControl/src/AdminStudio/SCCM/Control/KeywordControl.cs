@@ -177,6 +177,7 @@ namespace AdminStudio.SCCM.Control
             }
             catch (Exception ex)
             {
+                this.DialogResult = DialogResult.None;
                 MessageBox.Show(ex.Message, "Keywords", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Logging.logger.Error(ex.Message);
                 return;
