@@ -71,7 +71,7 @@ namespace AdminStudio.SCCM.Control
 
             public override List<ASCMMobileDevice> GetDevices()
             {
-                return FilterType.SelectedFilterType.SelectedItems.Cast<ASCMMobileDevice>().ToList();
+                return (FilterType.SelectedFilterType.SelectedItems ?? new List<ASCMMobileBase>()).Cast<ASCMMobileDevice>().ToList();
             }
 
             public override List<ASCMMobileBase> GetItems()
@@ -117,7 +117,7 @@ namespace AdminStudio.SCCM.Control
                 List<ASCMMobileDevice> devices = new List<ASCMMobileDevice>();
 
                 // Build a sequence of devices in the enterprise policies
-                SelectedFilterType.SelectedItems.Cast<ASCMMobileEnterprisePolicy>().ToList().ForEach(x => { if (x.Devices != null) devices.AddRange(x.Devices); } );
+                (SelectedFilterType.SelectedItems ?? new List<ASCMMobileBase>()).Cast<ASCMMobileEnterprisePolicy>().ToList().ForEach(x => { if (x.Devices != null) devices.AddRange(x.Devices); } );
 
                 // Return the mobile devices that reside in the enterprise policies
                 return devices;
