@@ -144,6 +144,7 @@ namespace AdminStudio.SCCM.Control.PatchControls
 
             textEditMajorVersion.Text = osVersion.MajorMinorBuild.Major.ToString();
             textEditMinorVersion.Text = osVersion.MajorMinorBuild.Minor.ToString();
+            textEditBuildNum.Text = osVersion.MajorMinorBuild.Build < 0 ? null : osVersion.MajorMinorBuild.Build.ToString();
             textEditSpMajorVersion.Text = osVersion.SpMajorMinor.Major.ToString();
             textEditSpMinorVersion.Text = osVersion.SpMajorMinor.Minor.ToString();
             this.comboBoxType.EditValue = osVersion.VersionType;
