@@ -217,6 +217,8 @@ namespace AdminStudio.SCCM.Control
                 _defaultIcon.Dispose();
                 _defaultIcon = null;
             }
+
+            Dispose();
         }
 
         private string GetRegistryValue(string key)
