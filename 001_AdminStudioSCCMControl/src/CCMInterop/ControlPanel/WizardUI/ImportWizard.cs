@@ -459,8 +459,13 @@ namespace AdminStudio.SCCM.Control
                 n.Tag = null;
                 n.ImageIndex = n.SelectedImageIndex = 1;
 
-                treeViewGroups.SelectedNode.Nodes.Add(n);
-                treeViewGroups.SelectedNode.Expand();
+                if (treeViewGroups.SelectedNode != null)
+                {
+                    treeViewGroups.SelectedNode.Nodes.Add(n);
+                    treeViewGroups.SelectedNode.Expand();
+                }
+                else
+                    treeViewGroups.Nodes.Add(n);
                 treeViewGroups.SelectedNode = n;
                 treeViewGroups.Focus();
             }
