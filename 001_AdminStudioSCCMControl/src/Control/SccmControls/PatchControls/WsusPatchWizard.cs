@@ -138,19 +138,24 @@ namespace AdminStudio.SCCM.Control.PatchControls
             var properties = _patchService.GetPatchDetails(_packageId, true);
             
             finalBuilder.Append("{\\rtf1\\ansi ");
-            finalBuilder.Append(string.Format("\\b Title: \\b0  {0} \\par", editTitle.Text));
+            finalBuilder.Append(string.Format("\\b Title: \\b0  {0} \\par", EscapeRtf(editTitle.Text)));
             finalBuilder.Append(string.Format("\\par\\b Patch Source:  \\b0 {0} \\par", properties["PackagePath"].Replace(@"\", @"\\")));
             finalBuilder.Append(string.Format("\\par\\b Classification: \\b0  {0} \\par", comboBoxEditClassification.Text));
             finalBuilder.Append(string.Format("\\par\\b Severity: \\b0  {0} \\par", comboBoxSeverity.Text));
             finalBuilder.Append(string.Format("\\par\\b Impact: \\b0  {0} \\par", comboBoxImpact.Text));
-            finalBuilder.Append(string.Format("\\par\\b Bulletin ID: \\b0  {0} \\par", editBulletinId.Text));
-            finalBuilder.Append(string.Format("\\par\\b Article ID: \\b0  {0} \\par", editArticleId.Text));
-            finalBuilder.Append(string.Format("\\par\\b CVE IDs: \\b0  {0} \\par", editCVEIDs.Text));
+            finalBuilder.Append(string.Format("\\par\\b Bulletin ID: \\b0  {0} \\par", EscapeRtf(editBulletinId.Text)));
+            finalBuilder.Append(string.Format("\\par\\b Article ID: \\b0  {0} \\par", EscapeRtf(editArticleId.Text)));
+            finalBuilder.Append(string.Format("\\par\\b CVE IDs: \\b0  {0} \\par", EscapeRtf(editCVEIDs.Text)));
             finalBuilder.Append(string.Format("\\par\\b More info URL: \\b0  {0} \\par", editMoreInfoUrl.Text));
             finalBuilder.Append(string.Format("\\par\\b Support URL: \\b0  {0} \\par", editSupportUrl.Text));
             finalBuilder.Append("}");
 
             return finalBuilder.ToString();
+        }
+
+        private static string EscapeRtf(string text)
+        {
+            return (text ?? string.Empty).Replace(@"\", @"\\").Replace("{", @"\{").Replace("}", @"\}");
         }
 
         protected override void Dispose(bool disposing)
