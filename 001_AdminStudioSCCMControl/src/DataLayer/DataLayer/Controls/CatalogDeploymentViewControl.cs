@@ -465,7 +465,7 @@ namespace AdminStudio.SCCM.Control
                 var extension = this._package.Flags.IsDeepLinkType() ? this._package.PkgType.FileExtension : System.IO.Path.GetExtension(this._package.OriginalMsiFileName).Remove(0, 1);
                 CustomDeploymentTypeControl customControl = null;
 
-                foreach (AdminStudio.ApplicationFramework.SharedObjects.SupportedPlugin plugin in supportedPlugins.SkipWhile(x => !x.SupportedInterfaces.Contains(typeof(PluginInfo.ISupportDynamicUI).Name)).Select(y => y))
+                foreach (AdminStudio.ApplicationFramework.SharedObjects.SupportedPlugin plugin in supportedPlugins.Where(x => x.SupportedInterfaces.Contains(typeof(PluginInfo.ISupportDynamicUI).Name)).Select(y => y))
                 {
                     AdminStudio.Utilities.DistributionSystemTableInfo dsTableInfo = new AdminStudio.Utilities.DistributionSystemTableInfo(plugin.PluginID);
                     // In case of the previous uninstalled the plugin, table classes information will not be created and updated. Create it if it is not existing.
