@@ -35,7 +35,7 @@ namespace AdminStudio.SCCM.Control
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            int index = this.gvAlternateProfile.GetFocusedDataSourceRowIndex();
+            int index = this.gvAlternateProfile.FocusedRowHandle;
             this.gvAlternateProfile.DeleteRow(index);
         }
 
