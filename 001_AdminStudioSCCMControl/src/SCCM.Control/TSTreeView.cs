@@ -175,9 +175,10 @@ namespace AdminStudio.SCCM.Control
                 {
                     if (node.Nodes.Count > 0)
                     {
-                        i += this.UpdateChildItems(node, state);
-                        node.UpdateSelChildCount(state, i);
-                        if (node.StateImageIndex != (int)CheckState.Indeterminate && state == CheckState.Checked)
+                        int j = this.UpdateChildItems(node, state);
+                        node.UpdateSelChildCount(state, j);
+                        i += j;
+                        if (node.StateImageIndex == (int)CheckState.Checked || state == CheckState.Checked)
                             i = i +1;
 
                         node.StateImageIndex = (int)state;
