@@ -152,7 +152,7 @@ namespace AdminStudio.SCCM.Control
                 }
             }
 
-            return siteInfoValue.Remove(siteInfoValue.Length - 1);
+            return siteInfoValue.Length > 0 ? siteInfoValue.Remove(siteInfoValue.Length - 1) : siteInfoValue;
         }
 
         private string GetFormattedDateString(ASExpressionOperator aSExpressionOperator, string value, string maxValue)
