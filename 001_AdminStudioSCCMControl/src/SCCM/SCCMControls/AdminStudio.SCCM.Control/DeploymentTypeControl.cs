@@ -359,7 +359,7 @@ namespace AdminStudio.SCCM.Control
         private void riOnSlowNetwork_EditValueChanged(object sender, EventArgs e)
         {
             ASCMDeploymentType selectedDeploymentType = _deploymentType != null ? _deploymentType : _application.DeploymentTypes[GetDeploymentTypeIndexInCollection(this.gvDeploymentTypes.FocusedRowHandle)];
-            string extension = Path.GetExtension(selectedDeploymentType.Package.OriginalMsiFileName).Substring(1);
+            string extension = (Path.GetExtension(selectedDeploymentType.Package.OriginalMsiFileName) ?? string.Empty).TrimStart('.');
 
             if (extension.EqualsIgnoreCase("sft") && gcDeploymentTypes.FocusedView is ColumnView gv)
             {
@@ -536,6 +536,7 @@ namespace AdminStudio.SCCM.Control
             {
                 if ((gridView.GetRow(e.FocusedRowHandle - 1) as ASCMPropertyValue).FormattedValue == UnInstallContentSettings.UseThesePackageContent.ToString())
                 {
+                    riUninstallContentButtonEdit.Click -= riUninstallContentButtonEdit_Clicked;
                     riUninstallContentButtonEdit.Click += riUninstallContentButtonEdit_Clicked;
                 }
             }
