@@ -239,12 +239,18 @@ namespace AdminStudio.SCCM.Control
                 if (wsGroups.Count == 0)
                 {
                     MessageBox.Show(@"Unable to retrieve groups/applications from selected deployment system.");
+                    Cursor = Cursors.Default;
+                    pgSourceApps.AllowBack = true;
+                    pgSourceApps.AllowNext = true;
                     return;
                 }
 
                 if (wsGroups.Where(pkg => pkg.name == "Packages" && string.Equals(pkg.parentId,"0")).Any(pkg => true))
                 {
                     MessageBox.Show(@"This version of ConfigMgr doesn't support Application publish.");
+                    Cursor = Cursors.Default;
+                    pgSourceApps.AllowBack = true;
+                    pgSourceApps.AllowNext = true;
                     return;
                 }
 
