@@ -211,7 +211,7 @@ namespace AdminStudio.SCCM.Control
 			this.IconOptions.ShowIcon = false;
 			this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.MaximizeBox = false;
-			this.MaximumSize = new System.Drawing.Size(593, 509);
+			this.MaximumSize = new System.Drawing.Size(0, 0);
 			this.MinimizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(579, 509);
 			this.Name = "GlobalConditionReference";
