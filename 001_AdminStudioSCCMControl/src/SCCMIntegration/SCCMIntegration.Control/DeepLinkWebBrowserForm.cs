@@ -108,7 +108,7 @@ namespace AdminStudio.SCCM.Control
 
         private void wbDeepLink_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
-            btnPanelRightTop.Buttons["Select"].Properties.Enabled = Regex.Match(wbDeepLink.Url.ToString(),StoreInformation.URLPattern).Success;
+            btnPanelRightTop.Buttons["Select"].Properties.Enabled = StoreInformation.URLPattern != null && Regex.Match(wbDeepLink.Url.ToString(),StoreInformation.URLPattern).Success;
         }
 
         void DeepLinkWebBrowserForm_FormClosing(object sender, FormClosingEventArgs e)
