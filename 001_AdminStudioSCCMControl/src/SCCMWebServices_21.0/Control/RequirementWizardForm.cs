@@ -144,7 +144,8 @@ namespace AdminStudio.SCCM.Control
                     {
                         foreach (ASCMRequirement requirement in exsitingRequirements)
                         {
-                            ASCMRequirement req = nonemptyRequirements.First(x => x.RequirementDefinition == requirement.RequirementDefinition);
+                            ASCMRequirement req = nonemptyRequirements.FirstOrDefault(x => x.RequirementDefinition == requirement.RequirementDefinition);
+                            if (req == null) continue;
                             nonemptyRequirements.Remove(req);
                             req.Delete();
                         }
