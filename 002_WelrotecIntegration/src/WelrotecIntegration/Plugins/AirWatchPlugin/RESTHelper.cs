@@ -116,9 +116,12 @@ namespace AirWatchPlugin
                     }
                 }
                 response = (HttpWebResponse)req.GetResponse();
-                using (var stream = response.GetResponseStream())
+                if (response.StatusCode != HttpStatusCode.NoContent && response.ContentLength != 0)
                 {
-                    doc = XDocument.Load(stream);
+                    using (var stream = response.GetResponseStream())
+                    {
+                        doc = XDocument.Load(stream);
+                    }
                 }
                 output = doc;
                 returnCode = response.StatusCode;
