@@ -105,7 +105,7 @@ namespace AdminStudio.Utilities.Provider
                     return flag ? "1" : "0";
                 case DateTime date:
                     return "'" + date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
-                case IFormattable number when !(value is Enum):
+                case IFormattable number when !(value is Enum) && !(value is Guid):
                     return number.ToString(null, CultureInfo.InvariantCulture);
                 default:
                     return "'" + Convert.ToString(value, CultureInfo.InvariantCulture).Replace("'", "''") + "'";
