@@ -139,15 +139,15 @@ namespace AdminStudio.SCCM.Control.PatchControls
             
             finalBuilder.Append("{\\rtf1\\ansi ");
             finalBuilder.Append(string.Format("\\b Title: \\b0  {0} \\par", EscapeRtf(editTitle.Text)));
-            finalBuilder.Append(string.Format("\\par\\b Patch Source:  \\b0 {0} \\par", properties["PackagePath"].Replace(@"\", @"\\")));
+            finalBuilder.Append(string.Format("\\par\\b Patch Source:  \\b0 {0} \\par", EscapeRtf(properties["PackagePath"])));
             finalBuilder.Append(string.Format("\\par\\b Classification: \\b0  {0} \\par", comboBoxEditClassification.Text));
             finalBuilder.Append(string.Format("\\par\\b Severity: \\b0  {0} \\par", comboBoxSeverity.Text));
             finalBuilder.Append(string.Format("\\par\\b Impact: \\b0  {0} \\par", comboBoxImpact.Text));
             finalBuilder.Append(string.Format("\\par\\b Bulletin ID: \\b0  {0} \\par", EscapeRtf(editBulletinId.Text)));
             finalBuilder.Append(string.Format("\\par\\b Article ID: \\b0  {0} \\par", EscapeRtf(editArticleId.Text)));
             finalBuilder.Append(string.Format("\\par\\b CVE IDs: \\b0  {0} \\par", EscapeRtf(editCVEIDs.Text)));
-            finalBuilder.Append(string.Format("\\par\\b More info URL: \\b0  {0} \\par", editMoreInfoUrl.Text));
-            finalBuilder.Append(string.Format("\\par\\b Support URL: \\b0  {0} \\par", editSupportUrl.Text));
+            finalBuilder.Append(string.Format("\\par\\b More info URL: \\b0  {0} \\par", EscapeRtf(editMoreInfoUrl.Text)));
+            finalBuilder.Append(string.Format("\\par\\b Support URL: \\b0  {0} \\par", EscapeRtf(editSupportUrl.Text)));
             finalBuilder.Append("}");
 
             return finalBuilder.ToString();
