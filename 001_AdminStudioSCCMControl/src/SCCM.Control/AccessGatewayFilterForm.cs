@@ -53,7 +53,7 @@ namespace AdminStudio.SCCM.Control
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            int index = this.gvAccessSessionCondition.GetFocusedDataSourceRowIndex();
+            int index = this.gvAccessSessionCondition.FocusedRowHandle;
             this.gvAccessSessionCondition.DeleteRow(index);
         }
 

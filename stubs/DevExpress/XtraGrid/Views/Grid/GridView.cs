@@ -329,12 +329,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GetRow(FocusedRowHandle);
         }
 
-        /// <summary>Index in the data source of the focused row, or -1.</summary>
-        public int GetFocusedDataSourceRowIndex()
-        {
-            return IsValidRowHandle(_focused) ? _rows[_focused] : -1;
-        }
-
         public int[] GetSelectedRows()
         {
             int[] selected = Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
