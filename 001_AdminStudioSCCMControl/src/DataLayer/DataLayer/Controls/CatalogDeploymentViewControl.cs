@@ -462,7 +462,7 @@ namespace AdminStudio.SCCM.Control
                 }
 
                 _classGenerator = new AdminStudio.SCCM.Model.XPClassGenerator(_cdl);
-                var extension = this._package.Flags.IsDeepLinkType() ? this._package.PkgType.FileExtension : System.IO.Path.GetExtension(this._package.OriginalMsiFileName).Remove(0, 1);
+                var extension = this._package.Flags.IsDeepLinkType() ? this._package.PkgType.FileExtension : (System.IO.Path.GetExtension(this._package.OriginalMsiFileName) ?? string.Empty).TrimStart('.');
                 CustomDeploymentTypeControl customControl = null;
 
                 foreach (AdminStudio.ApplicationFramework.SharedObjects.SupportedPlugin plugin in supportedPlugins.Where(x => x.SupportedInterfaces.Contains(typeof(PluginInfo.ISupportDynamicUI).Name)).Select(y => y))
