@@ -162,6 +162,19 @@ namespace AdminStudio.Tests
 
                 tree.SetNodeCheck(first);
                 Assert.Equal((int)CheckState.Checked, root.StateImageIndex);
+
+                // children that hold children each count their own only, and a child's own change counts for its parents
+                var top = tree.AddNode(null, "top");
+                var a1 = tree.AddNode(tree.AddNode(top, "a"), "a1");
+                var b = tree.AddNode(top, "b");
+                var b1 = tree.AddNode(b, "b1");
+                tree.SetNodeCheck(top);
+                tree.SetNodeCheck(b1);
+                Assert.Equal(((int)CheckState.Unchecked, (int)CheckState.Indeterminate), (b.StateImageIndex, top.StateImageIndex));
+                tree.SetNodeCheck(top);
+                tree.SetNodeCheck(top);
+                tree.SetNodeCheck(a1);
+                Assert.Equal((int)CheckState.Indeterminate, top.StateImageIndex);
             }
         }
 
