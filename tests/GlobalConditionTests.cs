@@ -191,7 +191,7 @@ namespace AdminStudio.Tests
         [Fact]
         public void ExpressionOfThreeClausesWithAnOrAndAGroupIsSavedReadBackAndIsARequirementOfADeploymentType()
         {
-            string refusal = null, preview = null, readBack = null;
+            string refusal = null, preview = null, readBack = null, remaining = null;
             var labels = new List<string>();
             Assert.Equal(DialogResult.OK, Ui.Drive(new CustomRequirementTemplate(_cdl),
                 ("CustomRequirementTemplate", f =>
@@ -229,11 +229,24 @@ namespace AdminStudio.Tests
                 readBack = Ui.Find<RichTextBox>(f, "txtPreview").Text;
                 Ui.Click(f, "btnOK");
             })));
+            // the first clause and the group's last one removed together leave the clause between them, out of its group
+            dialog = new CustomRequirementTemplate(_cdl) { UpdateCondition = true };
+            dialog.LoadGlobalCondition(_cdl.FindObject<ASCMCustomRequirementTemplateMetaData>(new BinaryOperator("Name", "GC_Expr")));
+            Assert.Equal(DialogResult.Cancel, Ui.Drive(dialog, ("CustomRequirementTemplate", f =>
+            {
+                var grid = Ui.Find<DataGridView>(f, "gvExpressionClause");
+                grid.ClearSelection();
+                grid.Rows[0].Selected = grid.Rows[2].Selected = true;
+                Ui.Click(f, "btnRemoveClause");
+                remaining = Ui.Find<RichTextBox>(f, "txtPreview").Text;
+                Ui.Click(f, "btnCancel");
+            })));
 
             Assert.Equal("Configure at least one clause for this expression.", refusal);
             Assert.Equal(new[] { "Value (MB)", "Value (MHz)", "Value (MB)" }, labels);
             const string text = "Total physical memory (MB) Greater than or equal to 4096 AND ( CPU Speed (MHz) Greater than or equal to 2000 OR Disk space Greater than or equal to 1000 )";
             Assert.Equal((text, text), (Words(preview), Words(readBack)));
+            Assert.Equal("CPU Speed (MHz) Greater than or equal to 2000", Words(remaining));
             var other = new ClientDataLayer(_cdl.ConnectionString);
             var expression = other.FindObjects<ASCMCustomRequirementTemplateMetaData>().Single();
             var tree = SCCM.Service.ASCMApplicationService.LoadGroup(((ASCMRequirementExpression)expression.CustomRequirementTemplate).Group, other, null);
