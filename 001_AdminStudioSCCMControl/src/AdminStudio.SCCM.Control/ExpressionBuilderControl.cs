@@ -137,7 +137,7 @@ namespace AdminStudio.SCCM.Control
             foreach (DataGridViewRow dataGridViewRow in gvExpressionClause.SelectedRows)
             {
                 if ((dataGridViewRow.Cells["colGroupStart"].Tag as RequirementGroup) == commonParent)
-                    dataGridViewRow.Cells[1].Tag = newGroup;
+                    dataGridViewRow.Cells["colGroupStart"].Tag = newGroup;
             }
 
             UpdateUI(true, indices);
@@ -240,15 +240,15 @@ namespace AdminStudio.SCCM.Control
         {
             if (markAsGroup)
             {
-                DataGridViewCell cell = gvExpressionClause.Rows[indices[0]].Cells[1];
+                DataGridViewCell cell = gvExpressionClause.Rows[indices[0]].Cells["colGroupStart"];
                 cell.Value = cell.Value + "(";
-                DataGridViewCell cell1 = gvExpressionClause.Rows[indices[1]].Cells[3];
+                DataGridViewCell cell1 = gvExpressionClause.Rows[indices[1]].Cells["colGroupEnd"];
                 cell1.Value = cell1.Value + ")";
             }
             else
             {
-                gvExpressionClause.Rows[indices[0]].Cells[1].Value = gvExpressionClause.Rows[indices[0]].Cells["colGroupStart"].Value.ToString().Remove(gvExpressionClause.Rows[indices[0]].Cells["colGroupStart"].Value.ToString().IndexOf('('), 1);
-                gvExpressionClause.Rows[indices[1]].Cells[3].Value = gvExpressionClause.Rows[indices[1]].Cells["colGroupEnd"].Value.ToString().Remove(gvExpressionClause.Rows[indices[1]].Cells["colGroupEnd"].Value.ToString().IndexOf(')'), 1);
+                gvExpressionClause.Rows[indices[0]].Cells["colGroupStart"].Value = gvExpressionClause.Rows[indices[0]].Cells["colGroupStart"].Value.ToString().Remove(gvExpressionClause.Rows[indices[0]].Cells["colGroupStart"].Value.ToString().IndexOf('('), 1);
+                gvExpressionClause.Rows[indices[1]].Cells["colGroupEnd"].Value = gvExpressionClause.Rows[indices[1]].Cells["colGroupEnd"].Value.ToString().Remove(gvExpressionClause.Rows[indices[1]].Cells["colGroupEnd"].Value.ToString().IndexOf(')'), 1);
             }
         }
 
@@ -305,9 +305,9 @@ namespace AdminStudio.SCCM.Control
             {
                 // When the combobox cell is in focus, the cell value is empty, hence 
                 // we must use the formatted value of the cell.
-                object connector = (useUpdatedConnectorValue) ? dataGridViewRow.Cells[0].EditedFormattedValue : dataGridViewRow.Cells[0].Value;
-                expr.Append(string.Format("{0} {1} {2} {3} ", connector, dataGridViewRow.Cells[1].Value, dataGridViewRow.Cells[2].Value,
-                    dataGridViewRow.Cells[3].Value));
+                object connector = (useUpdatedConnectorValue) ? dataGridViewRow.Cells["colConnector"].EditedFormattedValue : dataGridViewRow.Cells["colConnector"].Value;
+                expr.Append(string.Format("{0} {1} {2} {3} ", connector, dataGridViewRow.Cells["colGroupStart"].Value, dataGridViewRow.Cells["colClause"].Value,
+                    dataGridViewRow.Cells["colGroupEnd"].Value));
             }
             txtPreview.Text = expr.ToString();
         }
@@ -456,10 +456,10 @@ namespace AdminStudio.SCCM.Control
         /// <returns></returns>
         private RequirementGroup GetCommonAncestor(DataGridViewSelectedRowCollection dataGridViewSelectedRowCollection, int[] indices)
         {
-            RequirementGroup commonAncestor = gvExpressionClause.Rows[indices[0]].Cells[1].Tag as RequirementGroup;
+            RequirementGroup commonAncestor = gvExpressionClause.Rows[indices[0]].Cells["colGroupStart"].Tag as RequirementGroup;
             foreach (DataGridViewRow dataGridViewRow in dataGridViewSelectedRowCollection)
             {
-                RequirementGroup rowGroup = dataGridViewRow.Cells[1].Tag as RequirementGroup;
+                RequirementGroup rowGroup = dataGridViewRow.Cells["colGroupStart"].Tag as RequirementGroup;
 
                 commonAncestor = GetCommonAncestor(commonAncestor, rowGroup);
 
@@ -509,7 +509,7 @@ namespace AdminStudio.SCCM.Control
             index = parentGrp.requirementList.IndexOf(stateRequirement);
             
             if (index == -1)
-                index = GetRequirementIndex(parentGrp, dataGridViewRow.Cells[1].Tag as RequirementGroup);
+                index = GetRequirementIndex(parentGrp, dataGridViewRow.Cells["colGroupStart"].Tag as RequirementGroup);
             
             return index;
         }
@@ -562,7 +562,7 @@ namespace AdminStudio.SCCM.Control
 
             bool isFirstElemMemberOfGroup = false;
             bool isLastElemMemberOfGroup = false;
-            RequirementGroup parent = dataGridViewRowCollection[indices[0]].Cells[1].Tag as RequirementGroup;
+            RequirementGroup parent = dataGridViewRowCollection[indices[0]].Cells["colGroupStart"].Tag as RequirementGroup;
             // 1. Check if the requirement at the start of the element is part of the group
             if (group == parent)
                 isFirstElemMemberOfGroup = true;
@@ -579,7 +579,7 @@ namespace AdminStudio.SCCM.Control
             }
 
             // 2. Check if the requirement at the last index is part of the group.
-            parent = dataGridViewRowCollection[indices[1]].Cells[1].Tag as RequirementGroup;
+            parent = dataGridViewRowCollection[indices[1]].Cells["colGroupStart"].Tag as RequirementGroup;
             if (group == parent)
                 isLastElemMemberOfGroup = true;
             else
