@@ -124,14 +124,14 @@ namespace AdminStudio.SCCM.Control
 			{
 				if (selectedNode.Nodes.Count == 0)
 				{
-					if (selectedNode.StateImageIndex == 0)
+					if (selectedNode.StateImageIndex == (int)CheckState.Unchecked)
 					{
 						if (selectedOSRequirementValues.Any())
 						{
 							selectedOSRequirementValues.Remove(os);
 						}
 					}
-					else if (selectedNode.StateImageIndex == 1)
+					else if (selectedNode.StateImageIndex == (int)CheckState.Checked)
 					{
 						selectedOSRequirementValues.Add(os);
 					}

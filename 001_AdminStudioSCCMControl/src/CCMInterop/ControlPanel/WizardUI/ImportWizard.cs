@@ -395,7 +395,7 @@ namespace AdminStudio.SCCM.Control
         {
             foreach (TSTreeNode node in nodes)
             {
-                if (node.StateImageIndex == 1 && ((UIAppGroup)node.Tag).isApp)
+                if (node.StateImageIndex == (int)CheckState.Checked && ((UIAppGroup)node.Tag).isApp)
                 {
                     if (optionChosen == ImportOption.MultiFile)
                         selectedApps.Add(((UIAppGroup)node.Tag).name);

@@ -206,12 +206,12 @@ namespace AdminStudio.SCCM.Control
         {
             foreach (TSTreeNode node in nodes)
             {
-                if (node.StateImageIndex != 0 && ((ASAppPackageGroupTree)node.Tag).IsApp())
+                if (node.StateImageIndex != (int)CheckState.Unchecked && ((ASAppPackageGroupTree)node.Tag).IsApp())
                 {
                     checkedItems.Add((ASAppPackageGroupTree)node.Tag);
                 }
 
-                if (node.StateImageIndex == 1 && ((ASAppPackageGroupTree)node.Tag).IsPackage())
+                if (node.StateImageIndex == (int)CheckState.Checked && ((ASAppPackageGroupTree)node.Tag).IsPackage())
                     checkedPackages.Add((ASAppPackageGroupTree)node.Tag);
 
                 determineCheckedItems(node.Nodes);
