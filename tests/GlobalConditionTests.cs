@@ -216,7 +216,7 @@ namespace AdminStudio.Tests
                     ((ComboBox)grid.EditingControl).SelectedItem = "OR";
                     grid.EndEdit();
                     grid.Rows[1].Selected = true;
-                    Assert.True(Ui.Find<Button>(f, "btnGroup").Enabled);
+                    Assert.True(Ui.Find<Button>(f, "btnGroup").Enabled && Ui.Find<Button>(f, "btnRemoveClause").Enabled);
                     Ui.Click(f, "btnGroup");
                     preview = Ui.Find<RichTextBox>(f, "txtPreview").Text;
                     Ui.Click(f, "btnOK");
