@@ -108,7 +108,7 @@ namespace AdminStudio.SCCM.Control
                 {
                     var req = _cdl.CreateObject<ASCMRequirement>();
                     req.Category = "Device";
-                    req.Operator = ASExpressionOperator.IsEquals;
+                    req.Operator = ASExpressionOperator.GreaterThanEquals;
                     req.RequirementDefinition = reqDef[i];
                     req.Value = values[i];
 
