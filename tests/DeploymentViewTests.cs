@@ -423,10 +423,18 @@ namespace AdminStudio.Tests
                 properties.EditingControl.Text = "Acme Software";
                 properties.EndEdit();
                 view.SaveDeploymentView();
+
+                // an installation folder holding a .NET assembly (a 32-bit file) is summarized as using .NET
+                string location = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(location);
+                File.Copy(typeof(ASCMPackage).Assembly.Location, Path.Combine(location, "AdminStudio.dll"));
+                view.ExtractFileSummaryInformation(location);
+                Directory.Delete(location, true);
             }
 
             Assert.Empty(_messages);
             Assert.Equal("Acme Software", new ClientDataLayer(_cdl.ConnectionString).FindObjects<ASCMPackage>().Single().Manufacturer);
+            Assert.Equal(new object[] { true, false, true }, _cdl.Execute(session => session.ExecuteQuery("SELECT Has32BitFile, Has64BitFile, UsesDotNET FROM cstblPESummary").ResultSet[0].Rows.Single().Values));
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the host's reader of Windows executable headers (AdminStudio plug-in library): bitness, driver, Terminal Server awareness, self-registration.
+// Stand-in for the host's reader of Windows executable headers (AdminStudio plug-in library): bitness, .NET, driver, Terminal Server awareness, self-registration.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,6 +12,7 @@ namespace PluginInfo
         private const ushort DllCharacteristicsTerminalServerAware = 0x8000;
         private const ushort SubsystemNative = 1;
         private const ushort FileDll = 0x2000;
+        private const int ClrRuntimeHeaderDirectory = 14;
 
         private readonly bool _isDll;
 
@@ -51,6 +52,8 @@ namespace PluginInfo
             IsDriver = BitConverter.ToUInt16(data, optional + 68) == SubsystemNative;
             IsTSAware = (BitConverter.ToUInt16(data, optional + 70) & DllCharacteristicsTerminalServerAware) != 0;
             int directories = optional + (Is64Bit ? 112 : 96);
+            int clrHeader = directories + 8 * ClrRuntimeHeaderDirectory;
+            IsDotNET = IsPEHeaderValid && clrHeader + 8 <= Math.Min(optional + optionalSize, data.Length) && BitConverter.ToInt32(data, clrHeader) != 0;
             if (IsPEHeaderValid && directories + 8 <= data.Length)
             {
                 IsSelfRegistering = GetExportNames(data, BitConverter.ToInt32(data, directories), optional + optionalSize, sections).Contains("DllRegisterServer");
@@ -64,6 +67,9 @@ namespace PluginInfo
         public bool Is32Bit { get; }
 
         public bool Is64Bit { get; }
+
+        /// <summary>Whether the file is a .NET assembly (has a CLR runtime header).</summary>
+        public bool IsDotNET { get; }
 
         public bool IsDriver { get; }
 

@@ -916,7 +916,7 @@ namespace AdminStudio.SCCM.Control
                             Has16BitFile |= reader.Is16Bit;
                             Has32BitFile |= reader.Is32Bit;
                             Has64BitFile |= reader.Is64Bit;
-                            UsesDotNET |= reader.Is64Bit;
+                            UsesDotNET |= reader.IsDotNET;
                             HasDriver |= reader.IsDriver;
                             HasSelfRegisteringFile |= reader.IsSelfRegistering;
                             HasTSAwareFile |= reader.IsTSAware;
